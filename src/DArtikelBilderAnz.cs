@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 
 using ZenbeVio;
-using xBib.Datenbank;
 
 
 

@@ -110,7 +110,6 @@ private System.ComponentModel.IContainer components;
 		this.btnOK.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(64)), ((System.Byte)(64)));
 		this.btnOK.BorderColor = System.Drawing.Color.LightGray;
 		this.btnOK.BorderStyle = System.Windows.Forms.BorderStyle.None;
-		this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 		this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 		this.btnOK.ForeColor = System.Drawing.Color.White;
 		this.btnOK.Image = ((System.Drawing.Image)(resources.GetObject("btnOK.Image")));
@@ -359,7 +358,7 @@ private System.ComponentModel.IContainer components;
 			// The dialog closes only for a positive order number. Otherwise it stays open.
 			if (iAuftrNr > 0)
 			{
-				Close();
+				DialogResult = DialogResult.OK;
 			}
 		}else{
 			MessageBox.Show("Bitte zuerst in der Tabelle einen Auftrag auswählen!","Fehler!",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
@@ -392,9 +391,10 @@ private System.ComponentModel.IContainer components;
 		sBegriff = sBegriff.Replace(".", "%");
 		sBegriff = sBegriff.Replace("'", "''");
 
-		// The indices follow the order of the items in cboSuchFeld. Index 0 ("Intelli") ORs four
-		// columns inside parentheses, so the later " and " filters apply to the whole group.
-		if (cboSuchFeld.SelectedIndex == 0)
+		// The indices follow the order of the items in cboSuchFeld. Index 0 ("Intelli", also taken
+		// when no field is selected) ORs four columns inside parentheses, so the later " and "
+		// filters apply to the whole group.
+		if (cboSuchFeld.SelectedIndex <= 0)
 		{
 			sSQL += "(" + "AUFTRNR like '%" + sBegriff + "%'";
 			sSQL += " or UPPER(ADRKURZNAME) like '%" + sBegriff + "%'";
@@ -575,8 +575,6 @@ private System.ComponentModel.IContainer components;
 		{
 			btnOK_Click(this, null);
 			e.Handled = true;
-			// Setting DialogResult on a modal form ends the dialog with OK.
-			this.DialogResult = DialogResult.OK;
 		}
 		if (e.KeyCode == Keys.Down) 
 		{
@@ -594,7 +592,6 @@ private System.ComponentModel.IContainer components;
 		if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.MButton)
 		{
 			btnOK_Click(this, null);
-			this.DialogResult = DialogResult.OK;
 		}
 	}
 
@@ -636,7 +633,6 @@ private System.ComponentModel.IContainer components;
 	private void dataGridAuftrPos_DoubleClick(object sender, System.EventArgs e)
 	{
 		btnOK_Click(this, null);
-		this.DialogResult = DialogResult.OK;
 	}
 
 	/// <summary>

@@ -393,7 +393,6 @@ namespace ZenbeVio
 			this.tabControl1.Controls.Add(this.tabPage1);
 			this.tabControl1.Controls.Add(this.tabPage2);
 			this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.tabControl1.Font = new System.Drawing.Font("Tahoma", 1F, System.Drawing.FontStyle.Regular);
 			this.tabControl1.Location = new System.Drawing.Point(0, 49);
 			this.tabControl1.Name = "tabControl1";
 			this.tabControl1.SelectedIndex = 0;
@@ -899,7 +898,6 @@ namespace ZenbeVio
 			tboxKunde.Text = Resources.GlobaleVariablen.sMAUFKO_ADRKURZNAME;
 			tboxVAName.Text = Resources.GlobaleVariablen.sMAUFKO_VERANSTNAME;
 			tboxVAOrt.Text = Resources.GlobaleVariablen.sMAUFKO_VERANSTORT;
-			tboxBerechnen.Text = Convert.ToString(Resources.GlobaleVariablen.dMAUFKO_BERECHNEN);
 			
 			// Each value falls back to a default if it cannot be read or is outside the picker's
 			// range (MinDate is 2000-01-01).
@@ -963,6 +961,8 @@ namespace ZenbeVio
 
 			tboxVAVonZeit.Text = Resources.GlobaleVariablen.sMAUFKO_VERANSTVONZEIT;
 			tboxVABisZeit.Text = Resources.GlobaleVariablen.sMAUFKO_VERANSTBISZEIT;
+			// After the dates: setting dtpDatumBis recomputes the billing field.
+			tboxBerechnen.Text = Convert.ToString(Resources.GlobaleVariablen.dMAUFKO_BERECHNEN);
 			#endregion
 
 		}
@@ -1041,7 +1041,7 @@ namespace ZenbeVio
 			// before its "von"; the times in the combo boxes are not part of this check.
 			if ( (dtpVADatBis.Value < dtpVADatVon.Value) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) ||
-				 (dtpDatumVon.Value > dtpVADatVon.Value ) ||
+				 (Resources.GlobaleVariablen.iProgrammTyp != 1 && dtpDatumVon.Value > dtpVADatVon.Value ) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) )				// 07-11-27 Überdispo erlauben, aber kein Start nach VA-Beginn
 			{
 				MessageBox.Show ("Datumseingaben sind unzulässig!");
@@ -1156,7 +1156,7 @@ namespace ZenbeVio
             //2007-10-16 Dispodatum = VA-Beginn (mal sehen, wie die Anwender drauf reagieren)
 			//Ab V2.1.3 ist aber eine Überdispo möglich
             dtpDatumVon.Value = dtpVADatVon.Value;
-            dtpDatumBis.Value = dtpDatumVon.Value;
+            if (dtpDatumBis.Value < dtpVADatBis.Value) dtpDatumBis.Value = dtpVADatBis.Value;
 
 			// The billing field is recomputed after every date change, replacing any value typed
 			// in by hand.
@@ -1200,8 +1200,7 @@ namespace ZenbeVio
 			// 07-11-29 Dispodatum darf nicht kleiner als Dispodat-Von sein
 			if (dtpDatumBis.Value < dtpDatumVon.Value)
 			{
-				// Resets to VA end, not dispo start, even when the VA panel is hidden.
-				dtpDatumBis.Value = dtpVADatBis.Value;
+				dtpDatumBis.Value = dtpDatumVon.Value;
 			}
 
 			SetBerechnenTage();

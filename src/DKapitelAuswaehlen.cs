@@ -5,8 +5,6 @@ using System.Data;
 using System.Windows.Forms;
 using ZenbeVio;
 using ZenbeVio.xBib;
-using ZenbeVio.DB;
-using ZenbeVio.DBTablen;
 using ZenbeVio.Resources;
 
 using OpenNETCF.Windows.Forms;
@@ -217,7 +215,7 @@ namespace ZenbeVio
                 {
                     // This pages down 8 rows. Example with 20 rows: row 5 goes to 13, and row 15
                     // goes to the last row, 19.
-                    if (dataGridAuftrPos.CurrentRowIndex < dt.Rows.Count - 7)
+                    if (dataGridAuftrPos.CurrentRowIndex < dt.Rows.Count - 8)
                         dataGridAuftrPos.CurrentRowIndex += 8;
                     else
                         dataGridAuftrPos.CurrentRowIndex = (dt.Rows.Count - 1);
@@ -279,7 +277,7 @@ namespace ZenbeVio
         {
             try
             {
-                if (dataGridAuftrPos.CurrentRowIndex < dt.Rows.Count - 7)
+                if (dataGridAuftrPos.CurrentRowIndex < dt.Rows.Count - 8)
                     dataGridAuftrPos.CurrentRowIndex += 8;
                 else
                     dataGridAuftrPos.CurrentRowIndex = (dt.Rows.Count - 1);

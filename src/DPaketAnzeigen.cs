@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Globalization;
 
 using ZenbeVio.xBib;
-using ZenbeVio.DB;
-using ZenbeVio.Notification;
 using ZenbeVio.Resources;
 
 

@@ -7,7 +7,6 @@ using System.Text;
 
 using ZenbeVio;
 using ZenbeVio.xBib;
-using ZenbeVio.DBTools;
 using ZenbeVio.Resources;
 
 namespace ZenbeVio
@@ -678,6 +677,7 @@ namespace ZenbeVio
 			this.Controls.Add(this.panelAuftragsdaten);
 			this.Controls.Add(this.panOkAbbruch);
 			this.ForeColor = System.Drawing.Color.White;
+			this.KeyPreview = true;
 			this.Name = "DSetAnzeigen";
 			this.Text = "Set buchen";
 			this.Load += new System.EventHandler(this.DStuecklisteAnzeigen_Load);

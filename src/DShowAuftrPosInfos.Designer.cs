@@ -343,6 +343,7 @@ namespace ZenbeVio {
             this.Controls.Add(this.panEingabe);
             this.Controls.Add(this.panOkAbbruch);
             this.ForeColor = System.Drawing.Color.White;
+            this.KeyPreview = true;
             this.Name = "DShowAuftrPosInfos";
             this.Text = "Hinweis zur Auftragsposition";
             this.Load += new System.EventHandler(this.DShowAuftrPosInfos_Load);

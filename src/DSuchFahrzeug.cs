@@ -102,7 +102,6 @@ namespace ZenbeVio
 			this.btnOK.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(64)), ((System.Byte)(64)));
 			this.btnOK.BorderColor = System.Drawing.Color.LightGray;
 			this.btnOK.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Image = ((System.Drawing.Image)(resources.GetObject("btnOK.Image")));
@@ -219,8 +218,9 @@ namespace ZenbeVio
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			// With no current row nothing is returned and the dialog stays open.
-			if(dataGrid.CurrentRowIndex>=0)
+			// With no current row (or Mono's empty new row at index dt.Rows.Count) nothing is
+			// returned and the dialog stays open.
+			if(dataGrid.CurrentRowIndex>=0 && dataGrid.CurrentRowIndex<dt.Rows.Count)
 			{
 				// Column 0 is the short code and column 1 the name, as set by the column styles in
 				// MakeSQL.

@@ -105,7 +105,6 @@ namespace ZenbeVio
 			this.btnOK.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnOK.BorderColor = System.Drawing.Color.LightGray;
 			this.btnOK.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Image = ((System.Drawing.Image)(resources.GetObject("btnOK.Image")));
@@ -115,6 +114,7 @@ namespace ZenbeVio
 			this.btnOK.Size = new System.Drawing.Size(93, 32);
 			this.btnOK.TabIndex = 4;
 			this.btnOK.Text = "OK";
+			this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
 			// 
 			// panEingabe
 			// 
@@ -138,6 +138,7 @@ namespace ZenbeVio
 			this.btnSucheEntfernen.Size = new System.Drawing.Size(47, 37);
 			this.btnSucheEntfernen.TabIndex = 11;
 			this.btnSucheEntfernen.TextAlign = OpenNETCF.Drawing.ContentAlignment2.MiddleLeft;
+			this.btnSucheEntfernen.Click += new System.EventHandler(this.btnSucheEntfernen_Click_1);
 			// 
 			// textBoxSuchen
 			// 
@@ -147,6 +148,8 @@ namespace ZenbeVio
 			this.textBoxSuchen.Size = new System.Drawing.Size(150, 29);
 			this.textBoxSuchen.TabIndex = 0;
 			this.textBoxSuchen.GotFocus += new System.EventHandler(this.textBoxSuchen_GotFocus);
+			this.textBoxSuchen.TextChanged += new System.EventHandler(this.textBoxSuchen_TextChanged);
+			this.textBoxSuchen.KeyDown += new System.Windows.Forms.KeyEventHandler(this.textBoxSuchen_KeyDown);
 			// 
 			// labSuchbegriff
 			// 
@@ -170,6 +173,7 @@ namespace ZenbeVio
 			this.dataGrid.Size = new System.Drawing.Size(638, 369);
 			this.dataGrid.TabIndex = 6;
 			this.dataGrid.DoubleClick += new System.EventHandler(this.btnOK_Click);
+			this.dataGrid.KeyDown += new System.Windows.Forms.KeyEventHandler(this.dataGrid_KeyDown);
 			// 
 			// DSuchPruefzettel
 			// 
@@ -218,9 +222,9 @@ namespace ZenbeVio
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			// CurrentRowIndex is -1 when the list is empty or nothing is selected; the dialog then
-			// stays open and iID keeps its old value.
-			if (dataGrid.CurrentRowIndex >= 0)
+			// CurrentRowIndex is -1 when the list is empty or nothing is selected (on Mono 0 or the
+			// empty new row at dt.Rows.Count); the dialog then stays open and iID keeps its old value.
+			if (dataGrid.CurrentRowIndex >= 0 && dataGrid.CurrentRowIndex < dt.Rows.Count)
 			{
 				try
 				{

@@ -131,7 +131,6 @@ namespace ZenbeVio
             this.btnOK.BackColor = Color.FromArgb(0, 64, 64);
             this.btnOK.BorderColor = Color.LightGray;
             this.btnOK.BorderStyle = BorderStyle.None;
-            this.btnOK.DialogResult = DialogResult.OK;
             this.btnOK.Dock = DockStyle.Right;
             this.btnOK.ForeColor = Color.White;
             this.btnOK.Image = (Image)resources.GetObject("btnOK.Image");
@@ -348,9 +347,10 @@ namespace ZenbeVio
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // With no current row, nothing happens and the dialog stays open. Its DialogResult is
-            // left unset here, so the public fields keep their earlier values.
-            if (this.dataGridBestPo.CurrentRowIndex >= 0)
+            // With no current row (or Mono's empty new row at index dt.Rows.Count), nothing happens
+            // and the dialog stays open. Its DialogResult is left unset here, so the public fields
+            // keep their earlier values.
+            if (this.dataGridBestPo.CurrentRowIndex >= 0 && this.dataGridBestPo.CurrentRowIndex < dt.Rows.Count)
             {
                 string sTemp = "";
                 double dBm = 0;

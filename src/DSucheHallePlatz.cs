@@ -49,6 +49,9 @@ namespace ZenbeVio
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            // Without a hall and a place row (no halls, a hall without places, or Mono's empty new
+            // row) the dialog stays open.
+            if (dataGridHalle.CurrentRowIndex >= dtHalle.Rows.Count || dataGridPlatz.CurrentRowIndex < 0 || dataGridPlatz.CurrentRowIndex >= dtPlatz.Rows.Count) return;
             // Column 0 is HALLE in the hall grid and PLATZ in the place grid, following the order
             // of the column styles.
             sHalle=dataGridHalle[dataGridHalle.CurrentRowIndex, 0].ToString();
@@ -90,6 +93,8 @@ namespace ZenbeVio
             try
             {
                 dtHalle = xSQL.GetDataSet(strSQL, "halle");
+                // No empty new row (Mono's editable grid): leaving it would not reload the places.
+                dtHalle.DefaultView.AllowNew = false;
 
                 DataGridTableStyle tableStyle = new DataGridTableStyle();
                 tableStyle.MappingName = "halle";

@@ -88,9 +88,10 @@ namespace ZenbeVio
 		}
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			// CurrentRowIndex is -1 when no row is current, for example before any search or after
-			// an empty result. In that case the dialog stays open.
-			if (dataGridAdr.CurrentRowIndex >= 0)
+			// CurrentRowIndex is -1 when no row is current, for example before any search; the grid's
+			// empty new row (also current after an empty result) is no row either. In that case
+			// the dialog stays open.
+			if (dataGridAdr.CurrentRowIndex >= 0 && dataGridAdr.CurrentRowIndex < dt.DefaultView.Count)
 			{
 				// Column 1 is KOSTBEZ and column 0 is KOSTNR, following the order of the SELECT
 				// list and of the column styles.
@@ -516,7 +517,6 @@ namespace ZenbeVio
 			this.btnOK.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(64)), ((System.Byte)(64)));
 			this.btnOK.BorderColor = System.Drawing.Color.LightGray;
 			this.btnOK.BorderStyle = System.Windows.Forms.BorderStyle.None;
-			this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Image = ((System.Drawing.Image)(resources.GetObject("btnOK.Image")));

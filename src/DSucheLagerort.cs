@@ -95,9 +95,10 @@ namespace ZenbeVio
 
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            // CurrentRowIndex is -1 when the grid has no rows or no selection. In that case
-            // nothing is assigned here and the dialog is not closed.
-            if (dataGridAdr.CurrentRowIndex >= 0)
+            // CurrentRowIndex is -1 when the grid has no rows or no selection, and dt.Rows.Count
+            // on Mono's empty new row. In that case nothing is assigned here and the dialog is not
+            // closed.
+            if (dataGridAdr.CurrentRowIndex >= 0 && dataGridAdr.CurrentRowIndex < dt.Rows.Count)
             {
                 // Column 0 is LAGERORT because it comes first in the SELECT list. A double-click
                 // on the grid is also routed to this handler.
@@ -527,7 +528,6 @@ namespace ZenbeVio
             this.btnOK.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(64)), ((System.Byte)(64)));
             this.btnOK.BorderColor = System.Drawing.Color.LightGray;
             this.btnOK.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnOK.ForeColor = System.Drawing.Color.White;
             this.btnOK.Image = ((System.Drawing.Image)(resources.GetObject("btnOK.Image")));

@@ -106,7 +106,6 @@ namespace ZenbeVio
             this.btnOK.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(64)), ((System.Byte)(64)));
             this.btnOK.BorderColor = System.Drawing.Color.LightGray;
             this.btnOK.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnOK.ForeColor = System.Drawing.Color.White;
             this.btnOK.Image = ((System.Drawing.Image)(resources.GetObject("btnOK.Image")));
@@ -231,9 +230,9 @@ namespace ZenbeVio
         #region Controlfunktionen Buttons
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            // CurrentRowIndex is -1 when the grid has no rows, e.g. after a search with no hits;
-            // the dialog then stays open with no result.
-            if (dataGridUser.CurrentRowIndex >= 0)
+            // Without a user row (no hits, or Mono's empty new row at index dt.Rows.Count) the
+            // dialog stays open with no result.
+            if (dataGridUser.CurrentRowIndex >= 0 && dataGridUser.CurrentRowIndex < dt.Rows.Count)
             {
                 // Column 0 is KURZNAME because MakeSQL adds that column style first. Trailing
                 // blanks are cut so the caller gets the bare short name.

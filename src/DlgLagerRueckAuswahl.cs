@@ -154,6 +154,7 @@ namespace ZenbeVio
                     // A direct order hit clears sInventarnr, so callers can tell that no single
                     // item was scanned.
                     sInventarnr = "";
+                    textBoxAuftrNr.Text = Convert.ToString(iAuftrNr);
                     DialogResult = DialogResult.OK;
                     this.Close();
                     return;                    
@@ -316,6 +317,7 @@ namespace ZenbeVio
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     textBoxAuftrNr.Text = Convert.ToString(frm.iAuftrNr);
+                    rbAuftrNr.Checked = true;
                     textBoxAuftrNr.Focus();
                 }
             }
@@ -332,6 +334,7 @@ namespace ZenbeVio
                 if (frm.ShowDialog() == DialogResult.OK)
                 {
                     textBoxAuftrNr.Text = Convert.ToString(frm.iAuftrNr);
+                    rbAuftrNr.Checked = true;
                     textBoxAuftrNr.Focus();
                 }
             }
@@ -412,6 +415,7 @@ namespace ZenbeVio
             }
             // OK is called after the child form has been disposed. Its value has already been
             // copied into the text box.
+            rbAuftrNr.Checked = true;
             if (bDirekt)
             {
                 btnOK_Click(this, null);                

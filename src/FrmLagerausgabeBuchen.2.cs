@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using OpenNETCF.Windows.Forms;
-using OpenNETCF.Win32;
 using System.Threading;
 
 namespace ZenbeVio

@@ -6,10 +6,7 @@ using System.Data.SqlClient; //SQL-Verbindung
 
 using ZenbeVio;
 using ZenbeVio.Resources;
-using ZenbeVio.Tables;
-using ZenbeVio.devVentuz;
 using ZenbeVio.xBib;
-using ZenbeVio.Helper;
 
 namespace ZenbeVio.Resources
 {

@@ -1,5 +1,4 @@
 using System;
-using ZenbeVio.DBTools;
 
 namespace ZenbeVio.xBib
 {

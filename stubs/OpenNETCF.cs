@@ -1,0 +1,62 @@
+// Stand-in for the OpenNETCF Smart Device Framework (Compact Framework library, served by no
+// registry): only the members the forms call. Button2 is a plain Windows Forms button, so Image,
+// DialogResult and Click behave as the dialogs rely on; the CE-only colours and borders are kept
+// as plain properties.
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace OpenNETCF.Drawing
+{
+    public enum ContentAlignment2
+    {
+        TopCenter,
+        TopRight,
+        MiddleLeft,
+        MiddleRight,
+        BottomCenter
+    }
+}
+
+namespace OpenNETCF.Windows.Forms
+{
+    using OpenNETCF.Drawing;
+
+    public class Button2 : Button
+    {
+        private ContentAlignment2 imageAlign = ContentAlignment2.MiddleLeft;
+        private ContentAlignment2 textAlign = ContentAlignment2.MiddleLeft;
+
+        public Color BorderColor { get; set; }
+        public BorderStyle BorderStyle { get; set; }
+        public Color ActiveForeColor { get; set; }
+        public Color ActiveBackColor { get; set; }
+        public Color ActiveBorderColor { get; set; }
+        public Color DisabledBackColor { get; set; }
+        public bool ShowFocusBorder { get; set; }
+        public bool TransparentImage { get; set; }
+
+        public new ContentAlignment2 ImageAlign
+        {
+            get { return imageAlign; }
+            set { imageAlign = value; base.ImageAlign = Ausrichtung(value); }
+        }
+
+        public new ContentAlignment2 TextAlign
+        {
+            get { return textAlign; }
+            set { textAlign = value; base.TextAlign = Ausrichtung(value); }
+        }
+
+        private static ContentAlignment Ausrichtung(ContentAlignment2 a)
+        {
+            switch (a)
+            {
+                case ContentAlignment2.TopCenter: return ContentAlignment.TopCenter;
+                case ContentAlignment2.TopRight: return ContentAlignment.TopRight;
+                case ContentAlignment2.MiddleRight: return ContentAlignment.MiddleRight;
+                case ContentAlignment2.BottomCenter: return ContentAlignment.BottomCenter;
+                default: return ContentAlignment.MiddleLeft;
+            }
+        }
+    }
+}
