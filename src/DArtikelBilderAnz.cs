@@ -35,6 +35,9 @@ namespace ZenbeVio
 				}
 			#endregion
 			MakeSQL();
+			// The grid stays hidden; Mono moves the current row of a grid only once it has a window
+			// handle, so the < > buttons need it created here.
+			IntPtr hGrid = dataGridArt.Handle;
 			string sDateiname;
 			string sPfadName;
 			try
@@ -125,8 +128,9 @@ namespace ZenbeVio
 					sPfadName_F = sPfadName.Replace(Resources.GlobaleVariablen.sBilderOriginalPfad,Resources.GlobaleVariablen.sBilderNetzwerkPfad).TrimEnd();
 				}
  
-				// After mapping, the path goes back to backslashes for the device file system.
-				sPfadName_temp = sPfadName_F.Replace(@"/",@"\");
+				// After mapping, the path goes back to the separator of the file system (backslashes on
+				// the device).
+				sPfadName_temp = sPfadName_F.Replace(@"/",System.IO.Path.DirectorySeparatorChar.ToString());
 				sPfadName_F = sPfadName_temp;
 			}
 			catch (Exception ex)

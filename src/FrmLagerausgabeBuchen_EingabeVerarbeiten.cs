@@ -335,11 +335,14 @@ namespace ZenbeVio
                                 }
 
                                 // This reads the position of the order the item is currently out
-                                // on, not the order being booked.
+                                // on, not the order being booked. Its package numbers go into
+                                // dummies, so the caller's are kept for the booking here.
+                                int iDummy = 0;
+                                int iDummy1 = 0;
                                 if (!Lag.bLeseAuftrPos(iWirdVerausgabtAuftrNr, iWirdVerausgabtPosNr, iWirdVerausgabtUntPosNr, 
                                     ref sNummernfolge, ref sArtNr, ref dPosMenge, ref dPosMengeReserve, ref dPosMengeAusg, ref dPosMengeLagerPlus,
                                     ref dPosMengeFremdm, ref dPosMengeVerkStorno, ref dPosMengeAusgFremdm,
-                                    ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sDatumVon, ref dDatumBis, ref sDatumBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iPaketNr, ref iPaketNr_LfdNr))
+                                    ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sDatumVon, ref dDatumBis, ref sDatumBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iDummy, ref iDummy1))
                                 {
                                     ZenbeVio.xBib.Biblio.PlaySound(1);
 

@@ -77,7 +77,7 @@ namespace ZenbeVio.Tests
 			}
 			foreach (Form f in formulare)
 			{
-				if (f == null || !f.Modal || !f.Visible || !f.IsHandleCreated)
+				if (f == null || !f.Modal || !f.Visible || !f.IsHandleCreated || f.DialogResult != DialogResult.None)
 					continue;
 				lock (aktionen)
 				{
@@ -98,6 +98,7 @@ namespace ZenbeVio.Tests
 		private static void Beantworten(Form f)
 		{
 			f.FormClosed += delegate { lock (aktionen) erledigt.Remove(f); };
+			Action<Form> aktion = null;
 			lock (aktionen)
 			{
 				if (f.GetType().Name == "MessageBoxForm")
@@ -105,17 +106,18 @@ namespace ZenbeVio.Tests
 					FieldInfo feld = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
 					Meldungen.Add(feld != null ? Convert.ToString(feld.GetValue(f)) : f.Text);
 					f.DialogResult = Antworten.Count > 0 ? Antworten.Dequeue() : DialogResult.Yes;
+					return;
 				}
-				else if (aktionen.ContainsKey(f.GetType()) && aktionen[f.GetType()].Count > 0)
-				{
-					aktionen[f.GetType()].Dequeue()(f);
-				}
+				if (aktionen.ContainsKey(f.GetType()) && aktionen[f.GetType()].Count > 0)
+					aktion = aktionen[f.GetType()].Dequeue();
 				else
-				{
 					Fremde.Add(f.GetType().Name);
-					f.DialogResult = DialogResult.Cancel;
-				}
 			}
+			// Die Aktion läuft außerhalb der Sperre: sie darf selbst Meldungen öffnen.
+			if (aktion != null)
+				aktion(f);
+			else
+				f.DialogResult = DialogResult.Cancel;
 		}
 	}
 }

@@ -139,6 +139,55 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
+		public void ScanBuchtAusLehntZweitenScanAbUndStorniertAufWunsch()
+		{
+			AuftragMitEinzelUndMenge(4111, "LA211", "LA212");
+			bool bAutoRueck = GlobaleVariablen.bLagerAusAusgAutoRueck;
+			using (FrmLagerausgabeBuchen frm = new FrmLagerausgabeBuchen())
+			{
+				frm.labAuftrNr.Text = "4111";
+				frm.Show();
+				try
+				{
+					Feld<TextBox>(frm, "textBoxEingabe").Text = "LA211-1";
+					Feld<Button>(frm, "btnOK").PerformClick();
+					int iLsNr = Convert.ToInt32(Feld<Label>(frm, "labLiefSchNr").Text);
+					Assert.True(iLsNr > 0);
+					Assert.Empty(Dialoge.Meldungen);
+					Assert.Equal(1.0, Wert("select AKTAUSGMENGE from maufpo where AUFTRNR=4111 and POSNR=1 and UNTPOSNR=1"));
+					Assert.Equal(iLsNr, Convert.ToInt32(Zeile("select LIEFSCHNR from marteinz where INVENTARNR='LA211-1' and STATUSNR=1 and AUFTRNR=4111")["LIEFSCHNR"]));
+
+					// Ohne automatische Rückbuchung: abgelehnt
+					GlobaleVariablen.bLagerAusAusgAutoRueck = false;
+					Feld<TextBox>(frm, "textBoxEingabe").Text = "LA211-1";
+					Feld<Button>(frm, "btnOK").PerformClick();
+					Assert.StartsWith("Der Artikel ist derzeit ausgegeben", Assert.Single(Dialoge.Meldungen));
+					Assert.Equal(1.0, Wert("select count(*) from lschpo where LIEFSCHNR=@p0", iLsNr));
+
+					// Mit ihr: Storno angeboten; [Nein] lässt alles, [Ja] storniert
+					GlobaleVariablen.bLagerAusAusgAutoRueck = true;
+					Dialoge.Antwort(DialogResult.No);
+					Feld<TextBox>(frm, "textBoxEingabe").Text = "LA211-1";
+					Feld<Button>(frm, "btnOK").PerformClick();
+					Assert.Equal(1.0, Wert("select AKTAUSGMENGE from maufpo where AUFTRNR=4111 and POSNR=1 and UNTPOSNR=1"));
+					Dialoge.Antwort(DialogResult.Yes);
+					Feld<TextBox>(frm, "textBoxEingabe").Text = "LA211-1";
+					Feld<Button>(frm, "btnOK").PerformClick();
+					Assert.Equal(3, Dialoge.Meldungen.Count);
+					Assert.Equal(0.0, Wert("select AKTAUSGMENGE from maufpo where AUFTRNR=4111 and POSNR=1 and UNTPOSNR=1"));
+					Assert.Equal(0.0, Wert("select count(*) from lschpo where LIEFSCHNR=@p0", iLsNr));
+					Assert.Equal(6.0, Wert("select STATUSNR from marteinz where INVENTARNR='LA211-1'"));
+					Assert.Equal(5.0, Wert("select BESTANDAKT from mart where ARTNR='LA211'"));
+				}
+				finally
+				{
+					GlobaleVariablen.bLagerAusAusgAutoRueck = bAutoRueck;
+					frm.Close();
+				}
+			}
+		}
+
+		[Fact]
 		public void AusgegebenerEinzelartikelWirdNichtNochmalGebucht()
 		{
 			AuftragMitEinzelUndMenge(4102, "LA111", "LA112");

@@ -29,6 +29,7 @@ namespace ZenbeVio.Tests
 				frm.Close();
 				frm.Dispose();
 			}
+			Assert.Empty(Dialoge.Fremde);
 		}
 
 		#region Testdaten
@@ -48,12 +49,12 @@ namespace ZenbeVio.Tests
 		}
 
 		/// <summary>
-		/// Mietartikel mit Bestand 10; einzeln = Einzelartikel, sonst Menge.
+		/// Mietartikel mit Bestand 10; einzeln = Einzelartikel, sonst Menge; packstueck = Behälter.
 		/// </summary>
-		private static void Artikel(string sArtNr, bool bEinzeln)
+		private static void Artikel(string sArtNr, bool bEinzeln, bool bPackstueck = false)
 		{
-			xSQL.ExecQry("insert into mart (ARTNR, TYP, BEZEICHNUNG, ARTIKELART, EINZELARTIKEL, LAGERARTIKEL, BESTANDSOLL, BESTANDAKT) values (@p0, @p0, @p1, 1, @p2, 1, 10, 10)",
-				sArtNr, "Artikel " + sArtNr, bEinzeln ? 1 : 0);
+			xSQL.ExecQry("insert into mart (ARTNR, TYP, BEZEICHNUNG, ARTIKELART, EINZELARTIKEL, LAGERARTIKEL, PACKSTUECK, KANN_NICHT_IN_PACKSTUECK, BESTANDSOLL, BESTANDAKT)" +
+				" values (@p0, @p0, @p1, 1, @p2, 1, @p3, @p3, 10, 10)", sArtNr, "Artikel " + sArtNr, bEinzeln ? 1 : 0, bPackstueck ? 1 : 0);
 		}
 
 		private static void Einzel(string sArtNr, int iLfdNr, string sInventarNr, int iStatus)
@@ -77,6 +78,15 @@ namespace ZenbeVio.Tests
 		private static T Feld<T>(object o, string sName)
 		{
 			return (T)o.GetType().GetField(sName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+		}
+
+		/// <summary>
+		/// Für Aktionen in einem Dialog, die selbst eine Meldung öffnen können: erst nach der
+		/// Antwort-Aktion ausführen, damit Dialoge die Meldung beantworten kann.
+		/// </summary>
+		private static void Spaeter(Form d, Action aktion)
+		{
+			d.BeginInvoke((MethodInvoker)delegate { aktion(); });
 		}
 
 		private void Oeffnen(int iAuftrNr)
@@ -104,220 +114,275 @@ namespace ZenbeVio.Tests
 			return Feld<Label>(frm, sName).Text;
 		}
 
+		private bool Sichtbar(string sName)
+		{
+			return Feld<Control>(frm, sName).Visible;
+		}
+
+		private void Menue(params string[] aButtons)
+		{
+			foreach (string sButton in aButtons)
+				Klick(sButton);
+		}
+
+		/// <summary>
+		/// Die Zeilen, die das Raster gerade zeigt (Spalte POSNR.UNTPOSNR).
+		/// </summary>
+		private string Zeilen()
+		{
+			DataTable dtRaster = (DataTable)Feld<DataGrid>(frm, "dataGridAuftrPos").DataSource;
+			string sZeilen = "";
+			foreach (DataRowView drv in dtRaster.DefaultView)
+				sZeilen += drv["POSNR"] + "." + drv["UNTPOSNR"] + " ";
+			return sZeilen.Trim();
+		}
+
+		/// <summary>
+		/// Ein Klick auf das Kästchen (wechselt den Haken wie die Maus).
+		/// </summary>
+		private void Anklicken(string sCheckBox)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Feld<CheckBox>(frm, sCheckBox), new object[] { EventArgs.Empty });
+			Application.DoEvents();
+		}
+
+		/// <summary>
+		/// Eine Taste in dem Steuerelement, wie sie Windows Forms verteilt (mit KeyPreview zuerst an
+		/// das Formular).
+		/// </summary>
+		private static void Taste(Control c, Keys taste)
+		{
+			object[] args = { Message.Create(c.Handle, 0x100, (IntPtr)taste, IntPtr.Zero) };
+			typeof(Control).GetMethod("ProcessKeyMessage", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, args);
+			Application.DoEvents();
+		}
+
+		private static int Druckauftraege(int iBelegArt, int iBelegNr)
+		{
+			return Convert.ToInt32(xSQL.GetWert("select count(*) from druckwarteschlange where BELEGART=@p0 and BELEGNR=@p1", iBelegArt, iBelegNr));
+		}
+
 		#endregion
 		#region Buchen (EingabeVerarbeiten)
 
 		[Fact]
 		public void EinzelartikelAufBestelltePosition()
 		{
-			Auftrag(7101);
-			Position(7101, 1, 1, "T101", 1);
-			Artikel("T101", true);
-			Einzel("T101", 1, "T101-1", 6);
-			Oeffnen(7101);
+			Auftrag(6101);
+			Position(6101, 1, 1, "F101", 1);
+			Artikel("F101", true);
+			Einzel("F101", 1, "F101-1", 6);
+			Oeffnen(6101);
 
-			Scannen("T101-1");
+			Scannen("F101-1");
 
-			Assert.Equal(1, Zahl("select STATUSNR from marteinz where INVENTARNR='T101-1'"));
-			Assert.Equal(7101, Zahl("select AUFTRNR from marteinz where INVENTARNR='T101-1'"));
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7101 and POSNR=1 and UNTPOSNR=1"));
-			Assert.Equal(Label("labLiefSchNr"), Wert("select LIEFSCHNR from lschpo where INVENTARNR='T101-1'").ToString());
+			Assert.Equal(1, Zahl("select STATUSNR from marteinz where INVENTARNR='F101-1'"));
+			Assert.Equal(6101, Zahl("select AUFTRNR from marteinz where INVENTARNR='F101-1'"));
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6101 and POSNR=1 and UNTPOSNR=1"));
+			Assert.Equal(Label("labLiefSchNr"), Wert("select LIEFSCHNR from lschpo where INVENTARNR='F101-1'").ToString());
 			Assert.Empty(Dialoge.Meldungen);
 		}
-
 
 		[Fact]
 		public void MengenartikelMitEingegebenerMenge()
 		{
-			Auftrag(7102);
-			Position(7102, 1, 1, "T102", 10);
-			Artikel("T102", false);
-			Einzel("T102", 1, "T102-0", 6);
-			Oeffnen(7102);
+			Auftrag(6102);
+			Position(6102, 1, 1, "F102", 10);
+			Artikel("F102", false);
+			Einzel("F102", 1, "F102-0", 6);
+			Oeffnen(6102);
 			Dialoge.Bei<DEingabeAusgabemengen>(d =>
 			{
 				Feld<TextBox>(d, "textBoxEingabeEigen").Text = "2,5";
 				Feld<Button>(d, "btnOK").PerformClick();
 			});
 
-			Scannen("T102-0");
+			Scannen("F102-0");
 
-			Assert.Equal(2.5, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7102 and UNTPOSNR=1"));
-			Assert.Equal(2.5, Zahl("select MENGE from lschpo where AUFTRNR=7102"));
-			Assert.Equal(7.5, Zahl("select BESTANDAKT from mart where ARTNR='T102'"));
+			Assert.Equal(2.5, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6102 and UNTPOSNR=1"));
+			Assert.Equal(2.5, Zahl("select MENGE from lschpo where AUFTRNR=6102"));
+			Assert.Equal(7.5, Zahl("select BESTANDAKT from mart where ARTNR='F102'"));
+			Assert.Equal(2.5, Convert.ToDouble(((DataTable)Feld<DataGrid>(frm, "dataGridAuftrPos").DataSource).Rows[0]["AKTAUSGMENGE"]));
 		}
 
 		[Fact]
 		public void HinweisDerPositionVorDerBuchung()
 		{
-			Auftrag(7103);
-			Position(7103, 1, 1, "T103", 1, "Nur mit Schutzhülle");
-			Artikel("T103", true);
-			Einzel("T103", 1, "T103-1", 6);
-			Oeffnen(7103);
+			Auftrag(6103);
+			Position(6103, 1, 1, "F103", 1, "Nur mit Schutzhülle");
+			Artikel("F103", true);
+			Einzel("F103", 1, "F103-1", 6);
+			Oeffnen(6103);
 			string sHinweis = null;
-			Dialoge.Bei<DShowAuftrPosInfos>(d =>
+			// Escape bestätigt den Hinweis wie OK
+			Dialoge.Bei<DShowAuftrPosInfos>(d => Spaeter(d, () =>
 			{
 				sHinweis = Feld<Label>(d, "labMAUFPOFREITEXT").Text;
-				Feld<Button>(d, "btnOK").PerformClick();
-			});
+				Taste(Feld<Button>(d, "btnAbbruch"), Keys.Escape);
+				if (d.Visible)
+					d.DialogResult = DialogResult.Abort;
+			}));
 
-			Scannen("T103-1");
+			Scannen("F103-1");
 
 			Assert.Equal("Nur mit Schutzhülle", sHinweis);
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7103 and UNTPOSNR=1"));
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6103 and UNTPOSNR=1"));
 		}
 
 		[Fact]
 		public void ArtikelAufZweiPositionenGewaehlt()
 		{
-			Auftrag(7104);
-			Position(7104, 1, 1, "T104", 1);
-			Position(7104, 1, 2, "T104", 1);
-			Artikel("T104", true);
-			Einzel("T104", 1, "T104-1", 6);
-			Oeffnen(7104);
+			Auftrag(6104);
+			Position(6104, 1, 1, "F104", 1);
+			Position(6104, 1, 2, "F104", 1);
+			Artikel("F104", true);
+			Einzel("F104", 1, "F104-1", 6);
+			Oeffnen(6104);
 			Dialoge.Bei<DAuftragsPositionAuswaehlen>(d =>
 			{
 				Feld<DataGrid>(d, "dataGridPos").CurrentRowIndex = 1;
 				Feld<Button>(d, "btnOK").PerformClick();
 			});
 
-			Scannen("T104-1");
+			Scannen("F104-1");
 
-			Assert.Equal(0, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7104 and UNTPOSNR=1"));
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7104 and UNTPOSNR=2"));
-			Assert.Equal(2, Zahl("select AUFTRUNTPOS from marteinz where INVENTARNR='T104-1'"));
+			Assert.Equal(0, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6104 and UNTPOSNR=1"));
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6104 and UNTPOSNR=2"));
+			Assert.Equal(2, Zahl("select AUFTRUNTPOS from marteinz where INVENTARNR='F104-1'"));
 		}
 
 		[Fact]
 		public void ArtikelNichtImAuftragKommtAufZusatzposition()
 		{
-			Auftrag(7105);
-			Position(7105, 1, 1, "T101", 1);
-			Artikel("T105", true);
-			Einzel("T105", 1, "T105-1", 6);
-			Oeffnen(7105);
+			Auftrag(6105);
+			Position(6105, 1, 1, "F101", 1);
+			Artikel("F105", true);
+			Einzel("F105", 1, "F105-1", 6);
+			Oeffnen(6105);
 
-			Scannen("T105-1");
+			Scannen("F105-1");
 
 			Assert.Contains(Dialoge.Meldungen, m => m.Contains("ist im Auftrag nicht enthalten"));
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7105 and ARTNR='T105'"));
-			Assert.Equal("Zusätzlich", Wert("select K.BEZEICHNUNG from maufpo K, maufpo P where P.AUFTRNR=7105 and P.ARTNR='T105'" +
-				" and K.AUFTRNR=7105 and K.POSNR=P.POSNR and K.UNTPOSNR=0"));
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6105 and ARTNR='F105'"));
+			Assert.Equal("Zusätzlich", Wert("select K.BEZEICHNUNG from maufpo K, maufpo P where P.AUFTRNR=6105 and P.ARTNR='F105'" +
+				" and K.AUFTRNR=6105 and K.POSNR=P.POSNR and K.UNTPOSNR=0"));
 		}
 
 		[Fact]
 		public void ZusatzpositionOhneVerfuegbarenBestandZeigtDispo()
 		{
-			Auftrag(7106);
-			Artikel("T106", true);
-			xSQL.ExecQry("update mart set BESTANDSOLL=1 where ARTNR='T106'");
-			Einzel("T106", 1, "T106-1", 6);
-			Auftrag(7196);
-			Position(7196, 1, 1, "T106", 1);
-			Oeffnen(7106);
+			Auftrag(6106);
+			Artikel("F106", true);
+			xSQL.ExecQry("update mart set BESTANDSOLL=1 where ARTNR='F106'");
+			Einzel("F106", 1, "F106-1", 6);
+			Auftrag(6196);
+			Position(6196, 1, 1, "F106", 1);
+			Oeffnen(6106);
 			bool bDispo = false;
 			Dialoge.Bei<DDispoAnzeige>(d =>
 			{
-				bDispo = d.labArtNr.Text == "T106";
+				bDispo = d.labArtNr.Text == "F106";
 				d.DialogResult = DialogResult.OK;
 			});
 			Dialoge.Antwort(DialogResult.Yes, DialogResult.No);
 
-			Scannen("T106-1");
+			Scannen("F106-1");
 
 			Assert.True(bDispo);
 			Assert.Contains(Dialoge.Meldungen, m => m.Contains("Verfügbare Menge: 0"));
-			Assert.Equal(6, Zahl("select STATUSNR from marteinz where INVENTARNR='T106-1'"));
-			Assert.Null(Wert("select ARTNR from maufpo where AUFTRNR=7106"));
+			Assert.Equal(6, Zahl("select STATUSNR from marteinz where INVENTARNR='F106-1'"));
+			Assert.Null(Wert("select ARTNR from maufpo where AUFTRNR=6106"));
 		}
 
 		[Fact]
 		public void ZweiterScanStorniertDieAusgabe()
 		{
-			Auftrag(7107);
-			Position(7107, 1, 1, "T107", 1);
-			Artikel("T107", true);
-			Einzel("T107", 1, "T107-1", 6);
-			Oeffnen(7107);
-			Scannen("T107-1");
+			Auftrag(6107);
+			Position(6107, 1, 1, "F107", 1);
+			Artikel("F107", true);
+			Einzel("F107", 1, "F107-1", 6);
+			Oeffnen(6107);
+			Scannen("F107-1");
 
-			Scannen("T107-1");
+			Feld<TextBox>(frm, "textBoxEingabe").Text = "F107-1";
+			Taste(Feld<TextBox>(frm, "textBoxEingabe"), Keys.Enter);
 
 			Assert.Contains(Dialoge.Meldungen, m => m.Contains("Wollen Sie diese Ausgabe stornieren?"));
-			Assert.Equal(6, Zahl("select STATUSNR from marteinz where INVENTARNR='T107-1'"));
-			Assert.Equal(0, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7107 and UNTPOSNR=1"));
-			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=7107"));
-			Assert.Equal(10, Zahl("select BESTANDAKT from mart where ARTNR='T107'"));
+			Assert.Equal(6, Zahl("select STATUSNR from marteinz where INVENTARNR='F107-1'"));
+			Assert.Equal(0, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6107 and UNTPOSNR=1"));
+			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=6107"));
+			Assert.Equal(10, Zahl("select BESTANDAKT from mart where ARTNR='F107'"));
 		}
 
 		[Fact]
 		public void ArtikelAusAnderemAuftragWirdZurueckgebuchtUndHierAusgegeben()
 		{
-			Auftrag(7108);
-			Position(7108, 1, 1, "T108", 1);
-			Auftrag(7198);
-			Position(7198, 1, 1, "T108", 1);
-			xSQL.ExecQry("update maufpo set AKTAUSGMENGE=1, STATUSNR=1 where AUFTRNR=7198");
-			Artikel("T108", true);
-			Einzel("T108", 1, "T108-1", 1);
-			xSQL.ExecQry("update marteinz set AUFTRNR=7198, AUFTRPOS=1, AUFTRUNTPOS=1 where INVENTARNR='T108-1'");
-			Oeffnen(7108);
+			Auftrag(6108);
+			Position(6108, 1, 1, "F108", 1);
+			Auftrag(6198);
+			Position(6198, 1, 1, "F108", 1);
+			xSQL.ExecQry("update maufpo set AKTAUSGMENGE=1, STATUSNR=1, PAKETNR=3, PAKETNR_LFDNR=1 where AUFTRNR=6198");
+			Artikel("F108", true);
+			Einzel("F108", 1, "F108-1", 1);
+			xSQL.ExecQry("update marteinz set AUFTRNR=6198, AUFTRPOS=1, AUFTRUNTPOS=1 where INVENTARNR='F108-1'");
+			Oeffnen(6108);
 
-			Scannen("T108-1");
+			Scannen("F108-1");
 
-			Assert.Contains(Dialoge.Meldungen, m => m.Contains("Artikel schon für Auftr.Nr. 7198 ausgegeben!"));
-			Assert.Equal(1, Zahl("select BISHRUECKMENGE from maufpo where AUFTRNR=7198"));
-			Assert.Equal(7108, Zahl("select AUFTRNR from marteinz where INVENTARNR='T108-1'"));
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7108"));
+			Assert.Contains(Dialoge.Meldungen, m => m.Contains("Artikel schon für Auftr.Nr. 6198 ausgegeben!"));
+			Assert.Equal(1, Zahl("select BISHRUECKMENGE from maufpo where AUFTRNR=6198"));
+			Assert.Equal(6108, Zahl("select AUFTRNR from marteinz where INVENTARNR='F108-1'"));
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6108"));
+			// die Paket-Nr. des anderen Auftrags kommt nicht hierher
+			Assert.Equal(0, Zahl("select PAKETNR from maufpo where AUFTRNR=6108"));
+			Assert.Equal(0, Zahl("select PAKETNR from lschpo where AUFTRNR=6108"));
 		}
 
 		[Fact]
 		public void ArtikelInReparaturWirdAbgelehnt()
 		{
-			Auftrag(7109);
-			Position(7109, 1, 1, "T109", 1);
-			Artikel("T109", true);
-			Einzel("T109", 1, "T109-1", 5);
-			Oeffnen(7109);
+			Auftrag(6109);
+			Position(6109, 1, 1, "F109", 1);
+			Artikel("F109", true);
+			Einzel("F109", 1, "F109-1", 5);
+			Oeffnen(6109);
 
-			Scannen("T109-1");
+			Scannen("F109-1");
 
 			Assert.Equal(new[] { "Der Artikel ist derzeit in Reparatur,\nBuchung deshalb nicht möglich!" }, Dialoge.Meldungen);
-			Assert.Equal(5, Zahl("select STATUSNR from marteinz where INVENTARNR='T109-1'"));
-			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=7109"));
+			Assert.Equal(5, Zahl("select STATUSNR from marteinz where INVENTARNR='F109-1'"));
+			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=6109"));
 			Assert.Equal("0", Label("labLiefSchNr"));
 		}
 
 		[Fact]
 		public void UnbekannteNummerWirdAbgelehnt()
 		{
-			Auftrag(7110);
-			Position(7110, 1, 1, "T101", 1);
-			Oeffnen(7110);
+			Auftrag(6110);
+			Position(6110, 1, 1, "F101", 1);
+			Oeffnen(6110);
 
 			Scannen("GIBTESNICHT");
 
 			Assert.Equal(new[] { "Dieser Artikel wurde nicht gefunden!\n(Inv.Nr.: GIBTESNICHT)" }, Dialoge.Meldungen);
-			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=7110"));
+			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=6110"));
 			Assert.Equal("", Feld<TextBox>(frm, "textBoxEingabe").Text);
 		}
 
 		[Fact]
 		public void PaketMitInhaltWirdGebucht()
 		{
-			Auftrag(7111);
-			Position(7111, 1, 1, "T111", 1);
-			Artikel("T111", true);
-			Einzel("T111", 1, "T111-1", 6);
-			Artikel("T112", true);
-			Einzel("T112", 1, "T112-1", 6);
-			Artikel("T113", false);
-			Einzel("T113", 1, "T113-0", 6);
+			Auftrag(6111);
+			Position(6111, 1, 1, "F111", 1);
+			Artikel("F111", true);
+			Einzel("F111", 1, "F111-1", 6);
+			Artikel("F112", true);
+			Einzel("F112", 1, "F112-1", 6);
+			Artikel("F113", false);
+			Einzel("F113", 1, "F113-0", 6);
 			xSQL.ExecQry("insert into marteinzstlis (MASTERARTNR, MASTERLFDNR, ARTNR, LFDNR, INVENTARNR, MENGE, SORTIERUNG) values" +
-				" ('T111', 1, 'T112', 1, 'T112-1', 1, 1), ('T111', 1, 'T113', 1, '', 3, 2)");
-			Oeffnen(7111);
+				" ('F111', 1, 'F112', 1, 'F112-1', 1, 1), ('F111', 1, 'F113', 1, '', 3, 2)");
+			Oeffnen(6111);
 			Dialoge.Bei<DPaketAnzeigen>(d => Feld<Button>(d, "btnOK").PerformClick());
 			Dialoge.Bei<DEingabeAusgabemengen>(d =>
 			{
@@ -325,39 +390,571 @@ namespace ZenbeVio.Tests
 				Feld<Button>(d, "btnOK").PerformClick();
 			});
 
-			Scannen("T111-1");
+			Scannen("F111-1");
 
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7111 and POSNR=1 and UNTPOSNR=1"));
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7111 and POSNR >= 9000 and ARTNR='T112'"));
-			Assert.Equal(3, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=7111 and POSNR >= 9000 and ARTNR='T113'"));
-			Assert.Equal(1, Zahl("select count(distinct PAKETNR) from maufpo where AUFTRNR=7111 and PAKETNR > 0"));
-			Assert.Equal(3, Zahl("select count(*) from maufpo where AUFTRNR=7111 and PAKETNR > 0"));
-			Assert.Equal(7111, Zahl("select AUFTRNR from marteinz where INVENTARNR='T112-1'"));
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6111 and POSNR=1 and UNTPOSNR=1"));
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6111 and POSNR >= 9000 and ARTNR='F112'"));
+			Assert.Equal(3, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6111 and POSNR >= 9000 and ARTNR='F113'"));
+			Assert.Equal(1, Zahl("select count(distinct PAKETNR) from maufpo where AUFTRNR=6111 and PAKETNR > 0"));
+			Assert.Equal(3, Zahl("select count(*) from maufpo where AUFTRNR=6111 and PAKETNR > 0"));
+			Assert.Equal(6111, Zahl("select AUFTRNR from marteinz where INVENTARNR='F112-1'"));
 		}
 
 		[Fact]
 		public void SetMitSeinenArtikelnWirdGebucht()
 		{
-			Auftrag(7112);
-			Position(7112, 1, 1, "T114", 1);
-			Position(7112, 1, 2, "T115", 1);
-			Position(7112, 1, 3, "T116", 1);
-			Artikel("T114", true);
-			Einzel("T114", 1, "T114-1", 6);
-			Artikel("T115", true);
-			Einzel("T115", 1, "T115-1", 6);
-			Artikel("T116", true);
-			Einzel("T116", 1, "T116-1", 6);
-			xSQL.ExecQry("insert into setkop (NR, ARTNR, LFDNR) values (7112, 'T114', 1)");
-			xSQL.ExecQry("insert into setpos (NR, SORTIERUNG, ARTNR, LFDNR, KENNZLAGER) values (7112, 1, 'T115', 1, 1), (7112, 2, 'T116', 1, 1)");
-			Oeffnen(7112);
-			Dialoge.Bei<DSetAnzeigen>(d => Feld<Button>(d, "btnOK").PerformClick());
+			Auftrag(6112);
+			Position(6112, 1, 1, "F114", 1);
+			Position(6112, 1, 2, "F115", 1);
+			Position(6112, 1, 3, "F116", 1);
+			Artikel("F114", true);
+			Einzel("F114", 1, "F114-1", 6);
+			Artikel("F115", true);
+			Einzel("F115", 1, "F115-1", 6);
+			Artikel("F116", true);
+			Einzel("F116", 1, "F116-1", 6);
+			xSQL.ExecQry("insert into setkop (NR, ARTNR, LFDNR) values (6112, 'F114', 1)");
+			xSQL.ExecQry("insert into setpos (NR, SORTIERUNG, ARTNR, LFDNR, KENNZLAGER) values (6112, 1, 'F115', 1, 1), (6112, 2, 'F116', 1, 1)");
+			Oeffnen(6112);
+			// Enter bucht wie OK
+			Dialoge.Bei<DSetAnzeigen>(d => Spaeter(d, () =>
+			{
+				Taste(Feld<DataGrid>(d, "dataGridPos"), Keys.Enter);
+				if (d.Visible)
+					d.DialogResult = DialogResult.Abort;
+			}));
 
-			Scannen("T114-1");
+			Scannen("F114-1");
 
-			Assert.Equal(3, Zahl("select sum(AKTAUSGMENGE) from maufpo where AUFTRNR=7112"));
-			Assert.Equal(3, Zahl("select count(*) from marteinz where AUFTRNR=7112 and STATUSNR=1"));
-			Assert.Equal(3, Zahl("select count(*) from lschpo where AUFTRNR=7112 and LIEFSCHNR=@p0", Convert.ToInt32(Label("labLiefSchNr"))));
+			Assert.Equal(3, Zahl("select sum(AKTAUSGMENGE) from maufpo where AUFTRNR=6112"));
+			Assert.Equal(3, Zahl("select count(*) from marteinz where AUFTRNR=6112 and STATUSNR=1"));
+			Assert.Equal(3, Zahl("select count(*) from lschpo where AUFTRNR=6112 and LIEFSCHNR=@p0", Convert.ToInt32(Label("labLiefSchNr"))));
+		}
+
+		[Fact]
+		public void DoppelklickBuchtMengenartikelAufDieGewaehltePosition()
+		{
+			Auftrag(6113);
+			Position(6113, 1, 1, "F117", 5);
+			Position(6113, 1, 2, "F117", 5);
+			Artikel("F117", false);
+			Einzel("F117", 1, "F117-0", 6);
+			Oeffnen(6113);
+			Dialoge.Bei<DEingabeAusgabemengen>(d => Feld<Button>(d, "btnOK").PerformClick());
+
+			Feld<DataGrid>(frm, "dataGridAuftrPos").CurrentRowIndex = 1;
+			frm.GetType().GetMethod("dataGridAuftrPos_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+
+			Assert.Equal(0, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6113 and UNTPOSNR=1"));
+			Assert.Equal(5, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6113 and UNTPOSNR=2"));
+		}
+
+		#endregion
+		#region Raster und Anzeige
+
+		[Fact]
+		public void RasterBlaetternUndHinweisDerZeile()
+		{
+			Auftrag(6201);
+			for (int i = 1; i <= 14; i++)
+				Position(6201, 1, i, "F201", 1, i == 13 ? "Vorsicht, schwer" : "");
+			Oeffnen(6201);
+			DataGrid raster = Feld<DataGrid>(frm, "dataGridAuftrPos");
+			string sHinweis = null;
+			Dialoge.Bei<DShowAuftrPosInfos>(d =>
+			{
+				sHinweis = d.labAuftrUntPosNr.Text + ": " + Feld<Label>(d, "labMAUFPOFREITEXT").Text;
+				Feld<Button>(d, "btnOK").PerformClick();
+			});
+
+			Klick("btnScrollTief");
+			Assert.Equal(10, raster.CurrentRowIndex);
+			Klick("btnScrollTief");
+			Assert.Equal(13, raster.CurrentRowIndex);
+			Klick("btnHoch1");
+			Assert.Equal(12, raster.CurrentRowIndex);
+			Assert.True(Sichtbar("btnHinweis"));
+			Klick("btnHinweis");
+			Assert.Equal("13: Vorsicht, schwer", sHinweis);
+			Klick("btnTief1");
+			Assert.False(Sichtbar("btnHinweis"));
+			Klick("btnTief1");
+			Assert.Equal(13, raster.CurrentRowIndex);
+			Klick("btnScrollHoch");
+			Assert.Equal(3, raster.CurrentRowIndex);
+		}
+
+		[Fact]
+		public void KopfdatenUndAuftragsdatenAnAus()
+		{
+			Auftrag(6202);
+			xSQL.ExecQry("update maufko set FREITEXT='Hintereingang' where AUFTRNR=6202");
+			Oeffnen(6202);
+
+			Assert.Equal("KUNDE", Label("labKunde"));
+			Assert.Equal("Fest", Label("labVAName"));
+			Assert.Equal("Hintereingang", Label("labFREITEXT"));
+			Assert.True(Sichtbar("labFREITEXT"));
+			Assert.True(Sichtbar("panPackstueck"));
+			Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnAuftragsdaten");
+			Assert.False(Sichtbar("panelAuftragsdaten"));
+			Assert.False(Sichtbar("panOptionenAnzeige"));
+			Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnAuftragsdaten");
+			Assert.True(Sichtbar("panelAuftragsdaten"));
+		}
+
+		[Fact]
+		public void MenuesOeffnenUndSchliessen()
+		{
+			Auftrag(6203);
+			Oeffnen(6203);
+
+			Klick("btnMenu");
+			Assert.True(Sichtbar("panOptionen"));
+			Klick("btnMenuAnzeigeOptionen");
+			Assert.False(Sichtbar("panOptionen"));
+			Assert.True(Sichtbar("panOptionenAnzeige"));
+			Klick("btnMenuOptionenAnzeigeClose");
+			Assert.False(Sichtbar("panOptionenAnzeige"));
+			Menue("btnMenu", "btnOpenMenuPackstueck");
+			Assert.True(Sichtbar("panMenuPackstueck"));
+			Klick("btnPackstueckMenuClose");
+			Assert.False(Sichtbar("panMenuPackstueck"));
+			Klick("btnLiefSch");
+			Assert.True(Sichtbar("panMenuLieferschein"));
+			Klick("btnMenuLieferscheinClose");
+			Assert.False(Sichtbar("panMenuLieferschein"));
+			Menue("btnMenu", "btnOptionenClose");
+			Assert.False(Sichtbar("panOptionen"));
+
+			// Escape schließt erst das offene Menü, dann das Formular
+			Klick("btnMenu");
+			Taste(Feld<Button>(frm, "btnFertig"), Keys.Escape);
+			Assert.False(Sichtbar("panOptionen"));
+			Assert.True(frm.Visible);
+			Taste(Feld<TextBox>(frm, "textBoxEingabe"), Keys.Escape);
+			Assert.False(frm.Visible);
+		}
+
+		[Fact]
+		public void AktualisierenZeigtNeuePositionen()
+		{
+			Auftrag(6204);
+			Position(6204, 1, 1, "F204", 1);
+			Oeffnen(6204);
+			Position(6204, 1, 2, "F204", 1);
+
+			Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnRefresh");
+
+			Assert.Equal("1.1 1.2", Zeilen());
+		}
+
+		[Fact]
+		public void AllePositionenOderNurOffene()
+		{
+			Auftrag(6205);
+			Position(6205, 1, 0, "", 0);
+			Position(6205, 1, 1, "F205", 1);
+			Position(6205, 1, 2, "F205", 1);
+			xSQL.ExecQry("update maufpo set AKTAUSGMENGE=1 where AUFTRNR=6205 and UNTPOSNR=2");
+			Oeffnen(6205);
+			Assert.Equal("1.1", Zeilen());
+
+			Menue("btnMenu", "btnMenuAnzeigeOptionen");
+			Anklicken("chkAllePoszeigen");
+
+			Assert.Equal("1.0 1.1 1.2", Zeilen());
+		}
+
+		[Fact]
+		public void NurHeuteUndMorgen()
+		{
+			Auftrag(6206);
+			Position(6206, 1, 1, "F206", 1);
+			Position(6206, 1, 2, "F206", 1);
+			xSQL.ExecQry("update maufpo set DATVON=@p0 where AUFTRNR=6206 and UNTPOSNR=2", DateTime.Today.AddDays(2));
+			Oeffnen(6206);
+
+			Menue("btnMenu", "btnNurHeute");
+			Assert.Equal("1.1", Zeilen());
+			Assert.False(Sichtbar("panOptionen"));
+
+			Klick("btnMenu");
+			Anklicken("chkNeuHeute");
+			Assert.False(Feld<CheckBox>(frm, "chkNeuHeute").Checked);
+			Assert.Equal("1.1 1.2", Zeilen());
+		}
+
+		[Fact]
+		public void KapitelAuswaehlenUndAlle()
+		{
+			Auftrag(6207);
+			for (int i = 1; i <= 9; i++)
+			{
+				Position(6207, i, 0, "", 0);
+				Position(6207, i, 1, "F207", 1);
+			}
+			Oeffnen(6207);
+			// eine Zeile tiefer, dann eine Seite: die letzte Zeile, nicht die leere neue Zeile
+			Dialoge.Bei<DKapitelAuswaehlen>(d =>
+			{
+				Feld<Button>(d, "btnTief1").PerformClick();
+				Feld<Button>(d, "btnTief").PerformClick();
+				Feld<Button>(d, "btnOK").PerformClick();
+			});
+
+			Menue("btnMenu", "btnKapitelAuswaehlen");
+
+			Assert.Equal("9", Label("labKapitel"));
+			Assert.Equal("Kapitel 9", Label("labKapitelBez"));
+			Assert.True(Sichtbar("panKapitel"));
+			Assert.Equal("9.1", Zeilen());
+
+			Dialoge.Bei<DKapitelAuswaehlen>(d => Feld<Button>(d, "btnAlleKapitel").PerformClick());
+			Menue("btnMenu", "btnKapitelAuswaehlen");
+
+			Assert.Equal("0", Label("labKapitel"));
+			Assert.False(Sichtbar("panKapitel"));
+			Assert.Equal(9, Zeilen().Split(' ').Length);
+		}
+
+		[Fact]
+		public void TabellenAufbauWirdGespeichertUndAngewandt()
+		{
+			string sSchluessel = GlobaleVariablen.REG_KEY_LAGERAUSGABE_GRID;
+			xBib.Biblio.DeleteRegistryString(sSchluessel);
+			try
+			{
+				Auftrag(6208);
+				Position(6208, 1, 1, "F208", 1);
+				Oeffnen(6208);
+				Dialoge.Bei<DTabellenAufbau>(d =>
+				{
+					Feld<ListView>(d, "listView1").Items[0].SubItems[1].Text = "Kapitel";
+					Feld<Button>(d, "btnOK").PerformClick();
+				});
+				Dialoge.Bei<DTabellenAufbau>(d =>
+				{
+					Feld<ListView>(d, "listView1").Items[0].SubItems[1].Text = "Verworfen";
+					Feld<Button>(d, "btnAbbrechen").PerformClick();
+				});
+
+				Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
+				Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
+
+				Assert.Equal("POSNR", xBib.Biblio.GetRegistryString(sSchluessel, "Feldname0", ""));
+				Assert.Equal("Kapitel", xBib.Biblio.GetRegistryString(sSchluessel, "Titel0", ""));
+				Assert.Equal("Kapitel", Feld<DataGrid>(frm, "dataGridAuftrPos").TableStyles[0].GridColumnStyles[0].HeaderText);
+			}
+			finally
+			{
+				xBib.Biblio.DeleteRegistryString(sSchluessel);
+			}
+		}
+
+		[Fact]
+		public void BilderDesArtikelsDurchblaettern()
+		{
+			string sOrdner = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "flb-bilder");
+			System.IO.Directory.CreateDirectory(sOrdner);
+			foreach (string sDatei in new[] { "t209a.png", "t209b.png" })
+				using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
+					bmp.Save(System.IO.Path.Combine(sOrdner, sDatei), System.Drawing.Imaging.ImageFormat.Png);
+			string sOriginal = GlobaleVariablen.sBilderOriginalPfad;
+			string sNetzwerk = GlobaleVariablen.sBilderNetzwerkPfad;
+			GlobaleVariablen.sBilderOriginalPfad = "C:\\ZenbeVio\\Bilder\\";
+			GlobaleVariablen.sBilderNetzwerkPfad = sOrdner + "/";
+			try
+			{
+				Auftrag(6209);
+				Position(6209, 1, 1, "F209", 1);
+				Position(6209, 1, 2, "F210", 1);
+				xSQL.ExecQry("insert into martbild (ARTNR, DATEINAME, PFADNAME) values ('F209', 't209a.png', 'C:\\ZenbeVio\\Bilder\\'), ('F209', 't209b.png', 'C:\\ZenbeVio\\Bilder\\')");
+				Oeffnen(6209);
+				string sAnzeige = null;
+				Dialoge.Bei<DArtikelBilderAnz>(d => Spaeter(d, () =>
+				{
+					sAnzeige = Feld<Label>(d, "labBilderAnzahl").Text + " " + Feld<Label>(d, "labDateiname").Text;
+					Feld<Button>(d, "btnNaechstes").PerformClick();
+					sAnzeige += " " + Feld<Label>(d, "labAktuellesBild").Text + " " + Feld<Label>(d, "labDateiname").Text + " " + Feld<PictureBox>(d, "pictureBox1").Visible;
+					Feld<Button>(d, "btnOK").PerformClick();
+				}));
+				Dialoge.Bei<DArtikelBilderAnz>(d =>
+				{
+					sAnzeige += " / " + Feld<Label>(d, "labBilderAnzahl").Text;
+					Feld<Button>(d, "btnOK").PerformClick();
+				});
+
+				Menue("btnMenu", "btnBilderAnzeigen");
+				Feld<DataGrid>(frm, "dataGridAuftrPos").CurrentRowIndex = 1;
+				Menue("btnMenu", "btnBilderAnzeigen");
+
+				Assert.Equal("2 t209a.png 2 t209b.png True / 0", sAnzeige);
+				Assert.Empty(Dialoge.Meldungen);
+			}
+			finally
+			{
+				GlobaleVariablen.sBilderOriginalPfad = sOriginal;
+				GlobaleVariablen.sBilderNetzwerkPfad = sNetzwerk;
+			}
+		}
+
+		#endregion
+		#region Packstücke
+
+		[Fact]
+		public void NeuesPackstueckAusDerSuche()
+		{
+			Auftrag(6301);
+			Artikel("F301", false, true);
+			Einzel("F301", 1, "F301-0", 6);
+			Oeffnen(6301);
+			Dialoge.Bei<DNeuesPackstueck>(d =>
+			{
+				DataTable dtArtikel = Feld<DataTable>(d, "dtArtikel");
+				Feld<DataGrid>(d, "dataGridArtikel").CurrentRowIndex = dtArtikel.Rows.IndexOf(dtArtikel.Select("INVENTARNR='F301-0'")[0]);
+				Feld<TextBox>(d, "textBox1").Text = "Kiste Bühne";
+				Feld<Button>(d, "btnOK").PerformClick();
+			});
+			Dialoge.Bei<DNeuesPackstueck>(d => Feld<Button>(d, "btnAbbrechen").PerformClick());
+
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnSuchePackstueck");
+
+			Assert.Equal("1", Label("labPackstueckLaufNr"));
+			Assert.Equal("Kiste Bühne", Label("labPackstueckBez"));
+			Assert.Equal("Kiste Bühne", Wert("select BEZEICHNUNG from packstueck_kopf where AUFTRNR=6301 and INVENTARNR='F301-0'"));
+			Assert.False(Sichtbar("panMenuPackstueck"));
+
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstClose", "btnMenu", "btnOpenMenuPackstueck", "btnSuchePackstueck");
+			Assert.Equal("0", Label("labPackstueckLaufNr"));
+			Assert.Equal(1, Zahl("select count(*) from packstueck_kopf where AUFTRNR=6301"));
+		}
+
+		[Fact]
+		public void NeuesPackstueckEingegeben()
+		{
+			Auftrag(6302);
+			Artikel("F302", false, true);
+			Einzel("F302", 1, "F302-0", 6);
+			Artikel("F303", false);
+			Einzel("F303", 1, "F303-0", 6);
+			Oeffnen(6302);
+			Dialoge.Bei<DEingabeText>(d =>
+			{
+				d.tboxEingabe.Text = "F303-0";
+				Feld<Button>(d, "btnSpeichern").PerformClick();
+			});
+			Dialoge.Bei<DEingabeText>(d =>
+			{
+				d.tboxEingabe.Text = "F302-0";
+				Feld<Button>(d, "btnSpeichern").PerformClick();
+			});
+
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnNeuesPackstueck");
+			Assert.Equal(new[] { "Dieser Artikel ist kein Packstück!\n(Inv.Nr.: F303-0)" }, Dialoge.Meldungen);
+			Assert.Equal("0", Label("labPackstueckLaufNr"));
+
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnNeuesPackstueck");
+			Assert.Equal("1", Label("labPackstueckLaufNr"));
+			Assert.Equal("F302-0", Label("labPackstueckInvNr"));
+			Assert.Equal(1, Zahl("select count(*) from packstueck_kopf where AUFTRNR=6302"));
+			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=6302 and ARTNR='F303'"));
+		}
+
+		[Fact]
+		public void PackstueckImAuftragWaehlenUndSchliessen()
+		{
+			Auftrag(6303);
+			Position(6303, 1, 1, "F305", 2);
+			Artikel("F304", false, true);
+			Einzel("F304", 1, "F304-0", 6);
+			Artikel("F305", true);
+			Einzel("F305", 1, "F305-1", 6);
+			Einzel("F305", 2, "F305-2", 6);
+			Oeffnen(6303);
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckImAuftrag");
+			Assert.Equal(new[] { "Im Auftrag gibt es noch kein Packstück!" }, Dialoge.Meldungen);
+
+			Scannen("F304-0");
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstClose");
+			Assert.Equal("0", Label("labPackstueckLaufNr"));
+			Scannen("F305-1");
+			Dialoge.Bei<DListeAuswaehlen>(d => Feld<Button>(d, "btnOK").PerformClick());
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckImAuftrag");
+			Scannen("F305-2");
+
+			Assert.Equal("1", Label("labPackstueckLaufNr"));
+			Assert.Equal("F304-0", Label("labPackstueckInvNr"));
+			Assert.Equal(0, Zahl("select PACKSTUECK_KOPF_AUFTR_LFDNR from lschpo where INVENTARNR='F305-1'"));
+			Assert.Equal(1, Zahl("select PACKSTUECK_KOPF_AUFTR_LFDNR from lschpo where INVENTARNR='F305-2'"));
+		}
+
+		[Fact]
+		public void UmpackenInEinenAnderenBehaelter()
+		{
+			Auftrag(6304);
+			Position(6304, 1, 1, "F308", 1);
+			Artikel("F306", false, true);
+			Einzel("F306", 1, "F306-0", 6);
+			Artikel("F307", true, true);
+			Einzel("F307", 1, "F307-1", 6);
+			Einzel("F307", 2, "F307-2", 6);
+			Artikel("F308", true);
+			Einzel("F308", 1, "F308-1", 6);
+			Oeffnen(6304);
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
+			Assert.Equal(new[] { "Bevor Sie umpacken können müssen Sie das alte Packstück festlegen!" }, Dialoge.Meldungen);
+			Scannen("F306-0");
+			Scannen("F308-1");
+			foreach (string sNeu in new[] { "F307-1", "F307-2" })
+				Dialoge.Bei<DSuchePackstueck>(d =>
+				{
+					DataTable dtPackst = Feld<DataTable>(d, "dt");
+					Feld<DataGrid>(d, "dataGridPackst").CurrentRowIndex = dtPackst.Rows.IndexOf(dtPackst.Select("INVENTARNR='" + sNeu + "'")[0]);
+					Feld<Button>(d, "btnOK").PerformClick();
+				});
+
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
+
+			Assert.Equal("F307", Wert("select ARTNR from packstueck_kopf where AUFTRNR=6304"));
+			Assert.Equal("F307", Wert("select ARTNR from lschpo where AUFTRNR=6304 and PACKSTUECK_KOPF_ID > 0 and PACKSTUECK_POS_ID=0"));
+			Assert.Equal("F307-2", Label("labPackstueckInvNr"));
+			Assert.Equal(6, Zahl("select STATUSNR from marteinz where INVENTARNR='F307-1'"));
+			Assert.Equal(1, Zahl("select STATUSNR from marteinz where INVENTARNR='F307-2'"));
+			Assert.Equal(10, Zahl("select BESTANDAKT from mart where ARTNR='F306'"));
+		}
+
+		[Fact]
+		public void PackstueckUmbenennenUndPackzettel()
+		{
+			Auftrag(6305);
+			Artikel("F309", false, true);
+			Einzel("F309", 1, "F309-0", 6);
+			Oeffnen(6305);
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckEdit", "btnMenu", "btnOpenMenuPackstueck", "btnPackzettel");
+			Assert.Equal(0, Zahl("select count(*) from druckwarteschlange where BELEGART=5"));
+			Scannen("F309-0");
+			Dialoge.Bei<DEingabeText>(d =>
+			{
+				d.tboxEingabe.Text = "Rollcontainer Bar";
+				Feld<Button>(d, "btnSpeichern").PerformClick();
+			});
+
+			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckEdit", "btnMenu", "btnOpenMenuPackstueck", "btnPackzettel");
+
+			int iId = Convert.ToInt32(Wert("select ID from packstueck_kopf where AUFTRNR=6305"));
+			Assert.Equal("Rollcontainer Bar", Wert("select BEZEICHNUNG from packstueck_kopf where ID=@p0", iId));
+			Assert.Equal("Rollcontainer Bar", Label("labPackstueckBez"));
+			Assert.Equal(1, Druckauftraege(5, iId));
+		}
+
+		#endregion
+		#region Lieferscheine, Druck, Fertig
+
+		[Fact]
+		public void NeuerLieferscheinUndLieferscheinSuchen()
+		{
+			Auftrag(6401);
+			Position(6401, 1, 1, "F401", 3);
+			Artikel("F401", true);
+			Einzel("F401", 1, "F401-1", 6);
+			Einzel("F401", 2, "F401-2", 6);
+			Einzel("F401", 3, "F401-3", 6);
+			Oeffnen(6401);
+			Menue("btnLiefSch", "btnSucheLieferschein");
+			Assert.Equal(new[] { "Es gibt noch keinen Lieferschein für diesen Auftrag!" }, Dialoge.Meldungen);
+
+			Scannen("F401-1");
+			string sErster = Label("labLiefSchNr");
+			Menue("btnLiefSch", "btnNeuerLiefSch");
+			Assert.Equal("0", Label("labLiefSchNr"));
+			Scannen("F401-2");
+			string sZweiter = Label("labLiefSchNr");
+			Dialoge.Bei<DListeAuswaehlen>(d =>
+			{
+				Feld<DataGrid>(d, "dataGridListe").CurrentRowIndex = 1;
+				Feld<Button>(d, "btnOK").PerformClick();
+			});
+			Menue("btnLiefSch", "btnSucheLieferschein");
+			Scannen("F401-3");
+
+			Assert.NotEqual(sErster, sZweiter);
+			Assert.Equal(sErster, Label("labLiefSchNr"));
+			Assert.Equal(sErster, Wert("select LIEFSCHNR from lschpo where INVENTARNR='F401-3'").ToString());
+		}
+
+		[Fact]
+		public void LieferscheinAnzeigenUndDrucken()
+		{
+			Auftrag(6402);
+			Position(6402, 1, 1, "F402", 1);
+			Artikel("F402", true);
+			Einzel("F402", 1, "F402-1", 6);
+			Oeffnen(6402);
+			Menue("btnLiefSch", "btnLiefSch2");
+			Assert.Equal(new[] { GlobaleVariablen.MSG_ES_GIBT_NOCH_KEINEN_LS }, Dialoge.Meldungen);
+			Scannen("F402-1");
+			int iZeilen = 0;
+			Dialoge.Bei<ZenbeVio.Resources.DLieferschein>(d =>
+			{
+				iZeilen = ((DataTable)Feld<DataGrid>(d, "dataGridAuftrPos").DataSource).Rows.Count;
+				Feld<Button>(d, "btnDrucken").PerformClick();
+				Feld<Button>(d, "btnOK").PerformClick();
+			});
+
+			Menue("btnLiefSch", "btnLiefSch2");
+
+			Assert.Equal(1, iZeilen);
+			Assert.Equal(1, Druckauftraege(1, Convert.ToInt32(Label("labLiefSchNr"))));
+		}
+
+		[Fact]
+		public void EtikettDrucken()
+		{
+			Auftrag(6403);
+			Artikel("F403", true);
+			Einzel("F403", 1, "F403-1", 6);
+			Oeffnen(6403);
+			foreach (string sSuche in new[] { "F403-9", "F403-1" })
+				Dialoge.Bei<DEtikettDrucken>(d => Spaeter(d, () =>
+				{
+					Feld<TextBox>(d, "textBoxSuchen").Text = sSuche;
+					Feld<Button>(d, "btnSuchen").PerformClick();
+					Feld<Button>(d, "btnPrintEtikett").PerformClick();
+					Feld<Button>(d, "btnAbbrechen").PerformClick();
+				}));
+
+			Menue("btnLiefSch", "btnEtikett", "btnEtikett");
+
+			Assert.Equal(1, Zahl("select count(*) from druckwarteschlange where BELEGART=7 and INVENTARNR like 'F403%'"));
+			Assert.Equal("F403-1", Wert("select INVENTARNR from druckwarteschlange where BELEGART=7 and INVENTARNR like 'F403%'"));
+		}
+
+		[Fact]
+		public void LadelisteDrucken()
+		{
+			Auftrag(6404);
+			Oeffnen(6404);
+
+			Menue("btnMenu", "btnPrintLadeliste");
+
+			Assert.Equal(1, Druckauftraege(2, 6404));
+			Assert.False(Sichtbar("panOptionen"));
+		}
+
+		[Fact]
+		public void AuftragFertigErstNachJa()
+		{
+			Auftrag(6405);
+			Oeffnen(6405);
+			Dialoge.Antwort(DialogResult.No);
+			Menue("btnMenu", "btnFertig");
+			Assert.Equal(0, Zahl("select ACTION_KENNZ from maufko where AUFTRNR=6405"));
+
+			Menue("btnFertig");
+
+			Assert.Equal(1, Zahl("select ACTION_KENNZ from maufko where AUFTRNR=6405"));
 		}
 
 		#endregion

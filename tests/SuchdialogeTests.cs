@@ -46,17 +46,27 @@ namespace ZenbeVio.Tests
 			return ((Label)Feld(menue, "labStatus")).Text;
 		}
 
+		private static Exception fehlerImDialog;
+
 		/// <summary>
 		/// Die nächste modale Instanz von T bekommt die Aktion; bleibt der Dialog danach offen,
-		/// wird er mit Cancel geschlossen, damit kein Test hängt.
+		/// wird er mit Cancel geschlossen, damit kein Test hängt. Ein Fehler in der Aktion wird
+		/// nach dem Menüknopf gemeldet. Dazu eine leere zweite Antwort: Dialoge vergisst den
+		/// Dialog schon bei FormClosed und kann ihn, solange er noch sichtbar ist, ein zweites Mal
+		/// sehen; ohne Aktion würde es dann Cancel setzen.
 		/// </summary>
 		private static void Modal<T>(Action<T> aktion) where T : Form
 		{
+			fehlerImDialog = null;
 			Dialoge.Bei<T>(d =>
 			{
 				try
 				{
 					aktion(d);
+				}
+				catch (Exception ex)
+				{
+					fehlerImDialog = ex;
 				}
 				finally
 				{
@@ -64,6 +74,7 @@ namespace ZenbeVio.Tests
 						d.DialogResult = DialogResult.Cancel;
 				}
 			});
+			Dialoge.Bei<T>(d => { });
 		}
 
 		/// <summary>
@@ -75,6 +86,8 @@ namespace ZenbeVio.Tests
 			{
 				menue.Show();
 				Rufe(menue, sHandler);
+				if (fehlerImDialog != null)
+					throw new Exception("Fehler im Dialog", fehlerImDialog);
 				return Status(menue);
 			}
 		}
@@ -284,19 +297,19 @@ namespace ZenbeVio.Tests
 		{
 			xSQL.ExecQry("insert into lagerhallen (HALLE, BEMERKUNG, FILIALE) values ('SU-H1', 'Halle Süd', '01')");
 			object oID = xSQL.GetWert("select LAST_INSERT_ID()");
-			xSQL.ExecQry("insert into lagerhallen (HALLE, BEMERKUNG, FILIALE) values ('SU-H2', 'Halle West', '01')");
+			xSQL.ExecQry("insert into lagerhallen (HALLE, BEMERKUNG, FILIALE) values ('SU-HZ', 'Halle West', '01')");
 			xSQL.ExecQry("insert into lagerplaetze (LAGERHALLEN_ID, PLATZ) values (@p0, 'SU-P1'), (@p0, 'SU-P2'), (@p1, 'SU-P8'), (@p1, 'SU-P9')", oID, Convert.ToInt32(oID) + 1);
 			Modal<DSucheHallePlatz>(d =>
 			{
-				// erst Halle 2, dann die leere Zeile unter den Hallen, dann Halle 1
-				HalleWaehlen(d, "SU-H2");
-				HallenZeile(d, ((DataTable)Feld(d, "dtHalle")).Rows.Count);
+				// Halle 1, dann die leere Zeile unter den Hallen, dann die letzte Halle darüber
 				HalleWaehlen(d, "SU-H1");
+				HallenZeile(d, ((DataTable)Feld(d, "dtHalle")).Rows.Count);
+				HalleWaehlen(d, "SU-HZ");
 				((DataGrid)Feld(d, "dataGridPlatz")).CurrentRowIndex = 1;
 				Rufe(d, "btnOK_Click");
 			});
 
-			Assert.Equal("Halle: SU-H1, Platz: SU-P2", MenueKnopf("btnHallePlatz_Click"));
+			Assert.Equal("Halle: SU-HZ, Platz: SU-P9", MenueKnopf("btnHallePlatz_Click"));
 		}
 
 		[Fact]

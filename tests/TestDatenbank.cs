@@ -30,6 +30,7 @@ namespace ZenbeVio.Tests
 			Thread.CurrentThread.CurrentCulture = CultureInfo.DefaultThreadCurrentCulture;
 			Thread.CurrentThread.CurrentUICulture = CultureInfo.DefaultThreadCurrentCulture;
 			Program.EinstellungenLaden();
+			ZenbeVio.xBib.Biblio.sRegKeyProgramm = "Software\\ZenbeVio.Tests";
 
 			string sDatenbank = Environment.GetEnvironmentVariable("ZENBEVIO_TESTDB") ?? "zenbevio_test";
 			GlobaleVariablen.SqlAnmeldungDatabase = "";

@@ -18,7 +18,7 @@ namespace ZenbeVio.xBib
 		/// Alle Einstellungen des Programms liegen unter HKEY_CURRENT_USER\Software\ZenbeVio; die
 		/// Schlüssel der Formulare ("\LagRueckAuswahl", REG_KEY_...) darunter.
 		/// </summary>
-		public const string REG_KEY_PROGRAMM = "Software\\ZenbeVio";
+		public static string sRegKeyProgramm = "Software\\ZenbeVio";
 
 		#region SQL-Literale
 
@@ -49,7 +49,7 @@ namespace ZenbeVio.xBib
 
 		private static RegistryKey OeffneSchluessel(string sSchluessel)
 		{
-			return Registry.CurrentUser.CreateSubKey(REG_KEY_PROGRAMM + sSchluessel);
+			return Registry.CurrentUser.CreateSubKey(sRegKeyProgramm + sSchluessel);
 		}
 
 		public static string GetRegistryString(string sSchluessel, string sName, string sStandard)
@@ -93,7 +93,7 @@ namespace ZenbeVio.xBib
 		/// </summary>
 		public static void DeleteRegistryString(string sSchluessel)
 		{
-			Registry.CurrentUser.DeleteSubKeyTree(REG_KEY_PROGRAMM + sSchluessel, false);
+			Registry.CurrentUser.DeleteSubKeyTree(sRegKeyProgramm + sSchluessel, false);
 		}
 
 		public static int GetLastAuftrNr()
@@ -139,10 +139,17 @@ namespace ZenbeVio.xBib
 
 		/// <summary>
 		/// Auf dem Scanner wurde das Formular an den Bildschirm angepasst; auf dem Desktop behält
-		/// es seine Größe.
+		/// es seine Größe. Das Grid des Scanners kennt keine andersfarbigen Zeilen: jede Zeile
+		/// bekommt die Farbe des Grids, damit ihre Schrift lesbar bleibt.
 		/// </summary>
-		public static void SetDisplaySettings(Form formular)
+		public static void SetDisplaySettings(Control control)
 		{
+			foreach (Control c in control.Controls)
+			{
+				if (c is DataGrid)
+					((DataGrid)c).AlternatingBackColor = ((DataGrid)c).BackColor;
+				SetDisplaySettings(c);
+			}
 		}
 
 		/// <summary>
