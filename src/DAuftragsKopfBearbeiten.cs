@@ -1037,8 +1037,9 @@ namespace ZenbeVio
 				return;
 			}
 			
-			// Dispo may start before the VA but never after its start, and each "bis" must not lie
-			// before its "von"; the times in the combo boxes are not part of this check.
+			// Dispo may start before the VA but never after its start (when the VA period is shown),
+			// and each "bis" must not lie before its "von"; the times in the combo boxes are not
+			// part of this check.
 			if ( (dtpVADatBis.Value < dtpVADatVon.Value) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) ||
 				 (Resources.GlobaleVariablen.iProgrammTyp != 1 && dtpDatumVon.Value > dtpVADatVon.Value ) ||

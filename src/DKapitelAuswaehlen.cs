@@ -132,6 +132,8 @@ namespace ZenbeVio
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
+            // An empty list or Mono's empty new row below it has no chapter to return.
+            if (dataGridAuftrPos.CurrentRowIndex < 0 || dataGridAuftrPos.CurrentRowIndex >= dt.Rows.Count) return;
             // Column 0 is POSNR because col1 is added to the table style first. Changing the
             // column order breaks both values.
             iPosNr = Convert.ToInt32(dataGridAuftrPos[dataGridAuftrPos.CurrentRowIndex, 0].ToString());
@@ -420,7 +422,6 @@ namespace ZenbeVio
             this.btnOK.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(0)), ((System.Byte)(64)), ((System.Byte)(64)));
             this.btnOK.BorderColor = System.Drawing.Color.LightGray;
             this.btnOK.BorderStyle = System.Windows.Forms.BorderStyle.None;
-            this.btnOK.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
             this.btnOK.Font = new System.Drawing.Font("Tahoma", 10F, System.Drawing.FontStyle.Regular);
             this.btnOK.ForeColor = System.Drawing.Color.White;

@@ -74,7 +74,7 @@ namespace ZenbeVio
 		{
 			// "*" und "." sind Platzhalter; Nummer: irgendwo in KOTRNR, Name: Bezeichnung beginnt mit...
 			string sSuch = textBoxSuchen.Text.Replace("*", "%").Replace(".", "%").ToUpper();
-			string sql = "SELECT KOTRNR, IFNULL(KOSTNR, 0) AS KOSTNR, KOTRBEZ FROM kotr WHERE ";
+			string sql = "SELECT KOTRNR, COALESCE(KOSTNR, 0) AS KOSTNR, KOTRBEZ FROM kotr WHERE ";
 			if (cboSuchFeld.SelectedIndex == 0)
 				sql = sql + "KOTRNR like @p0";
 			else

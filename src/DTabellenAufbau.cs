@@ -186,7 +186,6 @@ namespace ZenbeVio
             this.tabControl1.Controls.Add(this.tabTabelle);
             this.tabControl1.Controls.Add(this.tabEingabe);
             this.tabControl1.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.tabControl1.Font = new System.Drawing.Font("Tahoma", 1F, System.Drawing.FontStyle.Regular);
             this.tabControl1.Location = new System.Drawing.Point(0, 0);
             this.tabControl1.Name = "tabControl1";
             this.tabControl1.SelectedIndex = 0;

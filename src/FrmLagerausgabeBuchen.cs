@@ -798,7 +798,7 @@ namespace ZenbeVio
 		{
 			try
 			{
-				if (this.dataGridAuftrPos.CurrentRowIndex < dt.DefaultView.Count - 1)
+				if (this.dataGridAuftrPos.CurrentRowIndex < ((DataTable)this.dataGridAuftrPos.DataSource).DefaultView.Count - 1)
 				{
 					this.dataGridAuftrPos.CurrentRowIndex = this.dataGridAuftrPos.CurrentRowIndex + 1;
 				}
@@ -838,13 +838,13 @@ namespace ZenbeVio
 		{
 			try
 			{
-				if (this.dataGridAuftrPos.CurrentRowIndex < dt.DefaultView.Count - 10)
+				if (this.dataGridAuftrPos.CurrentRowIndex < ((DataTable)this.dataGridAuftrPos.DataSource).DefaultView.Count - 10)
 				{
 					this.dataGridAuftrPos.CurrentRowIndex = this.dataGridAuftrPos.CurrentRowIndex + 10;
 				}
 				else
 				{
-					this.dataGridAuftrPos.CurrentRowIndex = dt.DefaultView.Count - 1;
+					this.dataGridAuftrPos.CurrentRowIndex = ((DataTable)this.dataGridAuftrPos.DataSource).DefaultView.Count - 1;
 				}
 			}
 			catch (Exception)

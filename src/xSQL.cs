@@ -31,7 +31,6 @@ namespace ZenbeVio
 					csb.UserID = GlobaleVariablen.SqlAnmeldungUserID;
 					csb.Password = GlobaleVariablen.SqlAnmeldungPassword;
 					csb.SslMode = MySqlSslMode.None;
-					csb.AllowUserVariables = true;
 					GlobaleVariablen._IDbConnectionPublic = new MySqlConnection(csb.ConnectionString);
 				}
 				else

@@ -188,19 +188,49 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void AusgegebenerEinzelartikelWirdNichtNochmalGebucht()
+		public void PaketMitMengenteilBuchtStuecklistenMengeUndStornoGibtAllesZurueck()
 		{
-			AuftragMitEinzelUndMenge(4102, "LA111", "LA112");
-			int iLsNr = 0, iLsPos = 0;
-			Assert.True(Ausgeben(4102, 1, 1, "LA111", 1, "LA111-1", 1, ref iLsNr, ref iLsPos, 1));
+			// Paket LA221-1 (Position 1.1): Einzelartikel LA223-1 und 4 Stk. Mengenartikel LA222
+			AuftragMitEinzelUndMenge(4112, "LA221", "LA222");
+			Artikel("LA223", 1, 5);
+			Einzelartikel("LA223", 1, "LA223-1");
+			xSQL.ExecQry("insert into marteinzstlis (MASTERARTNR, MASTERLFDNR, ARTNR, LFDNR, INVENTARNR, MENGE, SORTIERUNG) values" +
+				" ('LA221', 1, 'LA223', 1, 'LA223-1', 1, 1), ('LA221', 1, 'LA222', 1, '', 4, 2)");
+			// ein älteres Paket desselben Hauptartikels auf einem Auftrag mit höherer Nummer
+			Position(4199, 1, 1, "LA221", 1, 1, "2026-01-05", "2026-01-09");
+			xSQL.ExecQry("update maufpo set LFDNR=1, PAKETNR=5, PAKETNR_LFDNR=1 where AUFTRNR=4199");
+			string sVorschlag = null;
+			Dialoge.Bei<DPaketAnzeigen>(d => Feld<Button>(d, "btnOK").PerformClick());
+			Dialoge.Bei<DEingabeAusgabemengen>(d =>
+			{
+				sVorschlag = Feld<TextBox>(d, "textBoxEingabeEigen").Text;
+				Feld<Button>(d, "btnOK").PerformClick();
+			});
+			using (FrmLagerausgabeBuchen frm = new FrmLagerausgabeBuchen())
+			{
+				frm.labAuftrNr.Text = "4112";
+				frm.Show();
+				try
+				{
+					Feld<TextBox>(frm, "textBoxEingabe").Text = "LA221-1";
+					Feld<Button>(frm, "btnOK").PerformClick();
+					Assert.Equal("4", sVorschlag);
+					Assert.Equal(2.0, Wert("select count(*) from maufpo where AUFTRNR=4112 and POSNR=9000 and PAKETNR > 0"));
+					Assert.Equal(46.0, Wert("select BESTANDAKT from mart where ARTNR='LA222'"));
 
-			int iLsNr2 = iLsNr, iLsPos2 = 0;
-			Assert.False(Ausgeben(4102, 1, 1, "LA111", 1, "LA111-1", 1, ref iLsNr2, ref iLsPos2, 1));
-
-			Assert.Equal(GlobaleVariablen.MSG_ARTIKEL_SCHON_AUSGEGEBEN, Assert.Single(Dialoge.Meldungen));
-			Assert.Equal(1.0, Wert("select count(*) from lschpo where LIEFSCHNR=@p0", iLsNr));
-			Assert.Equal(1.0, Wert("select AKTAUSGMENGE from maufpo where AUFTRNR=4102 and POSNR=1 and UNTPOSNR=1"));
-			Assert.Equal(4.0, Wert("select BESTANDAKT from mart where ARTNR='LA111'"));
+					// Nochmal gescannt: [Ja] storniert das ganze Paket
+					Feld<TextBox>(frm, "textBoxEingabe").Text = "LA221-1";
+					Feld<Button>(frm, "btnOK").PerformClick();
+				}
+				finally
+				{
+					frm.Close();
+				}
+			}
+			Assert.Equal(0.0, Wert("select count(*) from lschpo where AUFTRNR=4112"));
+			Assert.Equal(0.0, Wert("select count(*) from maufpo where AUFTRNR=4112 and POSNR=9000"));
+			Assert.Equal(new[] { 5.0, 50.0, 5.0 }, new[] { Wert("select BESTANDAKT from mart where ARTNR='LA221'"),
+				Wert("select BESTANDAKT from mart where ARTNR='LA222'"), Wert("select BESTANDAKT from mart where ARTNR='LA223'") });
 		}
 
 		[Fact]

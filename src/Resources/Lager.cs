@@ -75,7 +75,7 @@ namespace ZenbeVio.Resources
 		public bool bSucheArtikelInAuftrPos(int iAuftrNr, string sArtNr, ref int iPosNr, ref int iUntPosNr, ref int iAnzahl,
 			bool bMeldung, int iModus, int iKapitel)
 		{
-			DataTable dt = xSQL.GetDataSet("select POSNR, UNTPOSNR from maufpo where AUFTRNR=@p0 and ARTNR=@p1" +
+			DataTable dt = xSQL.GetDataSet("select POSNR, UNTPOSNR from maufpo where AUFTRNR=@p0 and ARTNR=@p1 and POSNR < 9000" +
 				" and ( (AUFTRMENGE-FREMDMENGE+RESERVEMENGE > AKTAUSGMENGE) OR (FREMDMENGE > 0 AND FREMDMENGE > AUSGFREMDMENGE) )" +
 				(iKapitel > 0 ? " and POSNR=@p2" : "") +
 				" order by POSNR, UNTPOSNR", "MAUFPO", iAuftrNr, sArtNr, iKapitel);
@@ -96,7 +96,7 @@ namespace ZenbeVio.Resources
 		{
 			try
 			{
-				int iKapitel = iKapitelAnlegen(iAuftrNr, Vorgabe(GlobaleVariablen.sAuftragPosZusaetzlich, "Zusätzlich"));
+				int iKapitel = iKapitelAnlegen(iAuftrNr, GlobaleVariablen.sAuftragPosZusaetzlich);
 				object o = xSQL.GetWert("select MIN(UNTPOSNR) from maufpo where AUFTRNR=@p0 and POSNR=@p1 and UNTPOSNR > 0 and ARTNR=@p2", iAuftrNr, iKapitel, sArtNr);
 				if (o != null)
 				{
@@ -117,17 +117,17 @@ namespace ZenbeVio.Resources
 		}
 
 		/// <summary>
-		/// Legt für ein Paket-Teil eine Position ab 9000 an (iPosNr 9000 = noch keine).
+		/// Legt für ein Paket-Teil eine Unterposition von 9000 an, Menge aus der Stückliste
+		/// (marteinzstlis) des Hauptartikels, der zuletzt mit dieser Paket-Nr. gebucht wurde.
 		/// </summary>
 		public bool bPaketPosInAuftrAnlegen(int iAuftrNr, ref int iPosNr, ref int iUntPosNr, string sArtNr, int iPaketNr)
 		{
 			try
 			{
-				object o = xSQL.GetWert("select MAX(POSNR) from maufpo where AUFTRNR=@p0 and POSNR >= 9000", iAuftrNr);
-				int iNeuePosNr = (o == null) ? 9000 : Convert.ToInt32(o) + 1;
+				object o = xSQL.GetWert("select S.MENGE from maufpo P, marteinzstlis S where P.AUFTRNR=@p0 and P.PAKETNR=@p1 and P.POSNR < 9000" +
+					" and S.MASTERARTNR=P.ARTNR and S.MASTERLFDNR=P.LFDNR and S.ARTNR=@p2 order by P.PAKETNR_LFDNR desc", iAuftrNr, iPaketNr, sArtNr);
 				string sIdString = "";
-				iUntPosNr = iPosAnlegen(iAuftrNr, iNeuePosNr, sArtNr, 0, iPaketNr, ref sIdString);
-				iPosNr = iNeuePosNr;
+				iUntPosNr = iPosAnlegen(iAuftrNr, 9000, sArtNr, o == null ? 0 : Convert.ToDouble(o), iPaketNr, ref sIdString);
 				return true;
 			}
 			catch (Exception err)
@@ -148,12 +148,12 @@ namespace ZenbeVio.Resources
 
 		/// <summary>
 		/// Paket-Nr. und deren lfd. Nr. der Position, auf die der Paket-Hauptartikel (Artikel, lfd.
-		/// Nr.) gebucht wurde; 0 = gefunden, -1 = keine.
+		/// Nr.) zuletzt gebucht wurde (jüngste Lieferschein-Zeile des Pakets); 0 = gefunden, -1 = keine.
 		/// </summary>
 		public static int iGetPaketNrLfdNr(string sArtNr, int iLfdNr, ref int iPaketNr, ref int iPaketNrLfdNr)
 		{
-			DataTable dt = xSQL.GetDataSet("select PAKETNR, PAKETNR_LFDNR from maufpo where ARTNR=@p0 and LFDNR=@p1 and PAKETNR > 0 and POSNR < 9000" +
-				" order by AUFTRNR desc, PAKETNR desc, PAKETNR_LFDNR desc", "MAUFPO", sArtNr, iLfdNr);
+			DataTable dt = xSQL.GetDataSet("select P.PAKETNR, P.PAKETNR_LFDNR from maufpo P left outer join lschpo L on L.AUFTRNR=P.AUFTRNR and L.PAKETNR=P.PAKETNR" +
+				" and L.PAKETNR_LFDNR=P.PAKETNR_LFDNR where P.ARTNR=@p0 and P.LFDNR=@p1 and P.PAKETNR > 0 and P.POSNR < 9000 order by L.ERFDAT desc", "MAUFPO", sArtNr, iLfdNr);
 			if (dt.Rows.Count == 0)
 				return -1;
 			iPaketNr = Zahl(dt.Rows[0]["PAKETNR"]);
@@ -169,8 +169,7 @@ namespace ZenbeVio.Resources
 		/// fortsetzen (0 = neuen anlegen), Zeile anhängen, AKTAUSGMENGE/AUSGFREMDMENGE erhöhen und
 		/// die Position auf Status 1 setzen, einen Einzelartikel als ausgegeben markieren, den
 		/// Bestand senken (nur Lagerartikel, iBestandsf 1) und die Zeile dem offenen Packstück
-		/// (lfd. Nr. im Auftrag, 0 = keins) zuordnen. false = nicht gebucht, nichts geschrieben;
-		/// ein Einzelartikel, der ausgegeben oder in Reparatur ist, wird abgelehnt.
+		/// (lfd. Nr. im Auftrag, 0 = keins) zuordnen. false = nicht gebucht, nichts geschrieben.
 		/// </summary>
 		public bool bArtikelAusgeben(int iAuftrNr, int iPosNr, int iUntPosNr, string sNummernfolge, string sArtNr, int iLfdNr,
 			string sInventarNr, string sZusatz, int iKz, int iEinzel, int iBestandsf, ref int iLiefSchNr, ref int iLiefPosNr,
@@ -189,18 +188,6 @@ namespace ZenbeVio.Resources
 				DataRow rPos = dtPos.Rows[0];
 				string sIdString = Text(rPos["ID_STRING"]);
 
-				if (iEinzel == 1)
-				{
-					object oStatus = xSQL.GetWert("select STATUSNR from marteinz where INVENTARNR=@p0", sInventarNr);
-					if (oStatus == null || Convert.ToInt32(oStatus) == 1 || Convert.ToInt32(oStatus) == 5)
-					{
-						if (bMeldung)
-							MessageBox.Show(oStatus == null ? GlobaleVariablen.MSG_ARTIKEL_NICHT_GEFUNDEN
-								: Convert.ToInt32(oStatus) == 1 ? GlobaleVariablen.MSG_ARTIKEL_SCHON_AUSGEGEBEN : GlobaleVariablen.MSG_ARTIKEL_IN_REPA);
-						return false;
-					}
-				}
-
 				DataTable dtKopf = xSQL.GetDataSet("select ADRNR, ADRKURZNAME, VERANSTORT from maufko where AUFTRNR=@p0", "MAUFKO", iAuftrNr);
 				if (dtKopf.Rows.Count == 0)
 				{
@@ -214,7 +201,7 @@ namespace ZenbeVio.Resources
 				{
 					xSQL.ExecQry("insert into lschko (AUFTRNR, ADRNR, ADRKURZNAME, LIEFSCHDAT, LIEFSCHZEIT, ERFUSER, FILIALE, SCANNERID) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
 						iAuftrNr, Zahl(rKopf["ADRNR"]), Text(rKopf["ADRKURZNAME"]), DateTime.Now, DateTime.Now.ToString("HH:mm"),
-						GlobaleVariablen.sUserKurzname ?? "", GlobaleVariablen.sFiliale ?? "", GlobaleVariablen.sScannerID ?? "");
+						GlobaleVariablen.sUserKurzname, GlobaleVariablen.sFiliale, GlobaleVariablen.sScannerID);
 					iLiefSchNr = iNeueID();
 				}
 
@@ -234,8 +221,8 @@ namespace ZenbeVio.Resources
 				xSQL.ExecQry("insert into lschpo (LIEFSCHNR, POSNR, AUFTRNR, AUFTRPOS, AUFTRUNTPOS, ARTNR, LFDNR, INVENTARNR, GRUPPE, TYP, BEZEICHNUNG, ZUSATZ," +
 					" ARTIKELART, KENNZMIETEVERKAUF, MENGE, FREMDMENGE, PAKETNR, PAKETNR_LFDNR, PACKSTUECK_KOPF_ID, PACKSTUECK_POS_ID, PACKSTUECK_KOPF_AUFTR_LFDNR, ERFDAT, ERFUSER)" +
 					" values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22)",
-					iLiefSchNr, iNeuePos, iAuftrNr, iPosNr, iUntPosNr, sArtNr, iLfdNr, sInventarNr ?? "", Text(rPos["GRUPPE"]), Text(rPos["TYP"]), Text(rPos["BEZEICHNUNG"]), sZusatz ?? "",
-					iKz, iVermietet, fMenge, fMengeFremd, iPaketNr, iPaketNrLfdNr, iPackKopfId, iPackKopfId > 0 ? iNeuePos : 0, iPackAuftrLfdNr, DateTime.Now, GlobaleVariablen.sUserKurzname ?? "");
+					iLiefSchNr, iNeuePos, iAuftrNr, iPosNr, iUntPosNr, sArtNr, iLfdNr, sInventarNr, Text(rPos["GRUPPE"]), Text(rPos["TYP"]), Text(rPos["BEZEICHNUNG"]), sZusatz,
+					iKz, iVermietet, fMenge, fMengeFremd, iPaketNr, iPaketNrLfdNr, iPackKopfId, iPackKopfId > 0 ? iNeuePos : 0, iPackAuftrLfdNr, DateTime.Now, GlobaleVariablen.sUserKurzname);
 
 				xSQL.ExecQry("update maufpo set AKTAUSGMENGE=AKTAUSGMENGE + @p0, AUSGFREMDMENGE=AUSGFREMDMENGE + @p1, STATUSNR=1" +
 					(iEinzel == 1 ? ", LFDNR=@p5" : "") +
@@ -270,10 +257,11 @@ namespace ZenbeVio.Resources
 		/// <summary>
 		/// Nimmt einen ausgegebenen Artikel (menge, mengeFremd) vom Auftrag zurück, auf den er
 		/// ausgegeben ist. bStorno true: die Ausgabe auf diesem Auftrag wird storniert
-		/// (Lieferschein-Zeile iLiefSchNr/iLiefPosNr - bei 0 die letzte Zeile dieser Position -
-		/// gemindert oder gelöscht, AKTAUSGMENGE/AUSGFREMDMENGE gesenkt, ohne Ausgabe Status 2);
-		/// bStorno false: Rückgabe von einem anderen Auftrag (BISHRUECKMENGE erhöht). Beide: der
-		/// Einzelartikel kommt ins Lager (Status 6), der Bestand steigt. false = nichts gebucht
+		/// (Lieferschein-Zeile iLiefSchNr/iLiefPosNr - bei 0 die letzte Zeile dieser Position, ohne
+		/// Einzelartikel dann mit deren Mengen - gemindert oder gelöscht, AKTAUSGMENGE/AUSGFREMDMENGE
+		/// gesenkt, ohne Ausgabe Status 2); bStorno false: Rückgabe von einem anderen Auftrag
+		/// (BISHRUECKMENGE erhöht). Beide: der Einzelartikel kommt ins Lager (Status 6), der Bestand
+		/// steigt (beim Packstück-Behälter auch der Soll-Bestand). false = nichts gebucht
 		/// (Position fehlt, Einzelartikel nicht auf diesen Auftrag ausgegeben).
 		/// </summary>
 		public bool bArtikelZuruecknehmen(int iAuftrNr, int iPosNr, int iUntPosNr, string sArtNr, int iLfdNr, string sInventarNr,
@@ -305,13 +293,18 @@ namespace ZenbeVio.Resources
 				{
 					if (iLiefSchNr <= 0 || iLiefPosNr <= 0)
 					{
-						DataTable dt = xSQL.GetDataSet("select LIEFSCHNR, POSNR from lschpo where AUFTRNR=@p0 and AUFTRPOS=@p1 and AUFTRUNTPOS=@p2" +
+						DataTable dt = xSQL.GetDataSet("select LIEFSCHNR, POSNR, MENGE, FREMDMENGE from lschpo where AUFTRNR=@p0 and AUFTRPOS=@p1 and AUFTRUNTPOS=@p2" +
 							(bEinzelArtikel ? " and INVENTARNR=@p3" : "") + " order by LIEFSCHNR desc, POSNR desc", "LSCHPO",
 							iAuftrNr, iPosNr, iUntPosNr, sInventarNr);
 						if (dt.Rows.Count > 0)
 						{
 							iLiefSchNr = Zahl(dt.Rows[0]["LIEFSCHNR"]);
 							iLiefPosNr = (short)Zahl(dt.Rows[0]["POSNR"]);
+							if (!bEinzelArtikel)
+							{
+								fMenge = (float)Kommazahl(dt.Rows[0]["MENGE"]);
+								fMengeFremd = (float)Kommazahl(dt.Rows[0]["FREMDMENGE"]);
+							}
 						}
 					}
 					xSQL.ExecQry("update lschpo set MENGE=MENGE - @p0, FREMDMENGE=FREMDMENGE - @p1 where LIEFSCHNR=@p2 and POSNR=@p3",
@@ -337,7 +330,14 @@ namespace ZenbeVio.Resources
 				}
 
 				if (iBestandsf == 1)
+				{
 					BestandAendern(sArtNr, iVermietet, fMenge);
+					// Ein Packstück-Behälter senkt beim Öffnen auch den Soll-Bestand (InsertPackstueckInAuftrag)
+					xSQL.ExecQry("update mart set BESTANDSOLL=BESTANDSOLL + @p0 where ARTNR=@p1 and PACKSTUECK=1", fMenge, sArtNr);
+					if (GlobaleVariablen.bMultiLager)
+						xSQL.ExecQry("update martfilbestand set BESTANDSOLL=BESTANDSOLL + @p0, ARTIKEL_BESITZER_BESTANDSOLL=ARTIKEL_BESITZER_BESTANDSOLL + @p0" +
+							" where ARTNR=@p1 and FILIALE=@p2 and ARTNR in (select ARTNR from mart where PACKSTUECK=1)", fMenge, sArtNr, GlobaleVariablen.sFiliale);
+				}
 				return true;
 			}
 			catch (Exception err)
@@ -426,16 +426,16 @@ namespace ZenbeVio.Resources
 			int iLfdNr = Zahl(dt.Rows[0]["LFDNR"]);
 			int iEinzel = Zahl(dt.Rows[0]["EINZELARTIKEL"]);
 
-			int iKapitel = iKapitelAnlegen(iAuftrNr, Vorgabe(GlobaleVariablen.sExtraPosTextPackstuecke, "Packstücke"));
+			int iKapitel = iKapitelAnlegen(iAuftrNr, GlobaleVariablen.sExtraPosTextPackstuecke);
 			string sIdString = "";
-			int iUntPosNr = iPosAnlegen(iAuftrNr, iKapitel, sArtNr, 1, 0, ref sIdString);
+			int iUntPosNr = iPosAnlegen(iAuftrNr, iKapitel, sArtNr, 0, 0, ref sIdString);
 			xSQL.ExecQry("update maufpo set AKTAUSGMENGE=1, STATUSNR=1, LFDNR=@p0 where ID_STRING=@p1", iLfdNr, sIdString);
 
 			object o = xSQL.GetWert("select MAX(AUFTR_LFDNR) from packstueck_kopf where AUFTRNR=@p0", iAuftrNr);
 			int iAuftrLfdNr = (o == null) ? 1 : Convert.ToInt32(o) + 1;
 			xSQL.ExecQry("insert into packstueck_kopf (AUFTRNR, AUFTR_LFDNR, LIEFSCHNR, ARTNR, LFDNR, INVENTARNR, EINZELARTIKEL, BEZEICHNUNG, BEMERKUNG, AUFTRPOS_ID_STRING, ERFDAT, ERFUSER)" +
 				" values (@p0, @p1, 0, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10)",
-				iAuftrNr, iAuftrLfdNr, sArtNr, iLfdNr, sInventarNr, iEinzel, sBezeichnung ?? "", sBemerkung ?? "", sIdString, DateTime.Now, GlobaleVariablen.sUserKurzname ?? "");
+				iAuftrNr, iAuftrLfdNr, sArtNr, iLfdNr, sInventarNr, iEinzel, sBezeichnung, sBemerkung, sIdString, DateTime.Now, GlobaleVariablen.sUserKurzname);
 			int iId = iNeueID();
 
 			// Bestand wie beim Umpacken (FrmLagerausgabeBuchen.btnPackstUmpacken_Click)
@@ -542,7 +542,7 @@ namespace ZenbeVio.Resources
 				" PACKSTUECK_KOPF_ID, PACKSTUECK_POS_ID, PACKSTUECK_KOPF_AUFTR_LFDNR, ERFDAT, ERFUSER)" +
 				" values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, 1, 1, 1, @p11, 0, @p12, @p13, @p14)",
 				iLiefSchNr, iPos, Zahl(r["AUFTRNR"]), Zahl(r["POSNR"]), Zahl(r["UNTPOSNR"]), Text(r["ARTNR"]), Zahl(r["LFDNR"]), Text(r["INVENTARNR"]),
-				Text(r["GRUPPE"]), Text(r["TYP"]), Text(r["BEZEICHNUNG"]), iId, Zahl(r["AUFTR_LFDNR"]), DateTime.Now, GlobaleVariablen.sUserKurzname ?? "");
+				Text(r["GRUPPE"]), Text(r["TYP"]), Text(r["BEZEICHNUNG"]), iId, Zahl(r["AUFTR_LFDNR"]), DateTime.Now, GlobaleVariablen.sUserKurzname);
 			xSQL.ExecQry("update packstueck_kopf set LIEFSCHNR=@p0 where ID=@p1", iLiefSchNr, iId);
 			if (Zahl(r["EINZELARTIKEL"]) == 1)
 				xSQL.ExecQry("update marteinz set LIEFSCHNR=@p0, LIEFPOSNR=@p1 where INVENTARNR=@p2", iLiefSchNr, iPos, Text(r["INVENTARNR"]));
@@ -564,7 +564,7 @@ namespace ZenbeVio.Resources
 			int iPosNr = (o == null) ? 1 : Convert.ToInt32(o) + 1;
 			xSQL.ExecQry("insert into maufpo (AUFTRNR, POSNR, UNTPOSNR, ID_STRING, BEZEICHNUNG, STATUSNR, FILIALE, DATVON, DATBIS, ZEITVON, ZEITBIS)" +
 				" select AUFTRNR, @p0, 0, @p1, @p2, STATUSNR, @p3, DATUMVON, DATUMBIS, ZEITVON, ZEITBIS from maufko where AUFTRNR=@p4",
-				iPosNr, NeuerIdString(), sBezeichnung, GlobaleVariablen.sFiliale ?? "", iAuftrNr);
+				iPosNr, NeuerIdString(), sBezeichnung, GlobaleVariablen.sFiliale, iAuftrNr);
 			return iPosNr;
 		}
 
@@ -581,7 +581,7 @@ namespace ZenbeVio.Resources
 				" AUFTRMENGE, DATVON, DATBIS, ZEITVON, ZEITBIS, PAKETNR)" +
 				" select K.AUFTRNR, @p0, @p1, @p2, M.ARTNR, M.GRUPPE, M.TYP, M.BEZEICHNUNG, K.STATUSNR, case when M.ARTIKELART=2 then 2 else 1 end, @p3," +
 				" @p4, K.DATUMVON, K.DATUMBIS, K.ZEITVON, K.ZEITBIS, @p5 from maufko K, mart M where K.AUFTRNR=@p6 and M.ARTNR=@p7",
-				iPosNr, iUntPosNr, sIdString, GlobaleVariablen.sFiliale ?? "", dAuftrMenge, iPaketNr, iAuftrNr, sArtNr);
+				iPosNr, iUntPosNr, sIdString, GlobaleVariablen.sFiliale, dAuftrMenge, iPaketNr, iAuftrNr, sArtNr);
 			if (iAnzahl == 0)
 				throw new Exception("Auftrag " + iAuftrNr.ToString() + " oder Artikel " + sArtNr + " nicht gefunden!");
 			return iUntPosNr;
@@ -617,11 +617,6 @@ namespace ZenbeVio.Resources
 		private static string NeuerIdString()
 		{
 			return Guid.NewGuid().ToString("N").ToUpper();
-		}
-
-		private static string Vorgabe(string sWert, string sVorgabe)
-		{
-			return string.IsNullOrEmpty(sWert) ? sVorgabe : sWert;
 		}
 
 		private static int ZahlAusText(string sText)
