@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenbeVio.Resources;
@@ -8,17 +7,13 @@ using ZenbeVio.Resources;
 namespace ZenbeVio.Tests
 {
 	/// <summary>
-	/// DAuftragsKopfBearbeiten: den Auftragskopf über den Dialog bearbeiten und in maufko
-	/// speichern, die Datumsfelder und die Prüfungen beim Speichern.
+	/// DAuftragsKopfBearbeiten: den Auftragskopf vom Hauptmenü aus bearbeiten und in maufko
+	/// speichern, die Suchdialoge für Kunde, Kostenträger und Kostenstelle, die Datumsfelder und
+	/// die Prüfungen beim Speichern.
 	/// </summary>
 	[Collection("Datenbank")]
-	public class AuftragskopfTests
+	public class AuftragskopfTests : TestHilfe
 	{
-		public AuftragskopfTests()
-		{
-			Dialoge.Leeren();
-		}
-
 		/// <summary>
 		/// Ein Auftrag mit VA 03.–06.03., Dispo 02.–07.03. und BERECHNEN 7,5 (eigene Nummern je Test).
 		/// </summary>
@@ -31,22 +26,12 @@ namespace ZenbeVio.Tests
 				" '08:00', '18:00', 100, 1000, 7.5)", iAuftrNr, iAdrNr, sKurzname);
 		}
 
-		internal static DAuftragsKopfBearbeiten Oeffnen(int iAuftrNr)
+		private static DAuftragsKopfBearbeiten Oeffnen(int iAuftrNr)
 		{
 			DAuftragsKopfBearbeiten f = new DAuftragsKopfBearbeiten();
 			f.labAuftrNr.Text = iAuftrNr.ToString();
 			f.Show();
 			return f;
-		}
-
-		internal static T Feld<T>(object o, string sName)
-		{
-			return (T)o.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(o);
-		}
-
-		internal static void Aufruf(object o, string sName)
-		{
-			o.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
 		}
 
 		/// <summary>
@@ -55,9 +40,9 @@ namespace ZenbeVio.Tests
 		/// </summary>
 		private static void ZeitraumSeiteOeffnen(DAuftragsKopfBearbeiten f, string sErstesDatum)
 		{
-			Aufruf(f, "btnSpeichern_Click");
+			Rufe(f, "btnSpeichern_Click");
 			Assert.Equal(1, Feld<TabControl>(f, "tabControl1").SelectedIndex);
-			Aufruf(f, sErstesDatum + "_GotFocus");
+			Rufe(f, sErstesDatum + "_GotFocus");
 		}
 
 		private static DataRow Kopf(int iAuftrNr)
@@ -65,34 +50,55 @@ namespace ZenbeVio.Tests
 			return xSQL.GetDataSet("select * from maufko where AUFTRNR=@p0", "MAUFKO", iAuftrNr).Rows[0];
 		}
 
+		/// <summary>
+		/// Suchdialog T: eine Suche ohne Treffer, OK lässt ihn offen; dann sSuchtext suchen, Zeile
+		/// iZeile wählen, OK.
+		/// </summary>
+		private static void SuchenUndWaehlen<T>(string sGrid, string sSuchtext, int iSuchFeld, int iZeile) where T : Form
+		{
+			Dialoge.Bei<T>(d =>
+			{
+				Feld<ComboBox>(d, "cboSuchFeld").SelectedIndex = iSuchFeld;
+				Feld<TextBox>(d, "textBoxSuchen").Text = "GIBTESNICHT";
+				Rufe(d, "btnSuchen_Click");
+				Klick(d, "btnOK");
+				Assert.Equal(DialogResult.None, d.DialogResult);
+				Feld<TextBox>(d, "textBoxSuchen").Text = sSuchtext;
+				Rufe(d, "btnSuchen_Click");
+				Feld<DataGrid>(d, sGrid).CurrentRowIndex = iZeile;
+				Klick(d, "btnOK");
+			});
+		}
+
 		[Fact]
-		public void KopfSpeichernSchreibtMaufko()
+		public void KopfVomHauptmenueSpeichern()
 		{
 			AuftragAnlegen(78001, 7801, "KOPFALT");
 			xSQL.ExecQry("insert into adr (ADRNR, KURZNAME) values (7802, 'KOPFNEU')");
-			DAuftragsKopfBearbeiten f = Oeffnen(78001);
-			try
+			Dialoge.Bei<DAuftragSuchen>(d =>
+			{
+				d.iAuftrNr = 78001;
+				d.DialogResult = DialogResult.OK;
+			});
+			Dialoge.Bei<DAuftragsKopfBearbeiten>(f =>
 			{
 				Assert.Equal("KOPFALT", Feld<TextBox>(f, "tboxKunde").Text);
+				Assert.Equal("7,5", Feld<TextBox>(f, "tboxBerechnen").Text);   // beim Laden behalten
 				Feld<TextBox>(f, "tboxKunde").Text = "KOPFNEU";
 				Feld<TextBox>(f, "tboxVAName").Text = "Neues Fest";
 				Feld<TextBox>(f, "tboxVAOrt").Text = "Park";
 				Feld<TextBox>(f, "tboxKoSt").Text = "300";
 				Feld<TextBox>(f, "tboxKoTr").Text = "3000";
-
 				ZeitraumSeiteOeffnen(f, "dtpVADatVon");
 				Feld<DateTimePicker>(f, "dtpVADatVon").Value = new DateTime(2027, 3, 4);
-				Aufruf(f, "dtpVADatVon_LostFocus");
+				Rufe(f, "dtpVADatVon_LostFocus");
 				Feld<TextBox>(f, "tboxBerechnen").Text = "4,5";
-				Aufruf(f, "btnSpeichern_Click");
+				Rufe(f, "btnSpeichern_Click");
+			});
 
-				Assert.Equal(DialogResult.OK, f.DialogResult);
-				Assert.Empty(Dialoge.Meldungen);
-			}
-			finally
-			{
-				f.Dispose();
-			}
+			Assert.Equal("Auftrag 78001 gespeichert: KOPFNEU, Neues Fest, Park, 04.03.27 - 07.03.27", Hauptmenue("btnAuftragskopf_Click"));
+
+			Assert.Empty(Dialoge.Meldungen);
 			DataRow r = Kopf(78001);
 			Assert.Equal(7802, Convert.ToInt32(r["ADRNR"]));
 			Assert.Equal("KOPFNEU", r["ADRKURZNAME"]);
@@ -100,6 +106,7 @@ namespace ZenbeVio.Tests
 			Assert.Equal("Park", r["VERANSTORT"]);
 			Assert.Equal(300, Convert.ToInt32(r["KOSTNR"]));
 			Assert.Equal(3000, Convert.ToInt32(r["KOTRNR"]));
+			// VA-Beginn verschoben: das Dispo-Ende und das VA-Ende bleiben
 			Assert.Equal(new DateTime(2027, 3, 4), r["VERANSTVONDAT"]);
 			Assert.Equal(new DateTime(2027, 3, 6), r["VERANSTBISDAT"]);
 			Assert.Equal(new DateTime(2027, 3, 4), r["DATUMVON"]);
@@ -108,42 +115,43 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void LadenBehaeltGespeichertesBerechnen()
+		public void SuchdialogeFuellenDenKopf()
 		{
-			AuftragAnlegen(78002, 7803, "KOPFBER");
-			DAuftragsKopfBearbeiten f = Oeffnen(78002);
-			try
+			AuftragAnlegen(78101, 7810, "KOPFSUCH");
+			xSQL.ExecQry("insert into adr (ADRNR, KURZNAME) values (7811, 'DLGKUNDE A'), (7812, 'DLGKUNDE B')");
+			xSQL.ExecQry("insert into kotr (KOTRNR, KOSTNR, KOTRBEZ) values (78121, 781, 'Dlg Messe'), (78122, 782, 'Dlg Gala')");
+			xSQL.ExecQry("insert into kost (KOSTNR, KOSTBEZ) values (78131, 'DLGKST EINS'), (78132, 'DLGKST ZWEI')");
+			SuchenUndWaehlen<DSucheKunde>("dataGridAdr", "dlgkunde", 1, 1);
+			SuchenUndWaehlen<DSucheKostenträger>("dataGridKotr", "7812*", 0, 1);
+			SuchenUndWaehlen<DSucheKostenstelle>("dataGridAdr", "dlgkst", 1, 1);
+			using (DAuftragsKopfBearbeiten f = Oeffnen(78101))
 			{
-				Assert.Equal("7,5", Feld<TextBox>(f, "tboxBerechnen").Text);
-			}
-			finally
-			{
-				f.Dispose();
+				Rufe(f, "btnSucheKunde_Click");
+				Assert.Equal("DLGKUNDE B", Feld<TextBox>(f, "tboxKunde").Text);
+				Assert.Equal("7812", f.labAdrNr.Text);
+
+				// nach KOTRBEZ sortiert: Dlg Gala, Dlg Messe
+				Rufe(f, "btnSucheKoTr_Click");
+				Assert.Equal("78121", Feld<TextBox>(f, "tboxKoTr").Text);
+				Assert.Equal("781", Feld<TextBox>(f, "tboxKoSt").Text);
+				Assert.Equal("Dlg Messe", Feld<TextBox>(f, "tboxVAName").Text);
+
+				Rufe(f, "button2_Click");
+				Assert.Equal("78132", Feld<TextBox>(f, "tboxKoSt").Text);
 			}
 		}
 
 		[Fact]
-		public void VABeginnVerlassenBehaeltDispoEndeUndVAEnde()
+		public void VABeginnHinterDemDispoEndeSchiebtDieEnden()
 		{
 			AuftragAnlegen(78003, 7804, "KOPFVA");
-			DAuftragsKopfBearbeiten f = Oeffnen(78003);
-			try
+			using (DAuftragsKopfBearbeiten f = Oeffnen(78003))
 			{
 				ZeitraumSeiteOeffnen(f, "dtpVADatVon");
-				Aufruf(f, "dtpVADatVon_LostFocus");
-				Assert.Equal(new DateTime(2027, 3, 3), Feld<DateTimePicker>(f, "dtpDatumVon").Value.Date);
-				Assert.Equal(new DateTime(2027, 3, 7), Feld<DateTimePicker>(f, "dtpDatumBis").Value.Date);
-				Assert.Equal(new DateTime(2027, 3, 6), Feld<DateTimePicker>(f, "dtpVADatBis").Value.Date);
-
-				// VA-Beginn hinter das Dispo-Ende: alles rückt mit
 				Feld<DateTimePicker>(f, "dtpVADatVon").Value = new DateTime(2027, 3, 10);
-				Aufruf(f, "dtpVADatVon_LostFocus");
+				Rufe(f, "dtpVADatVon_LostFocus");
 				Assert.Equal(new DateTime(2027, 3, 10), Feld<DateTimePicker>(f, "dtpVADatBis").Value.Date);
 				Assert.Equal(new DateTime(2027, 3, 10), Feld<DateTimePicker>(f, "dtpDatumBis").Value.Date);
-			}
-			finally
-			{
-				f.Dispose();
 			}
 		}
 
@@ -153,23 +161,24 @@ namespace ZenbeVio.Tests
 			AuftragAnlegen(78004, 7805, "KOPFTYP1");
 			int iTyp = GlobaleVariablen.iProgrammTyp;
 			GlobaleVariablen.iProgrammTyp = 1;
-			DAuftragsKopfBearbeiten f = Oeffnen(78004);
 			try
 			{
-				ZeitraumSeiteOeffnen(f, "dtpDatumVon");
-				Feld<DateTimePicker>(f, "dtpDatumVon").Value = new DateTime(2027, 3, 12);
-				Aufruf(f, "dtpDatumVon_LostFocus");
-				Aufruf(f, "dtpDatumBis_LostFocus");
-				Assert.Equal(new DateTime(2027, 3, 12), Feld<DateTimePicker>(f, "dtpDatumBis").Value.Date);
+				using (DAuftragsKopfBearbeiten f = Oeffnen(78004))
+				{
+					ZeitraumSeiteOeffnen(f, "dtpDatumVon");
+					Feld<DateTimePicker>(f, "dtpDatumVon").Value = new DateTime(2027, 3, 12);
+					Rufe(f, "dtpDatumVon_LostFocus");
+					Rufe(f, "dtpDatumBis_LostFocus");
+					Assert.Equal(new DateTime(2027, 3, 12), Feld<DateTimePicker>(f, "dtpDatumBis").Value.Date);
 
-				Aufruf(f, "btnSpeichern_Click");
-				Assert.Empty(Dialoge.Meldungen);
-				Assert.Equal(DialogResult.OK, f.DialogResult);
+					Rufe(f, "btnSpeichern_Click");
+					Assert.Empty(Dialoge.Meldungen);
+					Assert.Equal(DialogResult.OK, f.DialogResult);
+				}
 			}
 			finally
 			{
 				GlobaleVariablen.iProgrammTyp = iTyp;
-				f.Dispose();
 			}
 			Assert.Equal(new DateTime(2027, 3, 12), Kopf(78004)["DATUMVON"]);
 		}
@@ -178,19 +187,14 @@ namespace ZenbeVio.Tests
 		public void UnbekannterKundeWirdAbgelehnt()
 		{
 			AuftragAnlegen(78005, 7806, "KOPFUNB");
-			DAuftragsKopfBearbeiten f = Oeffnen(78005);
-			try
+			using (DAuftragsKopfBearbeiten f = Oeffnen(78005))
 			{
 				ZeitraumSeiteOeffnen(f, "dtpVADatVon");
 				Feld<TextBox>(f, "tboxKunde").Text = "GIBTESNICHT";
-				Aufruf(f, "btnSpeichern_Click");
+				Rufe(f, "btnSpeichern_Click");
 
 				Assert.Contains("'GIBTESNICHT' ist nicht gespeichert", Assert.Single(Dialoge.Meldungen));
 				Assert.Equal(DialogResult.None, f.DialogResult);
-			}
-			finally
-			{
-				f.Dispose();
 			}
 			Assert.Equal("KOPFUNB", Kopf(78005)["ADRKURZNAME"]);
 		}
@@ -199,19 +203,14 @@ namespace ZenbeVio.Tests
 		public void DispoEndeVorBeginnWirdAbgelehnt()
 		{
 			AuftragAnlegen(78006, 7807, "KOPFDAT");
-			DAuftragsKopfBearbeiten f = Oeffnen(78006);
-			try
+			using (DAuftragsKopfBearbeiten f = Oeffnen(78006))
 			{
 				ZeitraumSeiteOeffnen(f, "dtpVADatVon");
 				Feld<DateTimePicker>(f, "dtpDatumBis").Value = new DateTime(2027, 3, 1);
-				Aufruf(f, "btnSpeichern_Click");
+				Rufe(f, "btnSpeichern_Click");
 
 				Assert.Equal("Datumseingaben sind unzulässig!", Assert.Single(Dialoge.Meldungen));
 				Assert.Equal(DialogResult.None, f.DialogResult);
-			}
-			finally
-			{
-				f.Dispose();
 			}
 			Assert.Equal(new DateTime(2027, 3, 7), Kopf(78006)["DATUMBIS"]);
 		}

@@ -11,13 +11,8 @@ namespace ZenbeVio.Tests
 	/// die Registry.
 	/// </summary>
 	[Collection("Datenbank")]
-	public class BasisTests
+	public class BasisTests : TestHilfe
 	{
-		public BasisTests()
-		{
-			Dialoge.Leeren();
-		}
-
 		[Fact]
 		public void AbfragenLiefernTabellennameKeineZeileUndNull()
 		{

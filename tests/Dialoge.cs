@@ -10,12 +10,15 @@ namespace ZenbeVio.Tests
 	/// bleibt: Meldungen (MessageBox) bekommen die nächste Antwort aus Antworten (sonst Yes) und
 	/// ihr Text landet in Meldungen; ein Dialog, für den mit Bei&lt;T&gt; eine Aktion hinterlegt ist,
 	/// bekommt sie (sie setzt Felder und DialogResult); jeder andere modale Dialog wird mit Cancel
-	/// geschlossen und in Fremde vermerkt.
+	/// geschlossen und in Fremde vermerkt. Wirft die Aktion (auch ein Assert in ihr) oder lässt sie
+	/// den Dialog offen, landet das in Fehler und der Dialog wird mit Abort geschlossen; TestHilfe
+	/// lässt den Test daran scheitern.
 	/// </summary>
 	public static class Dialoge
 	{
 		public static readonly List<string> Meldungen = new List<string>();
 		public static readonly List<string> Fremde = new List<string>();
+		public static readonly List<Exception> Fehler = new List<Exception>();
 		public static readonly Queue<DialogResult> Antworten = new Queue<DialogResult>();
 		private static readonly Dictionary<Type, Queue<Action<Form>>> aktionen = new Dictionary<Type, Queue<Action<Form>>>();
 		private static readonly HashSet<Form> erledigt = new HashSet<Form>();
@@ -30,6 +33,7 @@ namespace ZenbeVio.Tests
 			{
 				Meldungen.Clear();
 				Fremde.Clear();
+				Fehler.Clear();
 				Antworten.Clear();
 				aktionen.Clear();
 			}
@@ -114,10 +118,23 @@ namespace ZenbeVio.Tests
 					Fremde.Add(f.GetType().Name);
 			}
 			// Die Aktion läuft außerhalb der Sperre: sie darf selbst Meldungen öffnen.
-			if (aktion != null)
-				aktion(f);
-			else
+			if (aktion == null)
+			{
 				f.DialogResult = DialogResult.Cancel;
+				return;
+			}
+			try
+			{
+				aktion(f);
+				if (f.DialogResult == DialogResult.None && f.Visible)
+					throw new InvalidOperationException(f.GetType().Name + " blieb nach der Aktion offen.");
+			}
+			catch (Exception ex)
+			{
+				lock (aktionen)
+					Fehler.Add(ex);
+				f.DialogResult = DialogResult.Abort;
+			}
 		}
 	}
 }

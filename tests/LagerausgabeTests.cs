@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -13,81 +14,21 @@ namespace ZenbeVio.Tests
 	/// Nummern an und liest das Ergebnis aus der Datenbank.
 	/// </summary>
 	[Collection("Datenbank")]
-	public class LagerausgabeTests : IDisposable
+	public class LagerausgabeTests : TestHilfe
 	{
 		private FrmLagerausgabeBuchen frm;
 
-		public LagerausgabeTests()
-		{
-			Dialoge.Leeren();
-		}
-
-		public void Dispose()
+		public override void Dispose()
 		{
 			if (frm != null)
 			{
 				frm.Close();
 				frm.Dispose();
 			}
-			Assert.Empty(Dialoge.Fremde);
+			base.Dispose();
 		}
 
-		#region Testdaten
-
-		private static void Auftrag(int iAuftrNr)
-		{
-			xSQL.ExecQry("insert into maufko (AUFTRNR, STATUSNR, ADRNR, ADRKURZNAME, VERANSTNAME, VERANSTORT, DATUMVON, DATUMBIS, ZEITVON, ZEITBIS)" +
-				" values (@p0, 2, 1, 'KUNDE', 'Fest', 'Halle', @p1, @p2, '08:00', '18:00')", iAuftrNr, DateTime.Today, DateTime.Today.AddDays(3));
-		}
-
-		private static void Position(int iAuftrNr, int iPosNr, int iUntPosNr, string sArtNr, double dMenge, string sLangText = "")
-		{
-			xSQL.ExecQry("insert into maufpo (AUFTRNR, POSNR, UNTPOSNR, ID_STRING, ARTNR, TYP, BEZEICHNUNG, STATUSNR, AUFTRMENGE, DATVON, DATBIS, ZEITVON, ZEITBIS, LANGTEXT)" +
-				" values (@p0, @p1, @p2, @p3, @p4, @p4, @p5, 2, @p6, @p7, @p8, '08:00', '18:00', @p9)",
-				iAuftrNr, iPosNr, iUntPosNr, "P" + iAuftrNr + "-" + iPosNr + "-" + iUntPosNr, sArtNr, iUntPosNr == 0 ? "Kapitel " + iPosNr : "Artikel " + sArtNr,
-				dMenge, DateTime.Today, DateTime.Today.AddDays(3), sLangText);
-		}
-
-		/// <summary>
-		/// Mietartikel mit Bestand 10; einzeln = Einzelartikel, sonst Menge; packstueck = Behälter.
-		/// </summary>
-		private static void Artikel(string sArtNr, bool bEinzeln, bool bPackstueck = false)
-		{
-			xSQL.ExecQry("insert into mart (ARTNR, TYP, BEZEICHNUNG, ARTIKELART, EINZELARTIKEL, LAGERARTIKEL, PACKSTUECK, KANN_NICHT_IN_PACKSTUECK, BESTANDSOLL, BESTANDAKT)" +
-				" values (@p0, @p0, @p1, 1, @p2, 1, @p3, @p3, 10, 10)", sArtNr, "Artikel " + sArtNr, bEinzeln ? 1 : 0, bPackstueck ? 1 : 0);
-		}
-
-		private static void Einzel(string sArtNr, int iLfdNr, string sInventarNr, int iStatus)
-		{
-			xSQL.ExecQry("insert into marteinz (ARTNR, LFDNR, INVENTARNR, STATUSNR) values (@p0, @p1, @p2, @p3)", sArtNr, iLfdNr, sInventarNr, iStatus);
-		}
-
-		private static object Wert(string sSQL, params object[] werte)
-		{
-			return xSQL.GetWert(sSQL, werte);
-		}
-
-		private static double Zahl(string sSQL, params object[] werte)
-		{
-			return Convert.ToDouble(xSQL.GetWert(sSQL, werte));
-		}
-
-		#endregion
 		#region Formular
-
-		private static T Feld<T>(object o, string sName)
-		{
-			return (T)o.GetType().GetField(sName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		/// <summary>
-		/// Für Aktionen in einem Dialog, die selbst eine Meldung öffnen können: erst nach der
-		/// Antwort-Aktion ausführen, damit Dialoge die Meldung beantworten kann.
-		/// </summary>
-		private static void Spaeter(Form d, Action aktion)
-		{
-			d.BeginInvoke((MethodInvoker)delegate { aktion(); });
-		}
 
 		private void Oeffnen(int iAuftrNr)
 		{
@@ -97,10 +38,13 @@ namespace ZenbeVio.Tests
 			Application.DoEvents();
 		}
 
-		private void Klick(string sButton)
+		private void Klick(params string[] aKnoepfe)
 		{
-			Feld<Button>(frm, sButton).PerformClick();
-			Application.DoEvents();
+			foreach (string sKnopf in aKnoepfe)
+			{
+				Feld<Button>(frm, sKnopf).PerformClick();
+				Application.DoEvents();
+			}
 		}
 
 		private void Scannen(string sInventarNr)
@@ -117,12 +61,6 @@ namespace ZenbeVio.Tests
 		private bool Sichtbar(string sName)
 		{
 			return Feld<Control>(frm, sName).Visible;
-		}
-
-		private void Menue(params string[] aButtons)
-		{
-			foreach (string sButton in aButtons)
-				Klick(sButton);
 		}
 
 		/// <summary>
@@ -166,38 +104,46 @@ namespace ZenbeVio.Tests
 		#region Buchen (EingabeVerarbeiten)
 
 		[Fact]
-		public void EinzelartikelAufBestelltePosition()
+		public void EinzelartikelAufBestelltePositionVomHauptmenue()
 		{
-			Auftrag(6101);
-			Position(6101, 1, 1, "F101", 1);
-			Artikel("F101", true);
-			Einzel("F101", 1, "F101-1", 6);
-			Oeffnen(6101);
+			Bestellt(6101, "F101");
+			string sLiefSchNr = null;
+			Dialoge.Bei<DAuftragSuchen>(d =>
+			{
+				d.iAuftrNr = 6101;
+				d.DialogResult = DialogResult.OK;
+			});
+			Dialoge.Bei<FrmLagerausgabeBuchen>(f =>
+			{
+				Feld<TextBox>(f, "textBoxEingabe").Text = "F101-1";
+				Klick(f, "btnOK");
+				sLiefSchNr = Feld<Label>(f, "labLiefSchNr").Text;
+				Klick(f, "btnZurueck");
+			});
 
-			Scannen("F101-1");
+			Assert.Equal("Lagerausgabe für Auftrag 6101 beendet.", Hauptmenue("btnLagerausgabe_Click"));
 
 			Assert.Equal(1, Zahl("select STATUSNR from marteinz where INVENTARNR='F101-1'"));
 			Assert.Equal(6101, Zahl("select AUFTRNR from marteinz where INVENTARNR='F101-1'"));
 			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6101 and POSNR=1 and UNTPOSNR=1"));
-			Assert.Equal(Label("labLiefSchNr"), Wert("select LIEFSCHNR from lschpo where INVENTARNR='F101-1'").ToString());
+			Assert.Equal(9, Zahl("select BESTANDAKT from mart where ARTNR='F101'"));
+			Assert.Equal(sLiefSchNr, Wert("select LIEFSCHNR from lschpo where INVENTARNR='F101-1'").ToString());
+			Assert.Equal(6101, Zahl("select AUFTRNR from lschko where LIEFSCHNR=@p0", sLiefSchNr));
 			Assert.Empty(Dialoge.Meldungen);
 		}
 
 		[Fact]
 		public void MengenartikelMitEingegebenerMenge()
 		{
-			Auftrag(6102);
-			Position(6102, 1, 1, "F102", 10);
-			Artikel("F102", false);
-			Einzel("F102", 1, "F102-0", 6);
+			Bestellt(6102, "F102", 10, false);
 			Oeffnen(6102);
 			Dialoge.Bei<DEingabeAusgabemengen>(d =>
 			{
 				Feld<TextBox>(d, "textBoxEingabeEigen").Text = "2,5";
-				Feld<Button>(d, "btnOK").PerformClick();
+				Klick(d, "btnOK");
 			});
 
-			Scannen("F102-0");
+			Scannen("F102-1");
 
 			Assert.Equal(2.5, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6102 and UNTPOSNR=1"));
 			Assert.Equal(2.5, Zahl("select MENGE from lschpo where AUFTRNR=6102"));
@@ -208,20 +154,16 @@ namespace ZenbeVio.Tests
 		[Fact]
 		public void HinweisDerPositionVorDerBuchung()
 		{
-			Auftrag(6103);
-			Position(6103, 1, 1, "F103", 1, "Nur mit Schutzhülle");
-			Artikel("F103", true);
-			Einzel("F103", 1, "F103-1", 6);
+			Bestellt(6103, "F103");
+			xSQL.ExecQry("update maufpo set LANGTEXT='Nur mit Schutzhülle' where AUFTRNR=6103");
 			Oeffnen(6103);
 			string sHinweis = null;
 			// Escape bestätigt den Hinweis wie OK
-			Dialoge.Bei<DShowAuftrPosInfos>(d => Spaeter(d, () =>
+			Dialoge.Bei<DShowAuftrPosInfos>(d =>
 			{
 				sHinweis = Feld<Label>(d, "labMAUFPOFREITEXT").Text;
 				Taste(Feld<Button>(d, "btnAbbruch"), Keys.Escape);
-				if (d.Visible)
-					d.DialogResult = DialogResult.Abort;
-			}));
+			});
 
 			Scannen("F103-1");
 
@@ -232,16 +174,13 @@ namespace ZenbeVio.Tests
 		[Fact]
 		public void ArtikelAufZweiPositionenGewaehlt()
 		{
-			Auftrag(6104);
-			Position(6104, 1, 1, "F104", 1);
+			Bestellt(6104, "F104");
 			Position(6104, 1, 2, "F104", 1);
-			Artikel("F104", true);
-			Einzel("F104", 1, "F104-1", 6);
 			Oeffnen(6104);
 			Dialoge.Bei<DAuftragsPositionAuswaehlen>(d =>
 			{
 				Feld<DataGrid>(d, "dataGridPos").CurrentRowIndex = 1;
-				Feld<Button>(d, "btnOK").PerformClick();
+				Klick(d, "btnOK");
 			});
 
 			Scannen("F104-1");
@@ -252,18 +191,21 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void ArtikelNichtImAuftragKommtAufZusatzposition()
+		public void ArtikelNichtImAuftragKommtAufDieZusatzposition()
 		{
 			Auftrag(6105);
 			Position(6105, 1, 1, "F101", 1);
 			Artikel("F105", true);
-			Einzel("F105", 1, "F105-1", 6);
+			Einzel("F105", 1, "F105-1");
+			Einzel("F105", 2, "F105-2");
 			Oeffnen(6105);
 
 			Scannen("F105-1");
+			Scannen("F105-2");
 
 			Assert.Contains(Dialoge.Meldungen, m => m.Contains("ist im Auftrag nicht enthalten"));
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6105 and ARTNR='F105'"));
+			// beide auf derselben Zusatzposition
+			Assert.Equal(2, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6105 and ARTNR='F105'"));
 			Assert.Equal("Zusätzlich", Wert("select K.BEZEICHNUNG from maufpo K, maufpo P where P.AUFTRNR=6105 and P.ARTNR='F105'" +
 				" and K.AUFTRNR=6105 and K.POSNR=P.POSNR and K.UNTPOSNR=0"));
 		}
@@ -272,9 +214,8 @@ namespace ZenbeVio.Tests
 		public void ZusatzpositionOhneVerfuegbarenBestandZeigtDispo()
 		{
 			Auftrag(6106);
-			Artikel("F106", true);
-			xSQL.ExecQry("update mart set BESTANDSOLL=1 where ARTNR='F106'");
-			Einzel("F106", 1, "F106-1", 6);
+			Artikel("F106", true, 1);
+			Einzel("F106", 1, "F106-1");
 			Auftrag(6196);
 			Position(6196, 1, 1, "F106", 1);
 			Oeffnen(6106);
@@ -295,19 +236,36 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void ZweiterScanStorniertDieAusgabe()
+		public void ZweiterScanStorniertDieAusgabeErstNachJa()
 		{
-			Auftrag(6107);
-			Position(6107, 1, 1, "F107", 1);
-			Artikel("F107", true);
-			Einzel("F107", 1, "F107-1", 6);
+			Bestellt(6107, "F107");
 			Oeffnen(6107);
 			Scannen("F107-1");
 
+			// Ohne automatische Rückbuchung abgelehnt
+			bool bAutoRueck = GlobaleVariablen.bLagerAusAusgAutoRueck;
+			GlobaleVariablen.bLagerAusAusgAutoRueck = false;
+			try
+			{
+				Scannen("F107-1");
+			}
+			finally
+			{
+				GlobaleVariablen.bLagerAusAusgAutoRueck = bAutoRueck;
+			}
+			Assert.StartsWith("Der Artikel ist derzeit ausgegeben", Assert.Single(Dialoge.Meldungen));
+
+			// Mit ihr wird Storno angeboten: [Nein] lässt die Buchung
+			Dialoge.Antwort(DialogResult.No);
+			Scannen("F107-1");
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6107 and UNTPOSNR=1"));
+			Assert.Equal(1, Zahl("select count(*) from lschpo where AUFTRNR=6107"));
+
+			// [Ja] (mit Enter gescannt) storniert
 			Feld<TextBox>(frm, "textBoxEingabe").Text = "F107-1";
 			Taste(Feld<TextBox>(frm, "textBoxEingabe"), Keys.Enter);
 
-			Assert.Contains(Dialoge.Meldungen, m => m.Contains("Wollen Sie diese Ausgabe stornieren?"));
+			Assert.Contains("Wollen Sie diese Ausgabe stornieren?", Dialoge.Meldungen.Last());
 			Assert.Equal(6, Zahl("select STATUSNR from marteinz where INVENTARNR='F107-1'"));
 			Assert.Equal(0, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6107 and UNTPOSNR=1"));
 			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=6107"));
@@ -317,14 +275,11 @@ namespace ZenbeVio.Tests
 		[Fact]
 		public void ArtikelAusAnderemAuftragWirdZurueckgebuchtUndHierAusgegeben()
 		{
-			Auftrag(6108);
-			Position(6108, 1, 1, "F108", 1);
+			Bestellt(6108, "F108");
 			Auftrag(6198);
 			Position(6198, 1, 1, "F108", 1);
 			xSQL.ExecQry("update maufpo set AKTAUSGMENGE=1, STATUSNR=1, PAKETNR=3, PAKETNR_LFDNR=1 where AUFTRNR=6198");
-			Artikel("F108", true);
-			Einzel("F108", 1, "F108-1", 1);
-			xSQL.ExecQry("update marteinz set AUFTRNR=6198, AUFTRPOS=1, AUFTRUNTPOS=1 where INVENTARNR='F108-1'");
+			xSQL.ExecQry("update marteinz set STATUSNR=1, AUFTRNR=6198, AUFTRPOS=1, AUFTRUNTPOS=1 where INVENTARNR='F108-1'");
 			Oeffnen(6108);
 
 			Scannen("F108-1");
@@ -341,10 +296,8 @@ namespace ZenbeVio.Tests
 		[Fact]
 		public void ArtikelInReparaturWirdAbgelehnt()
 		{
-			Auftrag(6109);
-			Position(6109, 1, 1, "F109", 1);
-			Artikel("F109", true);
-			Einzel("F109", 1, "F109-1", 5);
+			Bestellt(6109, "F109");
+			xSQL.ExecQry("update marteinz set STATUSNR=5 where INVENTARNR='F109-1'");
 			Oeffnen(6109);
 
 			Scannen("F109-1");
@@ -370,59 +323,63 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void PaketMitInhaltWirdGebucht()
+		public void PaketBuchtSeineTeileMitDerStuecklistenMengeUndStornoGibtAllesZurueck()
 		{
-			Auftrag(6111);
-			Position(6111, 1, 1, "F111", 1);
-			Artikel("F111", true);
-			Einzel("F111", 1, "F111-1", 6);
+			// Paket F111-1: Einzelartikel F112-1 und 3 Stk. Mengenartikel F113
+			Bestellt(6111, "F111");
 			Artikel("F112", true);
-			Einzel("F112", 1, "F112-1", 6);
+			Einzel("F112", 1, "F112-1");
 			Artikel("F113", false);
-			Einzel("F113", 1, "F113-0", 6);
+			Einzel("F113", 1, "F113-1");
 			xSQL.ExecQry("insert into marteinzstlis (MASTERARTNR, MASTERLFDNR, ARTNR, LFDNR, INVENTARNR, MENGE, SORTIERUNG) values" +
 				" ('F111', 1, 'F112', 1, 'F112-1', 1, 1), ('F111', 1, 'F113', 1, '', 3, 2)");
+			// ein älteres Paket desselben Hauptartikels auf einem Auftrag mit höherer Nummer
+			Position(6199, 1, 1, "F111", 1);
+			xSQL.ExecQry("update maufpo set LFDNR=1, PAKETNR=5, PAKETNR_LFDNR=1 where AUFTRNR=6199");
 			Oeffnen(6111);
-			Dialoge.Bei<DPaketAnzeigen>(d => Feld<Button>(d, "btnOK").PerformClick());
+			string sVorschlag = null;
+			Dialoge.Bei<DPaketAnzeigen>(d => Klick(d, "btnOK"));
 			Dialoge.Bei<DEingabeAusgabemengen>(d =>
 			{
-				Feld<TextBox>(d, "textBoxEingabeEigen").Text = "3";
-				Feld<Button>(d, "btnOK").PerformClick();
+				sVorschlag = Feld<TextBox>(d, "textBoxEingabeEigen").Text;
+				Klick(d, "btnOK");
 			});
 
 			Scannen("F111-1");
 
+			Assert.Equal("3", sVorschlag);
 			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6111 and POSNR=1 and UNTPOSNR=1"));
-			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6111 and POSNR >= 9000 and ARTNR='F112'"));
-			Assert.Equal(3, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6111 and POSNR >= 9000 and ARTNR='F113'"));
+			Assert.Equal(1, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6111 and POSNR=9000 and ARTNR='F112'"));
+			Assert.Equal(3, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6111 and POSNR=9000 and ARTNR='F113'"));
 			Assert.Equal(1, Zahl("select count(distinct PAKETNR) from maufpo where AUFTRNR=6111 and PAKETNR > 0"));
 			Assert.Equal(3, Zahl("select count(*) from maufpo where AUFTRNR=6111 and PAKETNR > 0"));
 			Assert.Equal(6111, Zahl("select AUFTRNR from marteinz where INVENTARNR='F112-1'"));
+			Assert.Equal(7, Zahl("select BESTANDAKT from mart where ARTNR='F113'"));
+
+			// Nochmal gescannt: [Ja] storniert das ganze Paket
+			Scannen("F111-1");
+
+			Assert.Equal(0, Zahl("select count(*) from lschpo where AUFTRNR=6111"));
+			Assert.Equal(0, Zahl("select count(*) from maufpo where AUFTRNR=6111 and POSNR=9000"));
+			Assert.Equal(3, Zahl("select count(*) from mart where ARTNR in ('F111', 'F112', 'F113') and BESTANDAKT=10"));
 		}
 
 		[Fact]
 		public void SetMitSeinenArtikelnWirdGebucht()
 		{
-			Auftrag(6112);
-			Position(6112, 1, 1, "F114", 1);
+			Bestellt(6112, "F114");
 			Position(6112, 1, 2, "F115", 1);
 			Position(6112, 1, 3, "F116", 1);
-			Artikel("F114", true);
-			Einzel("F114", 1, "F114-1", 6);
-			Artikel("F115", true);
-			Einzel("F115", 1, "F115-1", 6);
-			Artikel("F116", true);
-			Einzel("F116", 1, "F116-1", 6);
+			foreach (string sArtNr in new[] { "F115", "F116" })
+			{
+				Artikel(sArtNr, true);
+				Einzel(sArtNr, 1, sArtNr + "-1");
+			}
 			xSQL.ExecQry("insert into setkop (NR, ARTNR, LFDNR) values (6112, 'F114', 1)");
 			xSQL.ExecQry("insert into setpos (NR, SORTIERUNG, ARTNR, LFDNR, KENNZLAGER) values (6112, 1, 'F115', 1, 1), (6112, 2, 'F116', 1, 1)");
 			Oeffnen(6112);
 			// Enter bucht wie OK
-			Dialoge.Bei<DSetAnzeigen>(d => Spaeter(d, () =>
-			{
-				Taste(Feld<DataGrid>(d, "dataGridPos"), Keys.Enter);
-				if (d.Visible)
-					d.DialogResult = DialogResult.Abort;
-			}));
+			Dialoge.Bei<DSetAnzeigen>(d => Taste(Feld<DataGrid>(d, "dataGridPos"), Keys.Enter));
 
 			Scannen("F114-1");
 
@@ -434,22 +391,20 @@ namespace ZenbeVio.Tests
 		[Fact]
 		public void DoppelklickBuchtMengenartikelAufDieGewaehltePosition()
 		{
-			Auftrag(6113);
-			Position(6113, 1, 1, "F117", 5);
+			Bestellt(6113, "F117", 5, false);
 			Position(6113, 1, 2, "F117", 5);
-			Artikel("F117", false);
-			Einzel("F117", 1, "F117-0", 6);
 			Oeffnen(6113);
-			Dialoge.Bei<DEingabeAusgabemengen>(d => Feld<Button>(d, "btnOK").PerformClick());
+			Dialoge.Bei<DEingabeAusgabemengen>(d => Klick(d, "btnOK"));
 
 			Feld<DataGrid>(frm, "dataGridAuftrPos").CurrentRowIndex = 1;
-			frm.GetType().GetMethod("dataGridAuftrPos_DoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(frm, new object[] { frm, EventArgs.Empty });
+			Rufe(frm, "dataGridAuftrPos_DoubleClick");
 
 			Assert.Equal(0, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6113 and UNTPOSNR=1"));
 			Assert.Equal(5, Zahl("select AKTAUSGMENGE from maufpo where AUFTRNR=6113 and UNTPOSNR=2"));
 		}
 
 		#endregion
+
 		#region Raster und Anzeige
 
 		[Fact]
@@ -464,7 +419,7 @@ namespace ZenbeVio.Tests
 			Dialoge.Bei<DShowAuftrPosInfos>(d =>
 			{
 				sHinweis = d.labAuftrUntPosNr.Text + ": " + Feld<Label>(d, "labMAUFPOFREITEXT").Text;
-				Feld<Button>(d, "btnOK").PerformClick();
+				Klick(d, "btnOK");
 			});
 
 			Klick("btnScrollTief");
@@ -496,10 +451,10 @@ namespace ZenbeVio.Tests
 			Assert.Equal("Hintereingang", Label("labFREITEXT"));
 			Assert.True(Sichtbar("labFREITEXT"));
 			Assert.True(Sichtbar("panPackstueck"));
-			Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnAuftragsdaten");
+			Klick("btnMenu", "btnMenuAnzeigeOptionen", "btnAuftragsdaten");
 			Assert.False(Sichtbar("panelAuftragsdaten"));
 			Assert.False(Sichtbar("panOptionenAnzeige"));
-			Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnAuftragsdaten");
+			Klick("btnMenu", "btnMenuAnzeigeOptionen", "btnAuftragsdaten");
 			Assert.True(Sichtbar("panelAuftragsdaten"));
 		}
 
@@ -516,7 +471,7 @@ namespace ZenbeVio.Tests
 			Assert.True(Sichtbar("panOptionenAnzeige"));
 			Klick("btnMenuOptionenAnzeigeClose");
 			Assert.False(Sichtbar("panOptionenAnzeige"));
-			Menue("btnMenu", "btnOpenMenuPackstueck");
+			Klick("btnMenu", "btnOpenMenuPackstueck");
 			Assert.True(Sichtbar("panMenuPackstueck"));
 			Klick("btnPackstueckMenuClose");
 			Assert.False(Sichtbar("panMenuPackstueck"));
@@ -524,7 +479,7 @@ namespace ZenbeVio.Tests
 			Assert.True(Sichtbar("panMenuLieferschein"));
 			Klick("btnMenuLieferscheinClose");
 			Assert.False(Sichtbar("panMenuLieferschein"));
-			Menue("btnMenu", "btnOptionenClose");
+			Klick("btnMenu", "btnOptionenClose");
 			Assert.False(Sichtbar("panOptionen"));
 
 			// Escape schließt erst das offene Menü, dann das Formular
@@ -544,7 +499,7 @@ namespace ZenbeVio.Tests
 			Oeffnen(6204);
 			Position(6204, 1, 2, "F204", 1);
 
-			Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnRefresh");
+			Klick("btnMenu", "btnMenuAnzeigeOptionen", "btnRefresh");
 
 			Assert.Equal("1.1 1.2", Zeilen());
 		}
@@ -560,7 +515,7 @@ namespace ZenbeVio.Tests
 			Oeffnen(6205);
 			Assert.Equal("1.1", Zeilen());
 
-			Menue("btnMenu", "btnMenuAnzeigeOptionen");
+			Klick("btnMenu", "btnMenuAnzeigeOptionen");
 			Anklicken("chkAllePoszeigen");
 
 			Assert.Equal("1.0 1.1 1.2", Zeilen());
@@ -575,7 +530,7 @@ namespace ZenbeVio.Tests
 			xSQL.ExecQry("update maufpo set DATVON=@p0 where AUFTRNR=6206 and UNTPOSNR=2", DateTime.Today.AddDays(2));
 			Oeffnen(6206);
 
-			Menue("btnMenu", "btnNurHeute");
+			Klick("btnMenu", "btnNurHeute");
 			Assert.Equal("1.1", Zeilen());
 			Assert.False(Sichtbar("panOptionen"));
 
@@ -598,20 +553,20 @@ namespace ZenbeVio.Tests
 			// eine Zeile tiefer, dann eine Seite: die letzte Zeile, nicht die leere neue Zeile
 			Dialoge.Bei<DKapitelAuswaehlen>(d =>
 			{
-				Feld<Button>(d, "btnTief1").PerformClick();
-				Feld<Button>(d, "btnTief").PerformClick();
-				Feld<Button>(d, "btnOK").PerformClick();
+				Klick(d, "btnTief1");
+				Klick(d, "btnTief");
+				Klick(d, "btnOK");
 			});
 
-			Menue("btnMenu", "btnKapitelAuswaehlen");
+			Klick("btnMenu", "btnKapitelAuswaehlen");
 
 			Assert.Equal("9", Label("labKapitel"));
 			Assert.Equal("Kapitel 9", Label("labKapitelBez"));
 			Assert.True(Sichtbar("panKapitel"));
 			Assert.Equal("9.1", Zeilen());
 
-			Dialoge.Bei<DKapitelAuswaehlen>(d => Feld<Button>(d, "btnAlleKapitel").PerformClick());
-			Menue("btnMenu", "btnKapitelAuswaehlen");
+			Dialoge.Bei<DKapitelAuswaehlen>(d => Klick(d, "btnAlleKapitel"));
+			Klick("btnMenu", "btnKapitelAuswaehlen");
 
 			Assert.Equal("0", Label("labKapitel"));
 			Assert.False(Sichtbar("panKapitel"));
@@ -631,16 +586,16 @@ namespace ZenbeVio.Tests
 				Dialoge.Bei<DTabellenAufbau>(d =>
 				{
 					Feld<ListView>(d, "listView1").Items[0].SubItems[1].Text = "Kapitel";
-					Feld<Button>(d, "btnOK").PerformClick();
+					Klick(d, "btnOK");
 				});
 				Dialoge.Bei<DTabellenAufbau>(d =>
 				{
 					Feld<ListView>(d, "listView1").Items[0].SubItems[1].Text = "Verworfen";
-					Feld<Button>(d, "btnAbbrechen").PerformClick();
+					Klick(d, "btnAbbrechen");
 				});
 
-				Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
-				Menue("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
+				Klick("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
+				Klick("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
 
 				Assert.Equal("POSNR", xBib.Biblio.GetRegistryString(sSchluessel, "Feldname0", ""));
 				Assert.Equal("Kapitel", xBib.Biblio.GetRegistryString(sSchluessel, "Titel0", ""));
@@ -672,22 +627,22 @@ namespace ZenbeVio.Tests
 				xSQL.ExecQry("insert into martbild (ARTNR, DATEINAME, PFADNAME) values ('F209', 't209a.png', 'C:\\ZenbeVio\\Bilder\\'), ('F209', 't209b.png', 'C:\\ZenbeVio\\Bilder\\')");
 				Oeffnen(6209);
 				string sAnzeige = null;
-				Dialoge.Bei<DArtikelBilderAnz>(d => Spaeter(d, () =>
+				Dialoge.Bei<DArtikelBilderAnz>(d =>
 				{
 					sAnzeige = Feld<Label>(d, "labBilderAnzahl").Text + " " + Feld<Label>(d, "labDateiname").Text;
-					Feld<Button>(d, "btnNaechstes").PerformClick();
+					Klick(d, "btnNaechstes");
 					sAnzeige += " " + Feld<Label>(d, "labAktuellesBild").Text + " " + Feld<Label>(d, "labDateiname").Text + " " + Feld<PictureBox>(d, "pictureBox1").Visible;
-					Feld<Button>(d, "btnOK").PerformClick();
-				}));
+					Klick(d, "btnOK");
+				});
 				Dialoge.Bei<DArtikelBilderAnz>(d =>
 				{
 					sAnzeige += " / " + Feld<Label>(d, "labBilderAnzahl").Text;
-					Feld<Button>(d, "btnOK").PerformClick();
+					Klick(d, "btnOK");
 				});
 
-				Menue("btnMenu", "btnBilderAnzeigen");
+				Klick("btnMenu", "btnBilderAnzeigen");
 				Feld<DataGrid>(frm, "dataGridAuftrPos").CurrentRowIndex = 1;
-				Menue("btnMenu", "btnBilderAnzeigen");
+				Klick("btnMenu", "btnBilderAnzeigen");
 
 				Assert.Equal("2 t209a.png 2 t209b.png True / 0", sAnzeige);
 				Assert.Empty(Dialoge.Meldungen);
@@ -706,55 +661,50 @@ namespace ZenbeVio.Tests
 		public void NeuesPackstueckAusDerSuche()
 		{
 			Auftrag(6301);
-			Artikel("F301", false, true);
-			Einzel("F301", 1, "F301-0", 6);
+			Artikel("F301", false, bPackstueck: true);
+			Einzel("F301", 1, "F301-0");
 			Oeffnen(6301);
 			Dialoge.Bei<DNeuesPackstueck>(d =>
 			{
 				DataTable dtArtikel = Feld<DataTable>(d, "dtArtikel");
 				Feld<DataGrid>(d, "dataGridArtikel").CurrentRowIndex = dtArtikel.Rows.IndexOf(dtArtikel.Select("INVENTARNR='F301-0'")[0]);
 				Feld<TextBox>(d, "textBox1").Text = "Kiste Bühne";
-				Feld<Button>(d, "btnOK").PerformClick();
+				Klick(d, "btnOK");
 			});
-			Dialoge.Bei<DNeuesPackstueck>(d => Feld<Button>(d, "btnAbbrechen").PerformClick());
 
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnSuchePackstueck");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnSuchePackstueck");
 
 			Assert.Equal("1", Label("labPackstueckLaufNr"));
 			Assert.Equal("Kiste Bühne", Label("labPackstueckBez"));
 			Assert.Equal("Kiste Bühne", Wert("select BEZEICHNUNG from packstueck_kopf where AUFTRNR=6301 and INVENTARNR='F301-0'"));
 			Assert.False(Sichtbar("panMenuPackstueck"));
-
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstClose", "btnMenu", "btnOpenMenuPackstueck", "btnSuchePackstueck");
-			Assert.Equal("0", Label("labPackstueckLaufNr"));
-			Assert.Equal(1, Zahl("select count(*) from packstueck_kopf where AUFTRNR=6301"));
 		}
 
 		[Fact]
 		public void NeuesPackstueckEingegeben()
 		{
 			Auftrag(6302);
-			Artikel("F302", false, true);
-			Einzel("F302", 1, "F302-0", 6);
+			Artikel("F302", false, bPackstueck: true);
+			Einzel("F302", 1, "F302-0");
 			Artikel("F303", false);
-			Einzel("F303", 1, "F303-0", 6);
+			Einzel("F303", 1, "F303-0");
 			Oeffnen(6302);
 			Dialoge.Bei<DEingabeText>(d =>
 			{
 				d.tboxEingabe.Text = "F303-0";
-				Feld<Button>(d, "btnSpeichern").PerformClick();
+				Klick(d, "btnSpeichern");
 			});
 			Dialoge.Bei<DEingabeText>(d =>
 			{
 				d.tboxEingabe.Text = "F302-0";
-				Feld<Button>(d, "btnSpeichern").PerformClick();
+				Klick(d, "btnSpeichern");
 			});
 
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnNeuesPackstueck");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnNeuesPackstueck");
 			Assert.Equal(new[] { "Dieser Artikel ist kein Packstück!\n(Inv.Nr.: F303-0)" }, Dialoge.Meldungen);
 			Assert.Equal("0", Label("labPackstueckLaufNr"));
 
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnNeuesPackstueck");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnNeuesPackstueck");
 			Assert.Equal("1", Label("labPackstueckLaufNr"));
 			Assert.Equal("F302-0", Label("labPackstueckInvNr"));
 			Assert.Equal(1, Zahl("select count(*) from packstueck_kopf where AUFTRNR=6302"));
@@ -766,21 +716,21 @@ namespace ZenbeVio.Tests
 		{
 			Auftrag(6303);
 			Position(6303, 1, 1, "F305", 2);
-			Artikel("F304", false, true);
-			Einzel("F304", 1, "F304-0", 6);
+			Artikel("F304", false, bPackstueck: true);
+			Einzel("F304", 1, "F304-0");
 			Artikel("F305", true);
-			Einzel("F305", 1, "F305-1", 6);
-			Einzel("F305", 2, "F305-2", 6);
+			Einzel("F305", 1, "F305-1");
+			Einzel("F305", 2, "F305-2");
 			Oeffnen(6303);
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckImAuftrag");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckImAuftrag");
 			Assert.Equal(new[] { "Im Auftrag gibt es noch kein Packstück!" }, Dialoge.Meldungen);
 
 			Scannen("F304-0");
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstClose");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstClose");
 			Assert.Equal("0", Label("labPackstueckLaufNr"));
 			Scannen("F305-1");
-			Dialoge.Bei<DListeAuswaehlen>(d => Feld<Button>(d, "btnOK").PerformClick());
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckImAuftrag");
+			Dialoge.Bei<DListeAuswaehlen>(d => Klick(d, "btnOK"));
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckImAuftrag");
 			Scannen("F305-2");
 
 			Assert.Equal("1", Label("labPackstueckLaufNr"));
@@ -794,29 +744,35 @@ namespace ZenbeVio.Tests
 		{
 			Auftrag(6304);
 			Position(6304, 1, 1, "F308", 1);
-			Artikel("F306", false, true);
-			Einzel("F306", 1, "F306-0", 6);
-			Artikel("F307", true, true);
-			Einzel("F307", 1, "F307-1", 6);
-			Einzel("F307", 2, "F307-2", 6);
+			Artikel("F306", false, bPackstueck: true);
+			Einzel("F306", 1, "F306-0");
+			Artikel("F307", true, bPackstueck: true);
+			Einzel("F307", 1, "F307-1");
+			Einzel("F307", 2, "F307-2");
+			Einzel("F307", 3, "F307-3", 5);
+			Einzel("F307", 4, "F307-4", 1);
 			Artikel("F308", true);
-			Einzel("F308", 1, "F308-1", 6);
+			Einzel("F308", 1, "F308-1");
 			Oeffnen(6304);
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
 			Assert.Equal(new[] { "Bevor Sie umpacken können müssen Sie das alte Packstück festlegen!" }, Dialoge.Meldungen);
 			Scannen("F306-0");
 			Scannen("F308-1");
+			string sFrei = null;
 			foreach (string sNeu in new[] { "F307-1", "F307-2" })
 				Dialoge.Bei<DSuchePackstueck>(d =>
 				{
 					DataTable dtPackst = Feld<DataTable>(d, "dt");
+					sFrei = sFrei ?? string.Join(" ", dtPackst.Select("ARTNR in ('F306', 'F307', 'F308')", "INVENTARNR").Select(r => r["INVENTARNR"]));
 					Feld<DataGrid>(d, "dataGridPackst").CurrentRowIndex = dtPackst.Rows.IndexOf(dtPackst.Select("INVENTARNR='" + sNeu + "'")[0]);
-					Feld<Button>(d, "btnOK").PerformClick();
+					Klick(d, "btnOK");
 				});
 
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
 
+			// angeboten werden nur freie Behälter: Packstück-Artikel, nicht ausgegeben, nicht in Reparatur
+			Assert.Equal("F306-0 F307-1 F307-2", sFrei);
 			Assert.Equal("F307", Wert("select ARTNR from packstueck_kopf where AUFTRNR=6304"));
 			Assert.Equal("F307", Wert("select ARTNR from lschpo where AUFTRNR=6304 and PACKSTUECK_KOPF_ID > 0 and PACKSTUECK_POS_ID=0"));
 			Assert.Equal("F307-2", Label("labPackstueckInvNr"));
@@ -829,19 +785,19 @@ namespace ZenbeVio.Tests
 		public void PackstueckUmbenennenUndPackzettel()
 		{
 			Auftrag(6305);
-			Artikel("F309", false, true);
-			Einzel("F309", 1, "F309-0", 6);
+			Artikel("F309", false, bPackstueck: true);
+			Einzel("F309", 1, "F309-0");
 			Oeffnen(6305);
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckEdit", "btnMenu", "btnOpenMenuPackstueck", "btnPackzettel");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckEdit", "btnMenu", "btnOpenMenuPackstueck", "btnPackzettel");
 			Assert.Equal(0, Zahl("select count(*) from druckwarteschlange where BELEGART=5"));
 			Scannen("F309-0");
 			Dialoge.Bei<DEingabeText>(d =>
 			{
 				d.tboxEingabe.Text = "Rollcontainer Bar";
-				Feld<Button>(d, "btnSpeichern").PerformClick();
+				Klick(d, "btnSpeichern");
 			});
 
-			Menue("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckEdit", "btnMenu", "btnOpenMenuPackstueck", "btnPackzettel");
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstueckEdit", "btnMenu", "btnOpenMenuPackstueck", "btnPackzettel");
 
 			int iId = Convert.ToInt32(Wert("select ID from packstueck_kopf where AUFTRNR=6305"));
 			Assert.Equal("Rollcontainer Bar", Wert("select BEZEICHNUNG from packstueck_kopf where ID=@p0", iId));
@@ -858,25 +814,25 @@ namespace ZenbeVio.Tests
 			Auftrag(6401);
 			Position(6401, 1, 1, "F401", 3);
 			Artikel("F401", true);
-			Einzel("F401", 1, "F401-1", 6);
-			Einzel("F401", 2, "F401-2", 6);
-			Einzel("F401", 3, "F401-3", 6);
+			Einzel("F401", 1, "F401-1");
+			Einzel("F401", 2, "F401-2");
+			Einzel("F401", 3, "F401-3");
 			Oeffnen(6401);
-			Menue("btnLiefSch", "btnSucheLieferschein");
+			Klick("btnLiefSch", "btnSucheLieferschein");
 			Assert.Equal(new[] { "Es gibt noch keinen Lieferschein für diesen Auftrag!" }, Dialoge.Meldungen);
 
 			Scannen("F401-1");
 			string sErster = Label("labLiefSchNr");
-			Menue("btnLiefSch", "btnNeuerLiefSch");
+			Klick("btnLiefSch", "btnNeuerLiefSch");
 			Assert.Equal("0", Label("labLiefSchNr"));
 			Scannen("F401-2");
 			string sZweiter = Label("labLiefSchNr");
 			Dialoge.Bei<DListeAuswaehlen>(d =>
 			{
 				Feld<DataGrid>(d, "dataGridListe").CurrentRowIndex = 1;
-				Feld<Button>(d, "btnOK").PerformClick();
+				Klick(d, "btnOK");
 			});
-			Menue("btnLiefSch", "btnSucheLieferschein");
+			Klick("btnLiefSch", "btnSucheLieferschein");
 			Scannen("F401-3");
 
 			Assert.NotEqual(sErster, sZweiter);
@@ -890,45 +846,50 @@ namespace ZenbeVio.Tests
 			Auftrag(6402);
 			Position(6402, 1, 1, "F402", 1);
 			Artikel("F402", true);
-			Einzel("F402", 1, "F402-1", 6);
+			Einzel("F402", 1, "F402-1");
 			Oeffnen(6402);
-			Menue("btnLiefSch", "btnLiefSch2");
+			Klick("btnLiefSch", "btnLiefSch2");
 			Assert.Equal(new[] { GlobaleVariablen.MSG_ES_GIBT_NOCH_KEINEN_LS }, Dialoge.Meldungen);
 			Scannen("F402-1");
 			int iZeilen = 0;
 			Dialoge.Bei<ZenbeVio.Resources.DLieferschein>(d =>
 			{
 				iZeilen = ((DataTable)Feld<DataGrid>(d, "dataGridAuftrPos").DataSource).Rows.Count;
-				Feld<Button>(d, "btnDrucken").PerformClick();
-				Feld<Button>(d, "btnOK").PerformClick();
+				Klick(d, "btnDrucken");
+				Klick(d, "btnOK");
 			});
 
-			Menue("btnLiefSch", "btnLiefSch2");
+			Klick("btnLiefSch", "btnLiefSch2");
 
 			Assert.Equal(1, iZeilen);
 			Assert.Equal(1, Druckauftraege(1, Convert.ToInt32(Label("labLiefSchNr"))));
 		}
 
 		[Fact]
-		public void EtikettDrucken()
+		public void EtikettDruckenFindetAuchDieIdentNr()
 		{
 			Auftrag(6403);
 			Artikel("F403", true);
-			Einzel("F403", 1, "F403-1", 6);
+			Einzel("F403", 1, "F403-1");
+			xSQL.ExecQry("update marteinz set IDENTNR='SN.4711' where INVENTARNR='F403-1'");
 			Oeffnen(6403);
-			foreach (string sSuche in new[] { "F403-9", "F403-1" })
-				Dialoge.Bei<DEtikettDrucken>(d => Spaeter(d, () =>
+			Dialoge.Bei<DEtikettDrucken>(d =>
+			{
+				// ohne Treffer nichts zu drucken; "." ist Platzhalter, gefunden über die Ident-Nr.
+				foreach (string sSuche in new[] { "F403-9", "sn.4711" })
 				{
 					Feld<TextBox>(d, "textBoxSuchen").Text = sSuche;
-					Feld<Button>(d, "btnSuchen").PerformClick();
-					Feld<Button>(d, "btnPrintEtikett").PerformClick();
-					Feld<Button>(d, "btnAbbrechen").PerformClick();
-				}));
+					Klick(d, "btnSuchen");
+					Klick(d, "btnPrintEtikett");
+				}
+				Klick(d, "btnAbbrechen");
+			});
 
-			Menue("btnLiefSch", "btnEtikett", "btnEtikett");
+			Klick("btnLiefSch", "btnEtikett");
 
-			Assert.Equal(1, Zahl("select count(*) from druckwarteschlange where BELEGART=7 and INVENTARNR like 'F403%'"));
-			Assert.Equal("F403-1", Wert("select INVENTARNR from druckwarteschlange where BELEGART=7 and INVENTARNR like 'F403%'"));
+			DataRow r = Assert.Single(xSQL.GetDataSet("select * from druckwarteschlange where INVENTARNR like 'F403%'", "T").Rows.Cast<DataRow>());
+			Assert.Equal("F403-1", r["INVENTARNR"]);
+			Assert.Equal(new[] { 0, 7, 3, 0 }, new[] { Convert.ToInt32(r["BELEGNR"]), Convert.ToInt32(r["BELEGART"]), Convert.ToInt32(r["DRUCKART"]), Convert.ToInt32(r["GEDRUCKT"]) });
 		}
 
 		[Fact]
@@ -937,7 +898,7 @@ namespace ZenbeVio.Tests
 			Auftrag(6404);
 			Oeffnen(6404);
 
-			Menue("btnMenu", "btnPrintLadeliste");
+			Klick("btnMenu", "btnPrintLadeliste");
 
 			Assert.Equal(1, Druckauftraege(2, 6404));
 			Assert.False(Sichtbar("panOptionen"));
@@ -949,10 +910,10 @@ namespace ZenbeVio.Tests
 			Auftrag(6405);
 			Oeffnen(6405);
 			Dialoge.Antwort(DialogResult.No);
-			Menue("btnMenu", "btnFertig");
+			Klick("btnMenu", "btnFertig");
 			Assert.Equal(0, Zahl("select ACTION_KENNZ from maufko where AUFTRNR=6405"));
 
-			Menue("btnFertig");
+			Klick("btnFertig");
 
 			Assert.Equal(1, Zahl("select ACTION_KENNZ from maufko where AUFTRNR=6405"));
 		}

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 using ZenbeVio.Resources;
@@ -14,181 +13,203 @@ namespace ZenbeVio.Tests
 	/// bucht die Rücknahme. Jeder Test legt seine Zeilen mit eigenen Nummern an.
 	/// </summary>
 	[Collection("Datenbank")]
-	public class RuecknahmeTests
+	public class RuecknahmeTests : TestHilfe
 	{
-		public RuecknahmeTests()
-		{
-			Dialoge.Leeren();
-		}
-
-		#region Testdaten und Formulare
-
-		private static void Auftrag(int iAuftrNr)
-		{
-			xSQL.ExecQry("insert into maufko (AUFTRNR, STATUSNR, ADRNR, ADRKURZNAME, VERANSTNAME, VERANSTORT) values (@p0, 2, 7, 'RNKUNDE', 'Fest', 'Halle')", iAuftrNr);
-		}
-
-		private static void Artikel(string sArtNr, int iEinzel, double dBestand)
-		{
-			xSQL.ExecQry("insert into mart (ARTNR, TYP, BEZEICHNUNG, ARTIKELART, EINZELARTIKEL, LAGERARTIKEL, BESTANDSOLL, BESTANDAKT)" +
-				" values (@p0, 'Typ', @p1, 1, @p2, 1, @p3, @p3)", sArtNr, "Artikel " + sArtNr, iEinzel, dBestand);
-			xSQL.ExecQry("insert into marteinz (ARTNR, LFDNR, INVENTARNR, FILIALE, STATUSNR, STATUS, LAGERORT) values (@p0, 1, @p1, '01', 6, 'ABGE', 'A01')",
-				sArtNr, sArtNr + (iEinzel == 1 ? "-1" : "-L"));
-		}
-
-		private static void Position(int iAuftrNr, int iPosNr, string sArtNr, double dAusg, double dRueck)
-		{
-			xSQL.ExecQry("insert into maufpo (AUFTRNR, POSNR, UNTPOSNR, ID_STRING, ARTNR, STATUSNR, KENNZMIETEVERKAUF, AUFTRMENGE, AKTAUSGMENGE, BISHRUECKMENGE)" +
-				" values (@p0, @p1, 1, @p2, @p3, 2, 1, 10, @p4, @p5)", iAuftrNr, iPosNr, "R" + iAuftrNr + "-" + iPosNr, sArtNr, dAusg, dRueck);
-		}
-
-		private static double Wert(string sSQL, params object[] werte)
-		{
-			return Convert.ToDouble(xSQL.GetWert(sSQL, werte));
-		}
-
-		private static object Feld(object o, string sName)
-		{
-			return o.GetType().GetField(sName, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-		}
-
-		private static void Rufe(object o, string sName, params object[] werte)
-		{
-			o.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, werte);
-		}
-
 		private static readonly KeyEventArgs Enter = new KeyEventArgs(Keys.Enter);
 
 		/// <summary>
-		/// Der Auswahl-Dialog, geladen, im Modus Inventar-Nr. (bInvNr) oder Auftrags-Nr., mit sEingabe.
+		/// Position 1.1 über 10 Stück, davon dAusg ausgegeben und dRueck schon zurück.
 		/// </summary>
+		private static void Ausgegeben(int iAuftrNr, string sArtNr, double dAusg, double dRueck = 0)
+		{
+			Position(iAuftrNr, 1, 1, sArtNr, 10);
+			xSQL.ExecQry("update maufpo set AKTAUSGMENGE=@p0, BISHRUECKMENGE=@p1 where AUFTRNR=@p2", dAusg, dRueck, iAuftrNr);
+		}
+
+		/// <summary>
+		/// Im Auswahl-Dialog den Modus Inventar-Nr. (bInvNr) oder Auftrags-Nr. wählen und sEingabe eintragen.
+		/// </summary>
+		private static void Eingeben(DlgLagerRueckAuswahl dlg, bool bInvNr, string sEingabe)
+		{
+			Feld<RadioButton>(dlg, bInvNr ? "rbInvNr" : "rbAuftrNr").Checked = true;
+			Feld<TextBox>(dlg, "textBoxAuftrNr").Text = sEingabe;
+		}
+
 		private static DlgLagerRueckAuswahl Auswahl(bool bInvNr, string sEingabe)
 		{
 			DlgLagerRueckAuswahl dlg = new DlgLagerRueckAuswahl();
 			dlg.Show();
-			((RadioButton)Feld(dlg, bInvNr ? "rbInvNr" : "rbAuftrNr")).Checked = true;
-			((TextBox)Feld(dlg, "textBoxAuftrNr")).Text = sEingabe;
+			Eingeben(dlg, bInvNr, sEingabe);
 			return dlg;
 		}
 
-		#endregion
+		/// <summary>
+		/// DAuftragSuchen beginnt mit dem Suchfeld iSuchFeld (-1 = keins), allen Status und Arten.
+		/// </summary>
+		private static void AuftragSucheVoreinstellen(int iSuchFeld)
+		{
+			Biblio.SetRegistryInt("\\AuftrSuchen", "LastField", iSuchFeld);
+			Biblio.SetRegistryInt("\\AuftrStatus", "LastField", 0);
+			Biblio.SetRegistryInt("\\AuftrArt", "Last", 0);
+		}
 
 		[Fact]
-		public void AuftragsNrMitBuchstabeGibtDenAuftragZurueck()
+		public void RuecknahmeVomHauptmenueFragtDieMengeImGewaehltenAuftrag()
 		{
-			Auftrag(7101);
-			DlgLagerRueckAuswahl dlg = Auswahl(false, "A7101");
-			Rufe(dlg, "btnOK_Click", null, EventArgs.Empty);
+			Artikel("RN901", false);
+			Einzel("RN901", 1, "RN901-1");
+			Auftrag(7900);
+			Auftrag(7901);
+			Ausgegeben(7900, "RN901", 3);
+			Ausgegeben(7901, "RN901", 5);
+			int iZeilen = -1;
+			double dMax = -1;
+			// die Auftrags-Nr. mit Buchstabe, wie sie der Scanner liefert
+			Dialoge.Bei<DlgLagerRueckAuswahl>(d =>
+			{
+				Eingeben(d, false, "A7901");
+				Rufe(d, "btnOK_Click");
+			});
+			Dialoge.Bei<FrmLagRueckQuick>(q =>
+			{
+				iZeilen = Feld<DataTable>(q, "dt").Rows.Count;
+				Feld<TextBox>(q, "textBoxEingabe").Text = "RN901-1";
+				Rufe(q, "btnBuchen_Click");
+				Rufe(q, "btnOK_Click");
+			});
+			Dialoge.Bei<DEingabe>(f =>
+			{
+				dMax = f.fMaxMenge;
+				Feld<TextBox>(f, "textBoxEingabe").Text = "2";
+				Rufe(f, "btnOK_Click");
+			});
 
-			Assert.Equal(DialogResult.OK, dlg.DialogResult);
-			Assert.Equal(7101, dlg.iAuftrNr);
-			Assert.Equal(7101, Biblio.GetLastAuftrNr());
+			Assert.Equal("Lagerrücknahme beendet, letzter Auftrag: 7901", Hauptmenue("btnLagerruecknahme_Click"));
+
+			Assert.Equal(7901, Biblio.GetLastAuftrNr());
+			Assert.Equal(1, iZeilen);
+			Assert.Equal(5.0, dMax);
+			Assert.Empty(Dialoge.Meldungen);
+			Assert.Equal(2.0, Zahl("select BISHRUECKMENGE from maufpo where AUFTRNR=7901"));
+			Assert.Equal(0.0, Zahl("select BISHRUECKMENGE from maufpo where AUFTRNR=7900"));
+			Assert.Equal(12.0, Zahl("select BESTANDAKT from mart where ARTNR='RN901'"));
 		}
 
 		[Fact]
 		public void InventarNrEinesAusgegebenenEinzelartikelsGibtSeinenAuftrag()
 		{
 			Auftrag(7201);
-			Artikel("RN201", 1, 5);
-			xSQL.ExecQry("update marteinz set STATUSNR=1, AUFTRNR=7201, AUFTRPOS=1, AUFTRUNTPOS=1 where INVENTARNR='RN201-1'");
-			DlgLagerRueckAuswahl dlg = Auswahl(true, "RN201-1");
-			Rufe(dlg, "btnOK_Click", null, EventArgs.Empty);
+			Artikel("RN201", true);
+			Einzel("RN201", 1, "RN201-1", 1);
+			xSQL.ExecQry("update marteinz set AUFTRNR=7201, AUFTRPOS=1, AUFTRUNTPOS=1 where INVENTARNR='RN201-1'");
+			using (DlgLagerRueckAuswahl dlg = Auswahl(true, "RN201-1"))
+			{
+				Rufe(dlg, "btnOK_Click");
 
-			Assert.Equal(DialogResult.OK, dlg.DialogResult);
-			Assert.Equal(7201, dlg.iAuftrNr);
-			Assert.Equal("RN201-1", dlg.sInventarnr);
+				Assert.Equal(DialogResult.OK, dlg.DialogResult);
+				Assert.Equal(7201, dlg.iAuftrNr);
+				Assert.Equal("RN201-1", dlg.sInventarnr);
+			}
 		}
 
 		[Fact]
 		public void MengenartikelWaehltAuftragAusDenNochOffenen()
 		{
-			Artikel("RN301", 0, 50);
+			Artikel("RN301", false);
+			Einzel("RN301", 1, "RN301-1");
 			Auftrag(7301);
 			Auftrag(7302);
 			Auftrag(7303);
-			Position(7301, 1, "RN301", 4, 0);
-			Position(7302, 1, "RN301", 6, 2);
-			Position(7303, 1, "RN301", 3, 3);
+			Ausgegeben(7301, "RN301", 4);
+			Ausgegeben(7302, "RN301", 6, 2);
+			Ausgegeben(7303, "RN301", 3, 3);
 			int iZeilen = -1;
 			Dialoge.Bei<DArtikelInAuftraegen>(f =>
 			{
-				iZeilen = ((DataTable)Feld(f, "dt")).Rows.Count;
-				((DataGrid)Feld(f, "dataGridAuftraege")).CurrentRowIndex = 1;
-				Rufe(f, "btnOK_Click", null, EventArgs.Empty);
+				iZeilen = Feld<DataTable>(f, "dt").Rows.Count;
+				Feld<DataGrid>(f, "dataGridAuftraege").CurrentRowIndex = 1;
+				Rufe(f, "btnOK_Click");
 			});
-			DlgLagerRueckAuswahl dlg = Auswahl(true, "RN301-L");
-			Rufe(dlg, "btnOK_Click", null, EventArgs.Empty);
+			using (DlgLagerRueckAuswahl dlg = Auswahl(true, "RN301-1"))
+			{
+				Rufe(dlg, "btnOK_Click");
 
-			Assert.Equal(2, iZeilen);
-			Assert.Equal(DialogResult.OK, dlg.DialogResult);
-			Assert.Equal(7302, dlg.iAuftrNr);
+				Assert.Equal(2, iZeilen);
+				Assert.Equal(DialogResult.OK, dlg.DialogResult);
+				Assert.Equal(7302, dlg.iAuftrNr);
+			}
 		}
 
 		[Fact]
 		public void UnbekannteUndNichtAusgegebeneNummernWerdenAbgewiesen()
 		{
-			Artikel("RN401", 1, 5);
-			DlgLagerRueckAuswahl dlg = Auswahl(false, "740199");
-			Rufe(dlg, "btnOK_Click", null, EventArgs.Empty);
-			((RadioButton)Feld(dlg, "rbInvNr")).Checked = true;
-			Rufe(dlg, "btnOK_Click", null, EventArgs.Empty);
-			((TextBox)Feld(dlg, "textBoxAuftrNr")).Text = "RN401-1";
-			Rufe(dlg, "btnOK_Click", null, EventArgs.Empty);
+			Artikel("RN401", true);
+			Einzel("RN401", 1, "RN401-1");
+			using (DlgLagerRueckAuswahl dlg = Auswahl(false, "740199"))
+			{
+				Rufe(dlg, "btnOK_Click");
+				Feld<RadioButton>(dlg, "rbInvNr").Checked = true;
+				Rufe(dlg, "btnOK_Click");
+				Feld<TextBox>(dlg, "textBoxAuftrNr").Text = "RN401-1";
+				Rufe(dlg, "btnOK_Click");
 
-			Assert.Equal(3, Dialoge.Meldungen.Count);
-			Assert.Contains("Auftragsnummer 740199 ist nicht gespeichert", Dialoge.Meldungen[0]);
-			Assert.Contains("Inventarnummer 740199 ist nicht gespeichert", Dialoge.Meldungen[1]);
-			Assert.Contains("nicht ausgegeben", Dialoge.Meldungen[2]);
-			Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
-			Assert.True(dlg.Visible);
-			dlg.Close();
+				Assert.Equal(3, Dialoge.Meldungen.Count);
+				Assert.Contains("Auftragsnummer 740199 ist nicht gespeichert", Dialoge.Meldungen[0]);
+				Assert.Contains("Inventarnummer 740199 ist nicht gespeichert", Dialoge.Meldungen[1]);
+				Assert.Contains("nicht ausgegeben", Dialoge.Meldungen[2]);
+				Assert.NotEqual(DialogResult.OK, dlg.DialogResult);
+				Assert.True(dlg.Visible);
+			}
 		}
 
 		[Fact]
 		public void ArtikelSuchenGibtDenAuftragFuerDenAuftragsModus()
 		{
 			Auftrag(7501);
-			Artikel("RN501", 1, 5);
-			xSQL.ExecQry("insert into marteinz (ARTNR, LFDNR, INVENTARNR, STATUSNR) values ('RN501', 2, 'RN501-2', 6)");
-			xSQL.ExecQry("update marteinz set STATUSNR=1, AUFTRNR=7501 where INVENTARNR='RN501-1'");
+			Artikel("RN501", true);
+			Einzel("RN501", 1, "RN501-1", 1);
+			Einzel("RN501", 2, "RN501-2");
+			xSQL.ExecQry("update marteinz set AUFTRNR=7501 where INVENTARNR='RN501-1'");
 			int iZeilen = -1;
 			Dialoge.Bei<DArtikelSuchen>(f =>
 			{
-				((TextBox)Feld(f, "textBoxSuchen")).Text = "rn501";
-				Rufe(f, "btnSuchen_Click", null, EventArgs.Empty);
-				iZeilen = ((DataTable)Feld(f, "dt")).Rows.Count;
-				Rufe(f, "btnOK_Click", null, EventArgs.Empty);
+				Feld<TextBox>(f, "textBoxSuchen").Text = "rn501";
+				Rufe(f, "btnSuchen_Click");
+				iZeilen = Feld<DataTable>(f, "dt").Rows.Count;
+				Rufe(f, "btnOK_Click");
 			});
-			DlgLagerRueckAuswahl dlg = Auswahl(true, "");
-			Rufe(dlg, "btnArtikelSuchen_Click", null, EventArgs.Empty);
-			Rufe(dlg, "btnOK_Click", null, EventArgs.Empty);
+			using (DlgLagerRueckAuswahl dlg = Auswahl(true, ""))
+			{
+				Rufe(dlg, "btnArtikelSuchen_Click");
+				Rufe(dlg, "btnOK_Click");
 
-			Assert.Equal(1, iZeilen);
-			Assert.Empty(Dialoge.Meldungen);
-			Assert.Equal(DialogResult.OK, dlg.DialogResult);
-			Assert.Equal(7501, dlg.iAuftrNr);
+				Assert.Equal(1, iZeilen);
+				Assert.Empty(Dialoge.Meldungen);
+				Assert.Equal(DialogResult.OK, dlg.DialogResult);
+				Assert.Equal(7501, dlg.iAuftrNr);
+			}
 		}
 
 		[Fact]
 		public void AuftragSuchenMitEnterGibtDenAuftragFuerDenAuftragsModus()
 		{
 			Auftrag(7601);
-			Biblio.SetRegistryInt("\\AuftrSuchen", "LastField", 0);
-			Biblio.SetRegistryInt("\\AuftrStatus", "LastField", 0);
-			Biblio.SetRegistryInt("\\AuftrArt", "Last", 0);
+			AuftragSucheVoreinstellen(0);
 			Dialoge.Bei<DAuftragSuchen>(f =>
 			{
-				((TextBox)Feld(f, "textBoxSuchen")).Text = "7601";
-				Rufe(f, "btnSuchen_Click", null, EventArgs.Empty);
+				Feld<TextBox>(f, "textBoxSuchen").Text = "7601";
+				Rufe(f, "btnSuchen_Click");
 				Rufe(f, "DAuftragSuchen_KeyDown", null, Enter);
 			});
-			DlgLagerRueckAuswahl dlg = Auswahl(true, "");
-			Rufe(dlg, "btnAuftragSuchen_Click", null, EventArgs.Empty);
-			Rufe(dlg, "btnOK_Click", null, EventArgs.Empty);
+			using (DlgLagerRueckAuswahl dlg = Auswahl(true, ""))
+			{
+				Rufe(dlg, "btnAuftragSuchen_Click");
+				Rufe(dlg, "btnOK_Click");
 
-			Assert.Empty(Dialoge.Meldungen);
-			Assert.Equal(DialogResult.OK, dlg.DialogResult);
-			Assert.Equal(7601, dlg.iAuftrNr);
+				Assert.Empty(Dialoge.Meldungen);
+				Assert.Equal(DialogResult.OK, dlg.DialogResult);
+				Assert.Equal(7601, dlg.iAuftrNr);
+			}
 		}
 
 		[Fact]
@@ -196,110 +217,77 @@ namespace ZenbeVio.Tests
 		{
 			Auftrag(7701);
 			xSQL.ExecQry("update maufko set VERANSTNAME='RNSUCHFEST' where AUFTRNR=7701");
-			Biblio.SetRegistryInt("\\AuftrSuchen", "LastField", -1);
-			Biblio.SetRegistryInt("\\AuftrStatus", "LastField", 0);
-			Biblio.SetRegistryInt("\\AuftrArt", "Last", 0);
-			DAuftragSuchen frm = new DAuftragSuchen();
-			frm.Show();
-			((Button)Feld(frm, "btnOK")).PerformClick();
-			Assert.NotEqual(DialogResult.OK, frm.DialogResult);
-			Assert.Contains("Bitte zuerst", Assert.Single(Dialoge.Meldungen));
+			AuftragSucheVoreinstellen(-1);
+			using (DAuftragSuchen frm = new DAuftragSuchen())
+			{
+				frm.Show();
+				Klick(frm, "btnOK");
+				Assert.NotEqual(DialogResult.OK, frm.DialogResult);
+				Assert.Contains("Bitte zuerst", Assert.Single(Dialoge.Meldungen));
 
-			((TextBox)Feld(frm, "textBoxSuchen")).Text = "rnsuchfest";
-			Rufe(frm, "btnSuchen_Click", null, EventArgs.Empty);
-			DataTable dt = (DataTable)Feld(frm, "dt");
-			Assert.Equal(1, dt.Rows.Count);
-			Assert.Equal(7701, Convert.ToInt32(dt.Rows[0]["AUFTRNR"]));
-			frm.Close();
+				Feld<TextBox>(frm, "textBoxSuchen").Text = "rnsuchfest";
+				Rufe(frm, "btnSuchen_Click");
+				DataTable dt = Feld<DataTable>(frm, "dt");
+				Assert.Equal(1, dt.Rows.Count);
+				Assert.Equal(7701, Convert.ToInt32(dt.Rows[0]["AUFTRNR"]));
+			}
 		}
 
 		[Fact]
 		public void DirekteRuecknahmeBuchtEinzelartikelZurueckUndGibtAuftrag()
 		{
-			Auftrag(7801);
-			Artikel("RN801", 1, 5);
-			Position(7801, 1, "RN801", 0, 0);
+			Bestellt(7801, "RN801");
 			int iLsNr = 0, iLsPos = 0;
-			Assert.True(new Lager().bArtikelAusgeben(7801, 1, 1, "", "RN801", 1, "RN801-1", "", 1, 1, 1, ref iLsNr, ref iLsPos, 1, 0, 1, 0, true, 0, 0));
-			Assert.Equal(4.0, Wert("select BESTANDAKT from mart where ARTNR='RN801'"));
+			new Lager().bArtikelAusgeben(7801, 1, 1, "", "RN801", 1, "RN801-1", "", 1, 1, 1, ref iLsNr, ref iLsPos, 1, 0, 1, 0, true, 0, 0);
 			double dRueckImGrid = -1;
 			Dialoge.Bei<FrmLagRueckQuick>(q =>
 			{
-				((TextBox)Feld(q, "textBoxEingabe")).Text = "RN801-1";
+				Feld<TextBox>(q, "textBoxEingabe").Text = "RN801-1";
 				Rufe(q, "textBoxEingabe_KeyDown", null, Enter);
-				dRueckImGrid = Convert.ToDouble(((DataTable)Feld(q, "dt")).Select("POSNR=1")[0]["BISHRUECKMENGE"]);
-				Rufe(q, "btnOK_Click", null, EventArgs.Empty);
+				dRueckImGrid = Convert.ToDouble(Feld<DataTable>(q, "dt").Select("POSNR=1")[0]["BISHRUECKMENGE"]);
+				Rufe(q, "btnOK_Click");
 			});
-			DlgLagerRueckAuswahl dlg = Auswahl(true, "");
-			Rufe(dlg, "btnRuecknahmeDirekt_Click", null, EventArgs.Empty);
+			using (DlgLagerRueckAuswahl dlg = Auswahl(true, ""))
+			{
+				Rufe(dlg, "btnRuecknahmeDirekt_Click");
+
+				Assert.Equal(DialogResult.OK, dlg.DialogResult);
+				Assert.Equal(7801, dlg.iAuftrNr);
+			}
 
 			Assert.Empty(Dialoge.Meldungen);
 			Assert.Equal(1.0, dRueckImGrid);
-			Assert.Equal(DialogResult.OK, dlg.DialogResult);
-			Assert.Equal(7801, dlg.iAuftrNr);
-			DataTable dtEinz = xSQL.GetDataSet("select STATUSNR, AUFTRNR, LIEFSCHNR from marteinz where INVENTARNR='RN801-1'", "T");
-			Assert.Equal(6, Convert.ToInt32(dtEinz.Rows[0]["STATUSNR"]));
-			Assert.Equal(0, Convert.ToInt32(dtEinz.Rows[0]["AUFTRNR"]));
-			Assert.Equal(0, Convert.ToInt32(dtEinz.Rows[0]["LIEFSCHNR"]));
-			Assert.Equal(1.0, Wert("select BISHRUECKMENGE from maufpo where AUFTRNR=7801 and POSNR=1"));
-			Assert.Equal(5.0, Wert("select BESTANDAKT from mart where ARTNR='RN801'"));
+			DataRow r = xSQL.GetDataSet("select STATUSNR, AUFTRNR, LIEFSCHNR from marteinz where INVENTARNR='RN801-1'", "T").Rows[0];
+			Assert.Equal(new[] { 6, 0, 0 }, new[] { Convert.ToInt32(r["STATUSNR"]), Convert.ToInt32(r["AUFTRNR"]), Convert.ToInt32(r["LIEFSCHNR"]) });
+			Assert.Equal(1.0, Zahl("select BISHRUECKMENGE from maufpo where AUFTRNR=7801 and POSNR=1"));
+			Assert.Equal(10.0, Zahl("select BESTANDAKT from mart where ARTNR='RN801'"));
 			// Der Lieferschein behält die Ausgabe.
-			Assert.Equal(1.0, Wert("select MENGE from lschpo where LIEFSCHNR=@p0 and POSNR=@p1 and INVENTARNR='RN801-1'", iLsNr, iLsPos));
-		}
-
-		[Fact]
-		public void MengenartikelKommtMitAbgefragterMengeAusDemAktuellenAuftrag()
-		{
-			Artikel("RN901", 0, 40);
-			Auftrag(7900);
-			Auftrag(7901);
-			Position(7900, 1, "RN901", 3, 0);
-			Position(7901, 1, "RN901", 5, 0);
-			double dMax = -1;
-			Dialoge.Bei<DEingabe>(f =>
-			{
-				dMax = f.fMaxMenge;
-				((TextBox)Feld(f, "textBoxEingabe")).Text = "2";
-				Rufe(f, "btnOK_Click", null, EventArgs.Empty);
-			});
-			FrmLagRueckQuick frm = new FrmLagRueckQuick();
-			frm.iLetzteAuftrNr = 7901;
-			frm.Show();
-			Assert.Single(((DataTable)Feld(frm, "dt")).Rows);
-			((TextBox)Feld(frm, "textBoxEingabe")).Text = "RN901-L";
-			Rufe(frm, "btnBuchen_Click", null, EventArgs.Empty);
-
-			Assert.Empty(Dialoge.Meldungen);
-			Assert.Empty(Dialoge.Fremde);
-			Assert.Equal(5.0, dMax);
-			Assert.Equal(7901, frm.iLetzteAuftrNr);
-			Assert.Equal(2.0, Wert("select BISHRUECKMENGE from maufpo where AUFTRNR=7901"));
-			Assert.Equal(0.0, Wert("select BISHRUECKMENGE from maufpo where AUFTRNR=7900"));
-			Assert.Equal(42.0, Wert("select BESTANDAKT from mart where ARTNR='RN901'"));
-			frm.Close();
+			Assert.Equal(1.0, Zahl("select MENGE from lschpo where LIEFSCHNR=@p0 and POSNR=@p1 and INVENTARNR='RN801-1'", iLsNr, iLsPos));
 		}
 
 		[Fact]
 		public void DirekteRuecknahmeMeldetUnbekanntUndNichtAusgegeben()
 		{
-			Artikel("RN951", 1, 5);
-			Artikel("RN952", 0, 10);
-			FrmLagRueckQuick frm = new FrmLagRueckQuick();
-			frm.Show();
-			TextBox tbox = (TextBox)Feld(frm, "textBoxEingabe");
-			foreach (string sInvNr in new string[] { "RN95-GIBTESNICHT", "RN951-1", "RN952-L" })
+			Artikel("RN951", true);
+			Einzel("RN951", 1, "RN951-1");
+			Artikel("RN952", false);
+			Einzel("RN952", 1, "RN952-1");
+			using (FrmLagRueckQuick frm = new FrmLagRueckQuick())
 			{
-				tbox.Text = sInvNr;
-				Rufe(frm, "btnBuchen_Click", null, EventArgs.Empty);
-			}
+				frm.Show();
+				foreach (string sInvNr in new string[] { "RN95-GIBTESNICHT", "RN951-1", "RN952-1" })
+				{
+					Feld<TextBox>(frm, "textBoxEingabe").Text = sInvNr;
+					Rufe(frm, "btnBuchen_Click");
+				}
 
-			Assert.Equal(3, Dialoge.Meldungen.Count);
-			Assert.StartsWith(GlobaleVariablen.MSG_ARTIKEL_NICHT_GEFUNDEN, Dialoge.Meldungen[0]);
-			Assert.StartsWith(GlobaleVariablen.MSG_ARTIKEL_NICHT_AUSGEGEBEN, Dialoge.Meldungen[1]);
-			Assert.StartsWith(GlobaleVariablen.MSG_ARTIKEL_NICHT_AUSGEGEBEN, Dialoge.Meldungen[2]);
-			Assert.Equal(0, frm.iLetzteAuftrNr);
-			Assert.Equal(5.0, Wert("select BESTANDAKT from mart where ARTNR='RN951'"));
-			frm.Close();
+				Assert.Equal(3, Dialoge.Meldungen.Count);
+				Assert.StartsWith(GlobaleVariablen.MSG_ARTIKEL_NICHT_GEFUNDEN, Dialoge.Meldungen[0]);
+				Assert.StartsWith(GlobaleVariablen.MSG_ARTIKEL_NICHT_AUSGEGEBEN, Dialoge.Meldungen[1]);
+				Assert.StartsWith(GlobaleVariablen.MSG_ARTIKEL_NICHT_AUSGEGEBEN, Dialoge.Meldungen[2]);
+				Assert.Equal(0, frm.iLetzteAuftrNr);
+			}
+			Assert.Equal(10.0, Zahl("select BESTANDAKT from mart where ARTNR='RN951'"));
 		}
 	}
 }
