@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using ZenbeVio.xBib;
 
 namespace ZenbeVio
 {
@@ -38,18 +39,18 @@ namespace ZenbeVio
 				return 1;
 			}
 			DataRow r = dt.Rows[0];
-			sArtNr = Text(r["ARTNR"]);
-			iLfdNr = Zahl(r["LFDNR"]);
-			sZusatz = Text(r["ZUSATZ"]);
-			iStatus = (short)Zahl(r["STATUSNR"]);
-			iDispo = (short)Zahl(r["DISPO"]);
-			iAuftrNr = Zahl(r["AUFTRNR"]);
-			iLiefSchNr = Zahl(r["LIEFSCHNR"]);
-			iLiefPosNr = (short)Zahl(r["LIEFPOSNR"]);
-			iPosNr = Zahl(r["AUFTRPOS"]);
-			iUntPosNr = Zahl(r["AUFTRUNTPOS"]);
-			sNummernfolge = Text(r["AUFTRPOS_ID_STRING"]);
-			sFiliale = Text(r["FILIALE"]);
+			sArtNr = Biblio.Text(r["ARTNR"]);
+			iLfdNr = Biblio.Zahl(r["LFDNR"]);
+			sZusatz = Biblio.Text(r["ZUSATZ"]);
+			iStatus = (short)Biblio.Zahl(r["STATUSNR"]);
+			iDispo = (short)Biblio.Zahl(r["DISPO"]);
+			iAuftrNr = Biblio.Zahl(r["AUFTRNR"]);
+			iLiefSchNr = Biblio.Zahl(r["LIEFSCHNR"]);
+			iLiefPosNr = (short)Biblio.Zahl(r["LIEFPOSNR"]);
+			iPosNr = Biblio.Zahl(r["AUFTRPOS"]);
+			iUntPosNr = Biblio.Zahl(r["AUFTRUNTPOS"]);
+			sNummernfolge = Biblio.Text(r["AUFTRPOS_ID_STRING"]);
+			sFiliale = Biblio.Text(r["FILIALE"]);
 			return 0;
 		}
 
@@ -63,9 +64,9 @@ namespace ZenbeVio
 				" order by LFDNR", "MARTEINZ", iAuftrNr, iPosNr, iUntPosNr);
 			if (dt.Rows.Count == 0)
 				return "";
-			sArtNr = Text(dt.Rows[0]["ARTNR"]);
-			iLfdNr = Zahl(dt.Rows[0]["LFDNR"]);
-			return Text(dt.Rows[0]["INVENTARNR"]);
+			sArtNr = Biblio.Text(dt.Rows[0]["ARTNR"]);
+			iLfdNr = Biblio.Zahl(dt.Rows[0]["LFDNR"]);
+			return Biblio.Text(dt.Rows[0]["INVENTARNR"]);
 		}
 
 		/// <summary>
@@ -95,23 +96,23 @@ namespace ZenbeVio
 				return false;
 			}
 			DataRow r = dt.Rows[0];
-			iARTIKELART = Zahl(r["ARTIKELART"]);
-			iEINZELARTIKEL = Zahl(r["EINZELARTIKEL"]);
-			iLAGERARTIKEL = Zahl(r["LAGERARTIKEL"]);
-			sTYP = Text(r["TYP"]);
-			sBEZEICHNUNG = Text(r["BEZEICHNUNG"]);
-			sHERSTELLER = Text(r["HERSTELLER"]);
-			sLAGERORT = Text(r["LAGERORT"]);
-			dBESTANDAKT = Kommazahl(r["BESTANDAKT"]);
-			dBESTANDAKTVERK = Kommazahl(r["BESTANDAKTVERK"]);
-			dBESTANDSOLL = Kommazahl(r["BESTANDSOLL"]);
-			dBESTANDNICHTDISP = Kommazahl(r["BESTANDNICHTDISP"]);
-			sGRUPPE = Text(r["GRUPPE"]);
-			dEKPREIS = Kommazahl(r["EKPREIS"]);
-			sEINHEIT = Text(r["EINHEIT"]);
-			iMUSS_IN_PACKSTUECK = Zahl(r["MUSS_IN_PACKSTUECK"]);
-			iPACKSTUECK = Zahl(r["PACKSTUECK"]);
-			iKANN_NICHT_IN_PACKSTUECK = Zahl(r["KANN_NICHT_IN_PACKSTUECK"]);
+			iARTIKELART = Biblio.Zahl(r["ARTIKELART"]);
+			iEINZELARTIKEL = Biblio.Zahl(r["EINZELARTIKEL"]);
+			iLAGERARTIKEL = Biblio.Zahl(r["LAGERARTIKEL"]);
+			sTYP = Biblio.Text(r["TYP"]);
+			sBEZEICHNUNG = Biblio.Text(r["BEZEICHNUNG"]);
+			sHERSTELLER = Biblio.Text(r["HERSTELLER"]);
+			sLAGERORT = Biblio.Text(r["LAGERORT"]);
+			dBESTANDAKT = Biblio.Kommazahl(r["BESTANDAKT"]);
+			dBESTANDAKTVERK = Biblio.Kommazahl(r["BESTANDAKTVERK"]);
+			dBESTANDSOLL = Biblio.Kommazahl(r["BESTANDSOLL"]);
+			dBESTANDNICHTDISP = Biblio.Kommazahl(r["BESTANDNICHTDISP"]);
+			sGRUPPE = Biblio.Text(r["GRUPPE"]);
+			dEKPREIS = Biblio.Kommazahl(r["EKPREIS"]);
+			sEINHEIT = Biblio.Text(r["EINHEIT"]);
+			iMUSS_IN_PACKSTUECK = Biblio.Zahl(r["MUSS_IN_PACKSTUECK"]);
+			iPACKSTUECK = Biblio.Zahl(r["PACKSTUECK"]);
+			iKANN_NICHT_IN_PACKSTUECK = Biblio.Zahl(r["KANN_NICHT_IN_PACKSTUECK"]);
 			return true;
 		}
 
@@ -164,28 +165,16 @@ namespace ZenbeVio
 				return 1;
 			}
 			DataRow r = dt.Rows[0];
-			sArtNr = Text(r["ARTNR"]);
-			iEinzelArtikel = Zahl(r["EINZELARTIKEL"]);
-			sInventarNr = Text(r["INVENTARNR"]);
-			sIdentNr = Text(r["IDENTNR"]);
-			sTyp = Text(r["TYP"]);
-			sBezeichnung = Text(r["BEZEICHNUNG"]);
+			sArtNr = Biblio.Text(r["ARTNR"]);
+			iEinzelArtikel = Biblio.Zahl(r["EINZELARTIKEL"]);
+			sInventarNr = Biblio.Text(r["INVENTARNR"]);
+			sIdentNr = Biblio.Text(r["IDENTNR"]);
+			sTyp = Biblio.Text(r["TYP"]);
+			sBezeichnung = Biblio.Text(r["BEZEICHNUNG"]);
 			return 0;
 		}
 
-		private static string Text(object o)
-		{
-			return (o == DBNull.Value) ? "" : Convert.ToString(o);
-		}
 
-		private static int Zahl(object o)
-		{
-			return (o == DBNull.Value) ? 0 : Convert.ToInt32(o);
-		}
 
-		private static double Kommazahl(object o)
-		{
-			return (o == DBNull.Value) ? 0 : Convert.ToDouble(o);
-		}
 	}
 }

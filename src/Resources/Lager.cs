@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
+using ZenbeVio.xBib;
 
 namespace ZenbeVio.Resources
 {
@@ -44,26 +45,26 @@ namespace ZenbeVio.Resources
 			if (dt.Rows.Count == 0)
 				return false;
 			DataRow r = dt.Rows[0];
-			sNummernfolge = Text(r["ID_STRING"]);
-			sArtNr = Text(r["ARTNR"]);
-			dMenge = Kommazahl(r["AUFTRMENGE"]);
-			dMengeReserve = Kommazahl(r["RESERVEMENGE"]);
-			dMengeAusg = Kommazahl(r["AKTAUSGMENGE"]);
-			dMengeLagerPlus = Kommazahl(r["LAGERPLUSMENGE"]);
-			dMengeFremd = Kommazahl(r["FREMDMENGE"]);
-			dMengeVerkStorno = Kommazahl(r["VERKSTORNOMENGE"]);
-			dMengeAusgFremd = Kommazahl(r["AUSGFREMDMENGE"]);
-			iPosKz = (short)Zahl(r["STATUSNR"]);
-			iVermietet = (short)Zahl(r["KENNZMIETEVERKAUF"]);
-			dDatumVon = Datum(r["DATVON"]);
-			sZeitVon = Text(r["ZEITVON"]);
-			dDatumBis = Datum(r["DATBIS"]);
-			sZeitBis = Text(r["ZEITBIS"]);
-			iPosAktiv = (short)Zahl(r["AKTIV"]);
-			sPosText = Text(r["POSTEXT"]);
-			sLangText = Text(r["LANGTEXT"]);
-			iPaketNr = Zahl(r["PAKETNR"]);
-			iPaketNrLfdNr = Zahl(r["PAKETNR_LFDNR"]);
+			sNummernfolge = Biblio.Text(r["ID_STRING"]);
+			sArtNr = Biblio.Text(r["ARTNR"]);
+			dMenge = Biblio.Kommazahl(r["AUFTRMENGE"]);
+			dMengeReserve = Biblio.Kommazahl(r["RESERVEMENGE"]);
+			dMengeAusg = Biblio.Kommazahl(r["AKTAUSGMENGE"]);
+			dMengeLagerPlus = Biblio.Kommazahl(r["LAGERPLUSMENGE"]);
+			dMengeFremd = Biblio.Kommazahl(r["FREMDMENGE"]);
+			dMengeVerkStorno = Biblio.Kommazahl(r["VERKSTORNOMENGE"]);
+			dMengeAusgFremd = Biblio.Kommazahl(r["AUSGFREMDMENGE"]);
+			iPosKz = (short)Biblio.Zahl(r["STATUSNR"]);
+			iVermietet = (short)Biblio.Zahl(r["KENNZMIETEVERKAUF"]);
+			dDatumVon = Biblio.Datum(r["DATVON"]);
+			sZeitVon = Biblio.Text(r["ZEITVON"]);
+			dDatumBis = Biblio.Datum(r["DATBIS"]);
+			sZeitBis = Biblio.Text(r["ZEITBIS"]);
+			iPosAktiv = (short)Biblio.Zahl(r["AKTIV"]);
+			sPosText = Biblio.Text(r["POSTEXT"]);
+			sLangText = Biblio.Text(r["LANGTEXT"]);
+			iPaketNr = Biblio.Zahl(r["PAKETNR"]);
+			iPaketNrLfdNr = Biblio.Zahl(r["PAKETNR_LFDNR"]);
 			return true;
 		}
 
@@ -82,8 +83,8 @@ namespace ZenbeVio.Resources
 			iAnzahl = dt.Rows.Count;
 			if (iAnzahl == 0)
 				return false;
-			iPosNr = Zahl(dt.Rows[0]["POSNR"]);
-			iUntPosNr = Zahl(dt.Rows[0]["UNTPOSNR"]);
+			iPosNr = Biblio.Zahl(dt.Rows[0]["POSNR"]);
+			iUntPosNr = Biblio.Zahl(dt.Rows[0]["UNTPOSNR"]);
 			return true;
 		}
 
@@ -142,8 +143,8 @@ namespace ZenbeVio.Resources
 			DataTable dt = xSQL.GetDataSet("select POSNR, UNTPOSNR from maufpo where ID_STRING=@p0", "MAUFPO", sIdString);
 			if (dt.Rows.Count == 0)
 				return;
-			iPosNr = Zahl(dt.Rows[0]["POSNR"]);
-			iUntPosNr = Zahl(dt.Rows[0]["UNTPOSNR"]);
+			iPosNr = Biblio.Zahl(dt.Rows[0]["POSNR"]);
+			iUntPosNr = Biblio.Zahl(dt.Rows[0]["UNTPOSNR"]);
 		}
 
 		/// <summary>
@@ -156,8 +157,8 @@ namespace ZenbeVio.Resources
 				" and L.PAKETNR_LFDNR=P.PAKETNR_LFDNR where P.ARTNR=@p0 and P.LFDNR=@p1 and P.PAKETNR > 0 and P.POSNR < 9000 order by L.ERFDAT desc", "MAUFPO", sArtNr, iLfdNr);
 			if (dt.Rows.Count == 0)
 				return -1;
-			iPaketNr = Zahl(dt.Rows[0]["PAKETNR"]);
-			iPaketNrLfdNr = Zahl(dt.Rows[0]["PAKETNR_LFDNR"]);
+			iPaketNr = Biblio.Zahl(dt.Rows[0]["PAKETNR"]);
+			iPaketNrLfdNr = Biblio.Zahl(dt.Rows[0]["PAKETNR_LFDNR"]);
 			return 0;
 		}
 
@@ -186,7 +187,7 @@ namespace ZenbeVio.Resources
 					return false;
 				}
 				DataRow rPos = dtPos.Rows[0];
-				string sIdString = Text(rPos["ID_STRING"]);
+				string sIdString = Biblio.Text(rPos["ID_STRING"]);
 
 				DataTable dtKopf = xSQL.GetDataSet("select ADRNR, ADRKURZNAME, VERANSTORT from maufko where AUFTRNR=@p0", "MAUFKO", iAuftrNr);
 				if (dtKopf.Rows.Count == 0)
@@ -200,7 +201,7 @@ namespace ZenbeVio.Resources
 				if (iLiefSchNr <= 0)
 				{
 					xSQL.ExecQry("insert into lschko (AUFTRNR, ADRNR, ADRKURZNAME, LIEFSCHDAT, LIEFSCHZEIT, ERFUSER, FILIALE, SCANNERID) values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7)",
-						iAuftrNr, Zahl(rKopf["ADRNR"]), Text(rKopf["ADRKURZNAME"]), DateTime.Now, DateTime.Now.ToString("HH:mm"),
+						iAuftrNr, Biblio.Zahl(rKopf["ADRNR"]), Biblio.Text(rKopf["ADRKURZNAME"]), DateTime.Now, DateTime.Now.ToString("HH:mm"),
 						GlobaleVariablen.sUserKurzname, GlobaleVariablen.sFiliale, GlobaleVariablen.sScannerID);
 					iLiefSchNr = iNeueID();
 				}
@@ -221,7 +222,7 @@ namespace ZenbeVio.Resources
 				xSQL.ExecQry("insert into lschpo (LIEFSCHNR, POSNR, AUFTRNR, AUFTRPOS, AUFTRUNTPOS, ARTNR, LFDNR, INVENTARNR, GRUPPE, TYP, BEZEICHNUNG, ZUSATZ," +
 					" ARTIKELART, KENNZMIETEVERKAUF, MENGE, FREMDMENGE, PAKETNR, PAKETNR_LFDNR, PACKSTUECK_KOPF_ID, PACKSTUECK_POS_ID, PACKSTUECK_KOPF_AUFTR_LFDNR, ERFDAT, ERFUSER)" +
 					" values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, @p11, @p12, @p13, @p14, @p15, @p16, @p17, @p18, @p19, @p20, @p21, @p22)",
-					iLiefSchNr, iNeuePos, iAuftrNr, iPosNr, iUntPosNr, sArtNr, iLfdNr, sInventarNr, Text(rPos["GRUPPE"]), Text(rPos["TYP"]), Text(rPos["BEZEICHNUNG"]), sZusatz,
+					iLiefSchNr, iNeuePos, iAuftrNr, iPosNr, iUntPosNr, sArtNr, iLfdNr, sInventarNr, Biblio.Text(rPos["GRUPPE"]), Biblio.Text(rPos["TYP"]), Biblio.Text(rPos["BEZEICHNUNG"]), sZusatz,
 					iKz, iVermietet, fMenge, fMengeFremd, iPaketNr, iPaketNrLfdNr, iPackKopfId, iPackKopfId > 0 ? iNeuePos : 0, iPackAuftrLfdNr, DateTime.Now, GlobaleVariablen.sUserKurzname);
 
 				xSQL.ExecQry("update maufpo set AKTAUSGMENGE=AKTAUSGMENGE + @p0, AUSGFREMDMENGE=AUSGFREMDMENGE + @p1, STATUSNR=1" +
@@ -235,8 +236,8 @@ namespace ZenbeVio.Resources
 					xSQL.ExecQry("update marteinz set STATUSNR=1, STATUS='KOMM', AKTSTANDORT=@p0, ADRNUMMER=@p1, AUFTRNR=@p2, AUFTRPOS=@p3, AUFTRUNTPOS=@p4," +
 						" AUFTRPOS_ID_STRING=@p5, LIEFSCHNR=@p6, LIEFPOSNR=@p7, DATVON=@p8, ZEITVON=@p9, DATBIS=@p10, ZEITBIS=@p11," +
 						" RUECKNR=0, ERSATZ=0, DEFEKT=0, HAUPTNR=0, KOSTNR=0, KOTRNR=0, ANDDAT=@p12 where INVENTARNR=@p13",
-						Text(rKopf["VERANSTORT"]), Zahl(rKopf["ADRNR"]), iAuftrNr, iPosNr, iUntPosNr,
-						sIdString, iLiefSchNr, iNeuePos, DateTime.Today, DateTime.Now.ToString("HH:mm"), rPos["DATBIS"], Text(rPos["ZEITBIS"]),
+						Biblio.Text(rKopf["VERANSTORT"]), Biblio.Zahl(rKopf["ADRNR"]), iAuftrNr, iPosNr, iUntPosNr,
+						sIdString, iLiefSchNr, iNeuePos, DateTime.Today, DateTime.Now.ToString("HH:mm"), rPos["DATBIS"], Biblio.Text(rPos["ZEITBIS"]),
 						DateTime.Now, sInventarNr);
 				}
 
@@ -298,12 +299,12 @@ namespace ZenbeVio.Resources
 							iAuftrNr, iPosNr, iUntPosNr, sInventarNr);
 						if (dt.Rows.Count > 0)
 						{
-							iLiefSchNr = Zahl(dt.Rows[0]["LIEFSCHNR"]);
-							iLiefPosNr = (short)Zahl(dt.Rows[0]["POSNR"]);
+							iLiefSchNr = Biblio.Zahl(dt.Rows[0]["LIEFSCHNR"]);
+							iLiefPosNr = (short)Biblio.Zahl(dt.Rows[0]["POSNR"]);
 							if (!bEinzelArtikel)
 							{
-								fMenge = (float)Kommazahl(dt.Rows[0]["MENGE"]);
-								fMengeFremd = (float)Kommazahl(dt.Rows[0]["FREMDMENGE"]);
+								fMenge = (float)Biblio.Kommazahl(dt.Rows[0]["MENGE"]);
+								fMengeFremd = (float)Biblio.Kommazahl(dt.Rows[0]["FREMDMENGE"]);
 							}
 						}
 					}
@@ -401,10 +402,10 @@ namespace ZenbeVio.Resources
 			DataTable dt = xSQL.GetDataSet("select DATUMVON, ZEITVON, ADRNR, VERANSTORT from maufko where AUFTRNR=@p0", "MAUFKO", iAuftrNr);
 			if (dt.Rows.Count == 0)
 				return;
-			dDatumVon = Datum(dt.Rows[0]["DATUMVON"]);
-			sZeitVon = Text(dt.Rows[0]["ZEITVON"]);
-			iAdrNr = Zahl(dt.Rows[0]["ADRNR"]);
-			sAktStandort = Text(dt.Rows[0]["VERANSTORT"]);
+			dDatumVon = Biblio.Datum(dt.Rows[0]["DATUMVON"]);
+			sZeitVon = Biblio.Text(dt.Rows[0]["ZEITVON"]);
+			iAdrNr = Biblio.Zahl(dt.Rows[0]["ADRNR"]);
+			sAktStandort = Biblio.Text(dt.Rows[0]["VERANSTORT"]);
 			iPackstuecke = Convert.ToInt32(xSQL.GetWert("select count(*) from packstueck_kopf where AUFTRNR=@p0", iAuftrNr));
 		}
 
@@ -422,9 +423,9 @@ namespace ZenbeVio.Resources
 			DataTable dt = xSQL.GetDataSet("select E.ARTNR, E.LFDNR, M.EINZELARTIKEL from marteinz E, mart M where E.ARTNR=M.ARTNR and E.INVENTARNR=@p0", "MARTEINZ", sInventarNr);
 			if (dt.Rows.Count == 0)
 				throw new Exception(GlobaleVariablen.MSG_ARTIKEL_NICHT_GEFUNDEN + " (" + sInventarNr + ")");
-			string sArtNr = Text(dt.Rows[0]["ARTNR"]);
-			int iLfdNr = Zahl(dt.Rows[0]["LFDNR"]);
-			int iEinzel = Zahl(dt.Rows[0]["EINZELARTIKEL"]);
+			string sArtNr = Biblio.Text(dt.Rows[0]["ARTNR"]);
+			int iLfdNr = Biblio.Zahl(dt.Rows[0]["LFDNR"]);
+			int iEinzel = Biblio.Zahl(dt.Rows[0]["EINZELARTIKEL"]);
 
 			int iKapitel = iKapitelAnlegen(iAuftrNr, GlobaleVariablen.sExtraPosTextPackstuecke);
 			string sIdString = "";
@@ -480,17 +481,17 @@ namespace ZenbeVio.Resources
 
 		public static string GetPackstueckKopf_AUFTRPOS_ID_STRING(int iId)
 		{
-			return Text(xSQL.GetWert("select AUFTRPOS_ID_STRING from packstueck_kopf where ID=@p0", iId));
+			return Biblio.Text(xSQL.GetWert("select AUFTRPOS_ID_STRING from packstueck_kopf where ID=@p0", iId));
 		}
 
 		public static string GetPackstueckKopf_ARTNR(int iId)
 		{
-			return Text(xSQL.GetWert("select ARTNR from packstueck_kopf where ID=@p0", iId));
+			return Biblio.Text(xSQL.GetWert("select ARTNR from packstueck_kopf where ID=@p0", iId));
 		}
 
 		public static string GetPackstueckKopf_INVENTARNR(int iId)
 		{
-			return Text(xSQL.GetWert("select INVENTARNR from packstueck_kopf where ID=@p0", iId));
+			return Biblio.Text(xSQL.GetWert("select INVENTARNR from packstueck_kopf where ID=@p0", iId));
 		}
 
 		public static int GetPackstueckKopf_EINZELARTIKEL(int iId)
@@ -517,10 +518,10 @@ namespace ZenbeVio.Resources
 				"PACKSTUECK", iAuftrNr, sInventarNr);
 			if (dt.Rows.Count == 0)
 				return 0;
-			sAuftrLfdNr = Text(dt.Rows[0]["AUFTR_LFDNR"]);
-			sInvNr = Text(dt.Rows[0]["INVENTARNR"]);
-			sBezeichnung = Text(dt.Rows[0]["BEZEICHNUNG"]);
-			return Zahl(dt.Rows[0]["ID"]);
+			sAuftrLfdNr = Biblio.Text(dt.Rows[0]["AUFTR_LFDNR"]);
+			sInvNr = Biblio.Text(dt.Rows[0]["INVENTARNR"]);
+			sBezeichnung = Biblio.Text(dt.Rows[0]["BEZEICHNUNG"]);
+			return Biblio.Zahl(dt.Rows[0]["ID"]);
 		}
 
 		/// <summary>
@@ -541,11 +542,11 @@ namespace ZenbeVio.Resources
 			xSQL.ExecQry("insert into lschpo (LIEFSCHNR, POSNR, AUFTRNR, AUFTRPOS, AUFTRUNTPOS, ARTNR, LFDNR, INVENTARNR, GRUPPE, TYP, BEZEICHNUNG, ARTIKELART, KENNZMIETEVERKAUF, MENGE," +
 				" PACKSTUECK_KOPF_ID, PACKSTUECK_POS_ID, PACKSTUECK_KOPF_AUFTR_LFDNR, ERFDAT, ERFUSER)" +
 				" values (@p0, @p1, @p2, @p3, @p4, @p5, @p6, @p7, @p8, @p9, @p10, 1, 1, 1, @p11, 0, @p12, @p13, @p14)",
-				iLiefSchNr, iPos, Zahl(r["AUFTRNR"]), Zahl(r["POSNR"]), Zahl(r["UNTPOSNR"]), Text(r["ARTNR"]), Zahl(r["LFDNR"]), Text(r["INVENTARNR"]),
-				Text(r["GRUPPE"]), Text(r["TYP"]), Text(r["BEZEICHNUNG"]), iId, Zahl(r["AUFTR_LFDNR"]), DateTime.Now, GlobaleVariablen.sUserKurzname);
+				iLiefSchNr, iPos, Biblio.Zahl(r["AUFTRNR"]), Biblio.Zahl(r["POSNR"]), Biblio.Zahl(r["UNTPOSNR"]), Biblio.Text(r["ARTNR"]), Biblio.Zahl(r["LFDNR"]), Biblio.Text(r["INVENTARNR"]),
+				Biblio.Text(r["GRUPPE"]), Biblio.Text(r["TYP"]), Biblio.Text(r["BEZEICHNUNG"]), iId, Biblio.Zahl(r["AUFTR_LFDNR"]), DateTime.Now, GlobaleVariablen.sUserKurzname);
 			xSQL.ExecQry("update packstueck_kopf set LIEFSCHNR=@p0 where ID=@p1", iLiefSchNr, iId);
-			if (Zahl(r["EINZELARTIKEL"]) == 1)
-				xSQL.ExecQry("update marteinz set LIEFSCHNR=@p0, LIEFPOSNR=@p1 where INVENTARNR=@p2", iLiefSchNr, iPos, Text(r["INVENTARNR"]));
+			if (Biblio.Zahl(r["EINZELARTIKEL"]) == 1)
+				xSQL.ExecQry("update marteinz set LIEFSCHNR=@p0, LIEFPOSNR=@p1 where INVENTARNR=@p2", iLiefSchNr, iPos, Biblio.Text(r["INVENTARNR"]));
 		}
 
 		#endregion
@@ -625,25 +626,9 @@ namespace ZenbeVio.Resources
 			return int.TryParse(sText, out iWert) ? iWert : 0;
 		}
 
-		private static string Text(object o)
-		{
-			return (o == null || o == DBNull.Value) ? "" : Convert.ToString(o);
-		}
 
-		private static int Zahl(object o)
-		{
-			return (o == null || o == DBNull.Value) ? 0 : Convert.ToInt32(o);
-		}
 
-		private static double Kommazahl(object o)
-		{
-			return (o == DBNull.Value) ? 0 : Convert.ToDouble(o);
-		}
 
-		private static DateTime Datum(object o)
-		{
-			return (o == DBNull.Value) ? DateTime.MinValue : Convert.ToDateTime(o);
-		}
 
 		#endregion
 	}

@@ -231,16 +231,29 @@ namespace ZenbeVio.xBib
 			GlobaleVariablen.dMAUFKO_VERANSTBISDAT = Datum(r["VERANSTBISDAT"]);
 			GlobaleVariablen.sMAUFKO_VERANSTVONZEIT = Convert.ToString(r["VERANSTVONZEIT"]);
 			GlobaleVariablen.sMAUFKO_VERANSTBISZEIT = Convert.ToString(r["VERANSTBISZEIT"]);
-			GlobaleVariablen.dMAUFKO_BERECHNEN = (r["BERECHNEN"] == DBNull.Value) ? 0 : Convert.ToDouble(r["BERECHNEN"]);
+			GlobaleVariablen.dMAUFKO_BERECHNEN = Kommazahl(r["BERECHNEN"]);
 			GlobaleVariablen.sMAUFKO_VAZeitraum = GlobaleVariablen.dMAUFKO_DATUMVON.ToString("dd.MM.yy") + " - " + GlobaleVariablen.dMAUFKO_DATUMBIS.ToString("dd.MM.yy");
 		}
 
-		private static int Zahl(object o)
+		/// <summary>
+		/// Feldwerte aus Tabellen und Readern: NULL wird "", 0 oder DateTime.MinValue.
+		/// </summary>
+		internal static string Text(object o)
+		{
+			return (o == DBNull.Value) ? "" : Convert.ToString(o);
+		}
+
+		internal static int Zahl(object o)
 		{
 			return (o == DBNull.Value) ? 0 : Convert.ToInt32(o);
 		}
 
-		private static DateTime Datum(object o)
+		internal static double Kommazahl(object o)
+		{
+			return (o == DBNull.Value) ? 0 : Convert.ToDouble(o);
+		}
+
+		internal static DateTime Datum(object o)
 		{
 			return (o == DBNull.Value) ? DateTime.MinValue : Convert.ToDateTime(o);
 		}
