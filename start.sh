@@ -7,7 +7,6 @@ if ! mariadb -h127.0.0.1 -P3307 -uzenbevio -pzenbevio -e "USE zenbevio" >/dev/nu
     bash db/server.sh sample
 fi
 dotnet build src/ZenbeVio.csproj -nologo -v q -clp:ErrorsOnly
-export MONO_IOMAP=all
 if [ -z "${DISPLAY:-}" ]; then
     exec xvfb-run -a -s "-screen 0 1024x768x24" mono src/bin/Debug/net48/ZenbeVio.exe
 fi

@@ -350,9 +350,9 @@ private System.ComponentModel.IContainer components;
 
 	private void btnOK_Click(object sender, System.EventArgs e)
 	{
-		// CurrentRowIndex is -1 when no row is selected. Column 0 is AUFTRNR, which is the value
-		// returned to the caller in iAuftrNr.
-		if (dataGridAuftrPos.CurrentRowIndex >= 0){
+		// CurrentRowIndex is -1 when no row is selected, and dt.Rows.Count on the grid's empty new
+		// row. Column 0 is AUFTRNR, which is the value returned to the caller in iAuftrNr.
+		if (dataGridAuftrPos.CurrentRowIndex >= 0 && dt != null && dataGridAuftrPos.CurrentRowIndex < dt.Rows.Count){
 			string sText = dataGridAuftrPos[dataGridAuftrPos.CurrentRowIndex, 0].ToString();
 			iAuftrNr = Convert.ToInt32(sText);
 			// The dialog closes only for a positive order number. Otherwise it stays open.
@@ -391,10 +391,9 @@ private System.ComponentModel.IContainer components;
 		sBegriff = sBegriff.Replace(".", "%");
 		sBegriff = sBegriff.Replace("'", "''");
 
-		// The indices follow the order of the items in cboSuchFeld. Index 0 ("Intelli", also taken
-		// when no field is selected) ORs four columns inside parentheses, so the later " and "
-		// filters apply to the whole group.
-		if (cboSuchFeld.SelectedIndex <= 0)
+		// The indices follow the order of the items in cboSuchFeld. Index 0 ("Intelli") ORs four
+		// columns inside parentheses, so the later " and " filters apply to the whole group.
+		if (cboSuchFeld.SelectedIndex == 0)
 		{
 			sSQL += "(" + "AUFTRNR like '%" + sBegriff + "%'";
 			sSQL += " or UPPER(ADRKURZNAME) like '%" + sBegriff + "%'";

@@ -1023,6 +1023,7 @@ namespace ZenbeVio
 					}
 					labAdrNr.Text = iAdrNr.ToString ();
 				}
+				else labAdrNr.Text = "0";
 				// 2007-10-18 auch <= erlauben
 				if (Convert.ToInt32 (labAdrNr.Text) <= 0)
 				{
@@ -1037,12 +1038,11 @@ namespace ZenbeVio
 				return;
 			}
 			
-			// Dispo may start before the VA but never after its start (when the VA period is shown),
-			// and each "bis" must not lie before its "von"; the times in the combo boxes are not
-			// part of this check.
+			// Dispo may start before the VA but never after its start, and each "bis" must not lie
+			// before its "von"; the times in the combo boxes are not part of this check.
 			if ( (dtpVADatBis.Value < dtpVADatVon.Value) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) ||
-				 (Resources.GlobaleVariablen.iProgrammTyp != 1 && dtpDatumVon.Value > dtpVADatVon.Value ) ||
+				 (dtpDatumVon.Value > dtpVADatVon.Value ) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) )				// 07-11-27 Überdispo erlauben, aber kein Start nach VA-Beginn
 			{
 				MessageBox.Show ("Datumseingaben sind unzulässig!");
@@ -1086,8 +1086,8 @@ namespace ZenbeVio
 				if (result == DialogResult.OK)
 				{
 					tboxKunde.Text = NeuerFormDialog.sKurzname;
-					// The address number is set with the short name, so a save can skip the lookup
-					// only if the name is later cleared.
+					// The address number is set with the short name; a save looks it up again from the
+					// name, or sets 0 when the name is cleared.
 					labAdrNr.Text = Convert.ToString (NeuerFormDialog.iAdrNr);
 				}
 			}

@@ -92,8 +92,8 @@ namespace ZenbeVio {
       textBoxSuchen.Text = suchtext;
 
       // Anzeige füllen
-      SqlWhereStr = "( MARTEINZ.INVENTARNR like '" + suchtext.Replace("'", "''") + "'" +
-                      " or MARTEINZ.IDENTNR like '" + suchtext.Replace("'", "''") + "'" +
+      SqlWhereStr = "( MARTEINZ.INVENTARNR='" + suchtext.Replace("'", "''") + "'" +
+                      " or MARTEINZ.IDENTNR='" + suchtext.Replace("'", "''") + "'" +
                       " ) ORDER BY MART.ARTNR,MARTEINZ.INVENTARNR";
 
       // Labels are only filled on return value 0; on any other result they stay empty from the

@@ -105,6 +105,7 @@ namespace ZenbeVio
             this.btnOptionen.Size = new Size(85, 32);
             this.btnOptionen.TabIndex = 13;
             this.btnOptionen.Text = "     Menü";
+            this.btnOptionen.Visible = false;
             this.btnOptionen.Click += new EventHandler(this.btnOptionen_Click_1);
             // 
             // btnAbbrechen

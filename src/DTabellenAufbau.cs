@@ -513,9 +513,8 @@ namespace ZenbeVio
             }
             tboxTitel.Text = listView1.Items[listView1.SelectedIndices[0]].SubItems[1].Text;
             tboxFeldname.Text = listView1.Items[listView1.SelectedIndices[0]].SubItems[0].Text;
-            // Convert.ToInt32 throws if the width text is not a number, before the try block below.
-            // A width above 200 raises the trackbar's maximum first, so the value fits.
-            trackBarBreite.Maximum = Math.Max(trackBarBreite.Maximum, Convert.ToInt32(listView1.Items[listView1.SelectedIndices[0]].SubItems[2].Text));
+            // Convert.ToInt32 throws if the width text is not a number. The trackbar throws if the
+            // value is outside 0..200, and this happens before the try block below.
             trackBarBreite.Value = Convert.ToInt32(listView1.Items[listView1.SelectedIndices[0]].SubItems[2].Text);
             try
             {

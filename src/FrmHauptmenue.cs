@@ -1,5 +1,4 @@
 using System;
-using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using OpenNETCF.Windows.Forms;
@@ -142,21 +141,12 @@ namespace ZenbeVio
 		}
 
 		/// <summary>
-		/// Macht sKurzname zum angemeldeten Benutzer, mit Vor- und Nachnamen aus gevuser, und zeigt
-		/// ihn oben an.
+		/// Macht sKurzname zum angemeldeten Benutzer und zeigt ihn oben an.
 		/// </summary>
 		private void BenutzerLesen(string sKurzname)
 		{
 			GlobaleVariablen.sUserKurzname = sKurzname;
-			GlobaleVariablen.sUserVorname = "";
-			GlobaleVariablen.sUserNachname = "";
-			DataTable dtUser = xSQL.GetDataSet("select VORNAME, NACHNAME from gevuser where KURZNAME=@p0", "gevuser", sKurzname ?? "");
-			if (dtUser != null && dtUser.Rows.Count > 0)
-			{
-				GlobaleVariablen.sUserVorname = Convert.ToString(dtUser.Rows[0]["VORNAME"]);
-				GlobaleVariablen.sUserNachname = Convert.ToString(dtUser.Rows[0]["NACHNAME"]);
-			}
-			labBenutzer.Text = "Benutzer: " + GlobaleVariablen.sUserKurzname + " (" + (GlobaleVariablen.sUserVorname + " " + GlobaleVariablen.sUserNachname).Trim() + ")";
+			labBenutzer.Text = "Benutzer: " + GlobaleVariablen.sUserKurzname;
 		}
 
 		/// <summary>
@@ -248,21 +238,6 @@ namespace ZenbeVio
 					return;
 				}
 				labStatus.Text = "Bestellung " + dlg.sBestNr + ", Pos. " + dlg.sBestPosNr + "/" + dlg.sBestUntPosNr + ", Restmenge " + dlg.sRestmenge;
-
-				// Wareneingang: die erhaltene Menge zum Artikel der Position, vorgeschlagen die Restmenge
-				object oArtNr = xSQL.GetWert("select ARTNR from bestpo where BESTNR=@p0 and POSNR=@p1 and UNTPOSNR=@p2",
-					dlg.sBestNr, Convert.ToInt32(dlg.sBestPosNr), Convert.ToInt32(dlg.sBestUntPosNr));
-				using (DEingabe dlgMenge = new DEingabe())
-				{
-					dlgMenge.labArtNr.Text = Convert.ToString(oArtNr);
-					dlgMenge.iEingabeArt = 2;
-					dlgMenge.fVorgabeMenge = Convert.ToDouble(dlg.sRestmenge);
-					dlgMenge.sEingabe = dlg.sRestmenge;
-					dlgMenge.sCaption = "Wareneingang";
-					dlgMenge.sEditCaption = "Erhaltene Menge:";
-					if (dlgMenge.ShowDialog() == DialogResult.OK)
-						labStatus.Text = labStatus.Text + ", erhalten: " + dlgMenge.sEingabe + " (" + dlgMenge.labArtNr.Text + ")";
-				}
 			}
 		}
 

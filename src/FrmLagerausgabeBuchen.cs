@@ -246,8 +246,6 @@ namespace ZenbeVio
 				xSQL.ExecQry("update packstueck_kopf set "+
 					"ARTNR="+xBib.Biblio.GetSQLString(sArtNr)+","+
 					"LFDNR="+xBib.Biblio.GetSQLInt(iArtLfdNr)+","+
-					"INVENTARNR="+xBib.Biblio.GetSQLString(sInventarNr)+","+
-					"EINZELARTIKEL="+xBib.Biblio.GetSQLInt(iArtEzNr)+","+
 					"BEZEICHNUNG="+xBib.Biblio.GetSQLString(sBezeichnung)+
 					" where ID="+xBib.Biblio.GetSQLInt(iPackkopfId) );
 
@@ -652,7 +650,7 @@ namespace ZenbeVio
 				{
 					string[] aFeldname = { "POSNR", "UNTPOSNR", "AUFTRMENGE", "AKTAUSGMENGE", "TYP", "BEZEICHNUNG", "ARTNR" };
 					string[] aTitel = { "Kp", "Pos", "Mng", "Ausg", "Typ", "Bezeichnung", "Art.Nr." };
-					int[] aBreite = { 30, 30, 40, 40, 120, 250, 80 };
+					int[] aBreite = { 30, 30, 40, 40, 120, 200, 80 };
 					for (int i = 0; i < aFeldname.Length; i++)
 					{
 						DataGridTextBoxColumn col = new DataGridTextBoxColumn();

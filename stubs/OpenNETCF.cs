@@ -47,6 +47,16 @@ namespace OpenNETCF.Windows.Forms
             set { textAlign = value; base.TextAlign = Ausrichtung(value); }
         }
 
+        // The device's Button2 draws its own text. A Windows Forms button under Mono keeps a margin
+        // of 4 pixels inside the border, which leaves no room for a letter on a 21x21 button.
+        // Those buttons get their text drawn centred over the whole button here.
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            if (Image == null && TextRenderer.MeasureText(Text, Font).Height > ClientSize.Height - 8)
+                TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
+
         private static ContentAlignment Ausrichtung(ContentAlignment2 a)
         {
             switch (a)

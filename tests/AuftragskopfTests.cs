@@ -156,7 +156,7 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void OhneVADatenDispoEndeVorBeginnWirdBeginnUndStartNachVAErlaubt()
+		public void OhneVADatenWirdDispoEndeVorBeginnZumBeginn()
 		{
 			AuftragAnlegen(78004, 7805, "KOPFTYP1");
 			int iTyp = GlobaleVariablen.iProgrammTyp;
@@ -166,10 +166,9 @@ namespace ZenbeVio.Tests
 				using (DAuftragsKopfBearbeiten f = Oeffnen(78004))
 				{
 					ZeitraumSeiteOeffnen(f, "dtpDatumVon");
-					Feld<DateTimePicker>(f, "dtpDatumVon").Value = new DateTime(2027, 3, 12);
-					Rufe(f, "dtpDatumVon_LostFocus");
+					Feld<DateTimePicker>(f, "dtpDatumBis").Value = new DateTime(2027, 3, 1);
 					Rufe(f, "dtpDatumBis_LostFocus");
-					Assert.Equal(new DateTime(2027, 3, 12), Feld<DateTimePicker>(f, "dtpDatumBis").Value.Date);
+					Assert.Equal(new DateTime(2027, 3, 2), Feld<DateTimePicker>(f, "dtpDatumBis").Value.Date);
 
 					Rufe(f, "btnSpeichern_Click");
 					Assert.Empty(Dialoge.Meldungen);
@@ -180,11 +179,11 @@ namespace ZenbeVio.Tests
 			{
 				GlobaleVariablen.iProgrammTyp = iTyp;
 			}
-			Assert.Equal(new DateTime(2027, 3, 12), Kopf(78004)["DATUMVON"]);
+			Assert.Equal(new DateTime(2027, 3, 2), Kopf(78004)["DATUMBIS"]);
 		}
 
 		[Fact]
-		public void UnbekannterKundeWirdAbgelehnt()
+		public void UnbekannterKundeWirdAbgelehntOhneKundenWirdNachgefragt()
 		{
 			AuftragAnlegen(78005, 7806, "KOPFUNB");
 			using (DAuftragsKopfBearbeiten f = Oeffnen(78005))
@@ -192,11 +191,17 @@ namespace ZenbeVio.Tests
 				ZeitraumSeiteOeffnen(f, "dtpVADatVon");
 				Feld<TextBox>(f, "tboxKunde").Text = "GIBTESNICHT";
 				Rufe(f, "btnSpeichern_Click");
-
 				Assert.Contains("'GIBTESNICHT' ist nicht gespeichert", Assert.Single(Dialoge.Meldungen));
 				Assert.Equal(DialogResult.None, f.DialogResult);
+				Assert.Equal("KOPFUNB", Kopf(78005)["ADRKURZNAME"]);
+
+				// ohne Kunden: die Rückfrage kommt, gespeichert wird ohne Adresse
+				Feld<TextBox>(f, "tboxKunde").Text = "";
+				Rufe(f, "btnSpeichern_Click");
+				Assert.Contains("keinen Kunden angegeben", Dialoge.Meldungen[1]);
+				Assert.Equal(DialogResult.OK, f.DialogResult);
 			}
-			Assert.Equal("KOPFUNB", Kopf(78005)["ADRKURZNAME"]);
+			Assert.Equal(0, Convert.ToInt32(Kopf(78005)["ADRNR"]));
 		}
 
 		[Fact]

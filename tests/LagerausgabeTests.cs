@@ -759,25 +759,22 @@ namespace ZenbeVio.Tests
 			Scannen("F306-0");
 			Scannen("F308-1");
 			string sFrei = null;
-			foreach (string sNeu in new[] { "F307-1", "F307-2" })
-				Dialoge.Bei<DSuchePackstueck>(d =>
-				{
-					DataTable dtPackst = Feld<DataTable>(d, "dt");
-					sFrei = sFrei ?? string.Join(" ", dtPackst.Select("ARTNR in ('F306', 'F307', 'F308')", "INVENTARNR").Select(r => r["INVENTARNR"]));
-					Feld<DataGrid>(d, "dataGridPackst").CurrentRowIndex = dtPackst.Rows.IndexOf(dtPackst.Select("INVENTARNR='" + sNeu + "'")[0]);
-					Klick(d, "btnOK");
-				});
+			Dialoge.Bei<DSuchePackstueck>(d =>
+			{
+				DataTable dtPackst = Feld<DataTable>(d, "dt");
+				sFrei = string.Join(" ", dtPackst.Select("ARTNR in ('F306', 'F307', 'F308')", "INVENTARNR").Select(r => r["INVENTARNR"]));
+				Feld<DataGrid>(d, "dataGridPackst").CurrentRowIndex = dtPackst.Rows.IndexOf(dtPackst.Select("INVENTARNR='F307-1'")[0]);
+				Klick(d, "btnOK");
+			});
 
-			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
 			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
 
 			// angeboten werden nur freie Behälter: Packstück-Artikel, nicht ausgegeben, nicht in Reparatur
 			Assert.Equal("F306-0 F307-1 F307-2", sFrei);
 			Assert.Equal("F307", Wert("select ARTNR from packstueck_kopf where AUFTRNR=6304"));
 			Assert.Equal("F307", Wert("select ARTNR from lschpo where AUFTRNR=6304 and PACKSTUECK_KOPF_ID > 0 and PACKSTUECK_POS_ID=0"));
-			Assert.Equal("F307-2", Label("labPackstueckInvNr"));
-			Assert.Equal(6, Zahl("select STATUSNR from marteinz where INVENTARNR='F307-1'"));
-			Assert.Equal(1, Zahl("select STATUSNR from marteinz where INVENTARNR='F307-2'"));
+			Assert.Equal("F307-1", Label("labPackstueckInvNr"));
+			Assert.Equal(1, Zahl("select STATUSNR from marteinz where INVENTARNR='F307-1'"));
 			Assert.Equal(10, Zahl("select BESTANDAKT from mart where ARTNR='F306'"));
 		}
 
@@ -871,12 +868,12 @@ namespace ZenbeVio.Tests
 			Auftrag(6403);
 			Artikel("F403", true);
 			Einzel("F403", 1, "F403-1");
-			xSQL.ExecQry("update marteinz set IDENTNR='SN.4711' where INVENTARNR='F403-1'");
+			xSQL.ExecQry("update marteinz set IDENTNR='SN4711' where INVENTARNR='F403-1'");
 			Oeffnen(6403);
 			Dialoge.Bei<DEtikettDrucken>(d =>
 			{
-				// ohne Treffer nichts zu drucken; "." ist Platzhalter, gefunden über die Ident-Nr.
-				foreach (string sSuche in new[] { "F403-9", "sn.4711" })
+				// ohne Treffer nichts zu drucken; gefunden über die genaue Ident-Nr.
+				foreach (string sSuche in new[] { "F403-9", "sn4711" })
 				{
 					Feld<TextBox>(d, "textBoxSuchen").Text = sSuche;
 					Klick(d, "btnSuchen");

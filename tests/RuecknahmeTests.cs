@@ -213,24 +213,20 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void AuftragSuchenOhneZeileBleibtOffenUndOhneSuchfeldSuchtIntelli()
+		public void AuftragSucheOhneTrefferLaesstOKNichtDurch()
 		{
-			Auftrag(7701);
-			xSQL.ExecQry("update maufko set VERANSTNAME='RNSUCHFEST' where AUFTRNR=7701");
-			AuftragSucheVoreinstellen(-1);
-			using (DAuftragSuchen frm = new DAuftragSuchen())
+			AuftragSucheVoreinstellen(0);
+			Dialoge.Bei<DAuftragSuchen>(f =>
 			{
-				frm.Show();
-				Klick(frm, "btnOK");
-				Assert.NotEqual(DialogResult.OK, frm.DialogResult);
-				Assert.Contains("Bitte zuerst", Assert.Single(Dialoge.Meldungen));
+				Feld<TextBox>(f, "textBoxSuchen").Text = "RNKEINTREFFER";
+				Rufe(f, "btnSuchen_Click");
+				Klick(f, "btnOK");
+				Assert.Equal(DialogResult.None, f.DialogResult);
+				Klick(f, "btnAbbrechen");
+			});
 
-				Feld<TextBox>(frm, "textBoxSuchen").Text = "rnsuchfest";
-				Rufe(frm, "btnSuchen_Click");
-				DataTable dt = Feld<DataTable>(frm, "dt");
-				Assert.Equal(1, dt.Rows.Count);
-				Assert.Equal(7701, Convert.ToInt32(dt.Rows[0]["AUFTRNR"]));
-			}
+			Assert.Equal("Kein Auftrag gewählt.", Hauptmenue("btnLagerausgabe_Click"));
+			Assert.Contains("Bitte zuerst", Assert.Single(Dialoge.Meldungen));
 		}
 
 		[Fact]

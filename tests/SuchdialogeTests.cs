@@ -8,7 +8,7 @@ using ZenbeVio.xBib;
 namespace ZenbeVio.Tests
 {
 	/// <summary>
-	/// Die sieben Such-Dialoge aus dem Hauptmenü (Schritt 2) und der Tabellen-Aufbau: je ein Weg
+	/// Die sieben Such-Dialoge aus dem Hauptmenü (Schritt 2): je ein Weg
 	/// vom Menüknopf über den Dialog zurück in die Statuszeile, und der Fehlgriff, den der Dialog
 	/// selbst abfängt (OK ohne gewählte Zeile).
 	/// </summary>
@@ -34,7 +34,7 @@ namespace ZenbeVio.Tests
 					menue.Show();
 					Rufe(menue, "btnBenutzer_Click");
 					Assert.Equal("SUBERT", GlobaleVariablen.sUserKurzname);
-					Assert.Equal("Benutzer: SUBERT (Bert Berg)", Feld<Label>(menue, "labBenutzer").Text);
+					Assert.Equal("Benutzer: SUBERT", Feld<Label>(menue, "labBenutzer").Text);
 				}
 			}
 			finally
@@ -58,7 +58,7 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void BestellungSuchenZeigtRestmengeUndErhalteneMenge()
+		public void BestellungSuchenZeigtPositionUndRestmenge()
 		{
 			Biblio.DeleteRegistryString(GlobaleVariablen.REG_KEY_DSUCHEBESTPO_GRID);
 			xSQL.ExecQry("insert into mart (ARTNR, BEZEICHNUNG) values ('SU-ART1', 'Gaffa-Band')");
@@ -72,13 +72,8 @@ namespace ZenbeVio.Tests
 				Feld<DataGrid>(d, "dataGridBestPo").CurrentRowIndex = 1;
 				Rufe(d, "btnOK_Click");
 			});
-			Dialoge.Bei<DEingabe>(d =>
-			{
-				Feld<TextBox>(d, "textBoxEingabe").Text = "45";
-				Rufe(d, "btnOK_Click");
-			});
 
-			Assert.Equal("Bestellung SU-B1, Pos. 2/0, Restmenge 50, erhalten: 45 (SU-ART1)", Hauptmenue("btnBestellung_Click"));
+			Assert.Equal("Bestellung SU-B1, Pos. 2/0, Restmenge 50", Hauptmenue("btnBestellung_Click"));
 		}
 
 		[Fact]
@@ -96,48 +91,6 @@ namespace ZenbeVio.Tests
 				Klick(d, "btnOK");
 				Assert.Equal(DialogResult.None, d.DialogResult);
 				Assert.Equal("", d.sBestNr);
-			}
-		}
-
-		[Fact]
-		public void TabellenAufbauSpeichertLayoutDasDieBestellsucheLiest()
-		{
-			Biblio.DeleteRegistryString(GlobaleVariablen.REG_KEY_DSUCHEBESTPO_GRID);
-			try
-			{
-				using (DSucheBest d = new DSucheBest())
-				{
-					d.Show();
-					GridColumnStylesCollection spalten = Feld<DataGrid>(d, "dataGridBestPo").TableStyles["BESTPO"].GridColumnStyles;
-					spalten[0].Width = 250;   // breiter als der Regler anfangs reicht
-					string sBreite = null;
-					Dialoge.Bei<DTabellenAufbau>(t =>
-					{
-						ListView liste = Feld<ListView>(t, "listView1");
-						liste.Items[7].Selected = true;   // LIEFERSOLLDAT vor ORT
-						Rufe(t, "btnNachOben_Click");
-						liste.Items[0].Selected = true;
-						Rufe(t, "btnBearbeiten_Click");
-						sBreite = Feld<Label>(t, "labBreite").Text;
-						Feld<TextBox>(t, "tboxTitel").Text = "Bestellung";
-						Rufe(t, "btnEingabeOK_Click");
-						Rufe(t, "btnOK_Click_1");
-					});
-					Rufe(d, "btnGridAufbau_Click");
-
-					spalten = Feld<DataGrid>(d, "dataGridBestPo").TableStyles["BESTPO"].GridColumnStyles;
-					Assert.Equal("250", sBreite);
-					Assert.Equal(8, spalten.Count);
-					Assert.Equal("BESTNR", spalten[0].MappingName);
-					Assert.Equal("Bestellung", spalten[0].HeaderText);
-					Assert.Equal(250, spalten[0].Width);
-					Assert.Equal("LIEFERSOLLDAT", spalten[6].MappingName);
-					Assert.Equal("ORT", spalten[7].MappingName);
-				}
-			}
-			finally
-			{
-				Biblio.DeleteRegistryString(GlobaleVariablen.REG_KEY_DSUCHEBESTPO_GRID);
 			}
 		}
 

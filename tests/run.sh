@@ -8,7 +8,7 @@ bash db/server.sh
 dotnet build tests/ZenbeVio.Tests.csproj -nologo -v q -clp:ErrorsOnly
 ERGEBNIS=$(mktemp -d)/ergebnis.xml
 set +e
-MONO_IOMAP=all xvfb-run -a -s "-screen 0 1024x768x24" \
+xvfb-run -a -s "-screen 0 1024x768x24" \
     mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe \
     tests/bin/Debug/net48/ZenbeVio.Tests.dll -noshadow -parallel none -xml "$ERGEBNIS" "$@"
 RC=$?

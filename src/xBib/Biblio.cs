@@ -140,14 +140,24 @@ namespace ZenbeVio.xBib
 		/// <summary>
 		/// Auf dem Scanner wurde das Formular an den Bildschirm angepasst; auf dem Desktop behält
 		/// es seine Größe. Das Grid des Scanners kennt keine andersfarbigen Zeilen: jede Zeile
-		/// bekommt die Farbe des Grids, damit ihre Schrift lesbar bleibt.
+		/// bekommt die Farbe des Grids, damit ihre Schrift lesbar bleibt. Ein Grid ohne Daten nimmt
+		/// bis zur ersten Suche keinen Fokus an, denn das Grid von Mono wirft, wenn es ohne
+		/// Datenquelle den Fokus verliert.
 		/// </summary>
 		public static void SetDisplaySettings(Control control)
 		{
 			foreach (Control c in control.Controls)
 			{
-				if (c is DataGrid)
-					((DataGrid)c).AlternatingBackColor = ((DataGrid)c).BackColor;
+				DataGrid grid = c as DataGrid;
+				if (grid != null)
+				{
+					grid.AlternatingBackColor = grid.BackColor;
+					if (grid.DataSource == null)
+					{
+						grid.Enabled = false;
+						grid.DataSourceChanged += delegate { grid.Enabled = true; };
+					}
+				}
 				SetDisplaySettings(c);
 			}
 		}
