@@ -49,23 +49,13 @@ namespace ZenbeVio
 
 			DataGridTableStyle ts1 = new DataGridTableStyle();
 			ts1.MappingName = "Auftraege";
-			ts1.GridColumnStyles.Add(Spalte("AUFTRNR", "AuftrNr.", 60));
-			ts1.GridColumnStyles.Add(Spalte("OFFEN", "Offen", 50));
-			ts1.GridColumnStyles.Add(Spalte("ADRKURZNAME", "Kunde", 100));
-			ts1.GridColumnStyles.Add(Spalte("VERANSTNAME", "VA-Name", 150));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("AUFTRNR", "AuftrNr.", 60));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("OFFEN", "Offen", 50));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("ADRKURZNAME", "Kunde", 100));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("VERANSTNAME", "VA-Name", 150));
 			dataGridAuftraege.TableStyles.Clear();
 			dataGridAuftraege.TableStyles.Add(ts1);
 			dataGridAuftraege.DataSource = dt;
-		}
-
-		private static DataGridColumnStyle Spalte(string sFeld, string sTitel, int iBreite)
-		{
-			DataGridColumnStyle col = new DataGridTextBoxColumn();
-			col.MappingName = sFeld;
-			col.HeaderText = sTitel;
-			col.Width = iBreite;
-			col.NullText = "";
-			return col;
 		}
 
 		private void btnOK_Click(object sender, System.EventArgs e)

@@ -65,24 +65,14 @@ namespace ZenbeVio
 
 			DataGridTableStyle ts1 = new DataGridTableStyle();
 			ts1.MappingName = "Artikel";
-			ts1.GridColumnStyles.Add(Spalte("INVENTARNR", "Inv.Nr.", 80));
-			ts1.GridColumnStyles.Add(Spalte("ARTNR", "Art.Nr.", 80));
-			ts1.GridColumnStyles.Add(Spalte("BEZEICHNUNG", "Bezeichnung", 200));
-			ts1.GridColumnStyles.Add(Spalte("AUFTRNR", "AuftrNr.", 60));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("INVENTARNR", "Inv.Nr.", 80));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("ARTNR", "Art.Nr.", 80));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("BEZEICHNUNG", "Bezeichnung", 200));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("AUFTRNR", "AuftrNr.", 60));
 			dataGridArtikel.TableStyles.Clear();
 			dataGridArtikel.TableStyles.Add(ts1);
 			dataGridArtikel.DataSource = dt;
 			textBoxSuchen.Focus();
-		}
-
-		private static DataGridColumnStyle Spalte(string sFeld, string sTitel, int iBreite)
-		{
-			DataGridColumnStyle col = new DataGridTextBoxColumn();
-			col.MappingName = sFeld;
-			col.HeaderText = sTitel;
-			col.Width = iBreite;
-			col.NullText = "";
-			return col;
 		}
 
 		private void btnOK_Click(object sender, System.EventArgs e)

@@ -70,24 +70,9 @@ namespace ZenbeVio
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "DISPO";
-				DataGridTextBoxColumn col0 = new DataGridTextBoxColumn();
-				col0.MappingName = "ART";
-				col0.HeaderText = "Art";
-				col0.Width = 70;
-				col0.NullText = "";
-				ts.GridColumnStyles.Add(col0);
-				DataGridTextBoxColumn col1 = new DataGridTextBoxColumn();
-				col1.MappingName = "NR";
-				col1.HeaderText = "Auftr.Nr.";
-				col1.Width = 70;
-				col1.NullText = "";
-				ts.GridColumnStyles.Add(col1);
-				DataGridTextBoxColumn col2 = new DataGridTextBoxColumn();
-				col2.MappingName = "KUNDE";
-				col2.HeaderText = "Kunde";
-				col2.Width = 120;
-				col2.NullText = "";
-				ts.GridColumnStyles.Add(col2);
+				ts.GridColumnStyles.Add(Biblio.Spalte("ART", "Art", 70));
+				ts.GridColumnStyles.Add(Biblio.Spalte("NR", "Auftr.Nr.", 70));
+				ts.GridColumnStyles.Add(Biblio.Spalte("KUNDE", "Kunde", 120));
 				DataGridTextBoxColumn col3 = new DataGridTextBoxColumn();
 				col3.MappingName = "VON";
 				col3.HeaderText = "Von";
@@ -102,12 +87,7 @@ namespace ZenbeVio
 				col4.NullText = "";
 				col4.Format = "dd.MM.yyyy";
 				ts.GridColumnStyles.Add(col4);
-				DataGridTextBoxColumn col5 = new DataGridTextBoxColumn();
-				col5.MappingName = "MENGE";
-				col5.HeaderText = "Menge";
-				col5.Width = 60;
-				col5.NullText = "";
-				ts.GridColumnStyles.Add(col5);
+				ts.GridColumnStyles.Add(Biblio.Spalte("MENGE", "Menge", 60));
 
 				dataGridDispo.TableStyles.Clear();
 				dataGridDispo.TableStyles.Add(ts);

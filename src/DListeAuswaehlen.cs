@@ -30,12 +30,7 @@ namespace ZenbeVio
 			ts.MappingName = dt.TableName;
 			foreach (DataColumn dc in dt.Columns)
 			{
-				DataGridTextBoxColumn col = new DataGridTextBoxColumn();
-				col.MappingName = dc.ColumnName;
-				col.HeaderText = dc.ColumnName;
-				col.Width = 150;
-				col.NullText = "";
-				ts.GridColumnStyles.Add(col);
+				ts.GridColumnStyles.Add(xBib.Biblio.Spalte(dc.ColumnName, dc.ColumnName, 150));
 			}
 			dataGridListe.TableStyles.Add(ts);
 			dataGridListe.DataSource = dt;

@@ -89,24 +89,9 @@ namespace ZenbeVio
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "KOTR";
-				DataGridTextBoxColumn col0 = new DataGridTextBoxColumn();
-				col0.MappingName = "KOTRNR";
-				col0.HeaderText = "Nummer";
-				col0.Width = 70;
-				col0.NullText = "";
-				ts.GridColumnStyles.Add(col0);
-				DataGridTextBoxColumn col1 = new DataGridTextBoxColumn();
-				col1.MappingName = "KOSTNR";
-				col1.HeaderText = "Ko.Stelle";
-				col1.Width = 70;
-				col1.NullText = "";
-				ts.GridColumnStyles.Add(col1);
-				DataGridTextBoxColumn col2 = new DataGridTextBoxColumn();
-				col2.MappingName = "KOTRBEZ";
-				col2.HeaderText = "Bezeichnung";
-				col2.Width = 200;
-				col2.NullText = "";
-				ts.GridColumnStyles.Add(col2);
+				ts.GridColumnStyles.Add(Biblio.Spalte("KOTRNR", "Nummer", 70));
+				ts.GridColumnStyles.Add(Biblio.Spalte("KOSTNR", "Ko.Stelle", 70));
+				ts.GridColumnStyles.Add(Biblio.Spalte("KOTRBEZ", "Bezeichnung", 200));
 
 				dataGridKotr.TableStyles.Clear();
 				dataGridKotr.TableStyles.Add(ts);

@@ -86,18 +86,8 @@ namespace ZenbeVio
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "ADR";
-				DataGridTextBoxColumn col0 = new DataGridTextBoxColumn();
-				col0.MappingName = "ADRNR";
-				col0.HeaderText = "Nummer";
-				col0.Width = 70;
-				col0.NullText = "";
-				ts.GridColumnStyles.Add(col0);
-				DataGridTextBoxColumn col1 = new DataGridTextBoxColumn();
-				col1.MappingName = "KURZNAME";
-				col1.HeaderText = "Kurzname";
-				col1.Width = 160;
-				col1.NullText = "";
-				ts.GridColumnStyles.Add(col1);
+				ts.GridColumnStyles.Add(Biblio.Spalte("ADRNR", "Nummer", 70));
+				ts.GridColumnStyles.Add(Biblio.Spalte("KURZNAME", "Kurzname", 160));
 
 				dataGridAdr.TableStyles.Clear();
 				dataGridAdr.TableStyles.Add(ts);

@@ -66,24 +66,9 @@ namespace ZenbeVio
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "PACKSTUECK";
-				DataGridTextBoxColumn col0 = new DataGridTextBoxColumn();
-				col0.MappingName = "INVENTARNR";
-				col0.HeaderText = "Inv.Nr.";
-				col0.Width = 80;
-				col0.NullText = "";
-				ts.GridColumnStyles.Add(col0);
-				DataGridTextBoxColumn col1 = new DataGridTextBoxColumn();
-				col1.MappingName = "ARTNR";
-				col1.HeaderText = "Art.Nr.";
-				col1.Width = 80;
-				col1.NullText = "";
-				ts.GridColumnStyles.Add(col1);
-				DataGridTextBoxColumn col2 = new DataGridTextBoxColumn();
-				col2.MappingName = "BEZEICHNUNG";
-				col2.HeaderText = "Bezeichnung";
-				col2.Width = 200;
-				col2.NullText = "";
-				ts.GridColumnStyles.Add(col2);
+				ts.GridColumnStyles.Add(Biblio.Spalte("INVENTARNR", "Inv.Nr.", 80));
+				ts.GridColumnStyles.Add(Biblio.Spalte("ARTNR", "Art.Nr.", 80));
+				ts.GridColumnStyles.Add(Biblio.Spalte("BEZEICHNUNG", "Bezeichnung", 200));
 
 				dataGridPackst.TableStyles.Clear();
 				dataGridPackst.TableStyles.Add(ts);

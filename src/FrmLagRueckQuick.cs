@@ -57,26 +57,16 @@ namespace ZenbeVio
 
 			DataGridTableStyle ts1 = new DataGridTableStyle();
 			ts1.MappingName = "AuftrPos";
-			ts1.GridColumnStyles.Add(Spalte("POSNR", "Pos", 35));
-			ts1.GridColumnStyles.Add(Spalte("UNTPOSNR", "UPos", 35));
-			ts1.GridColumnStyles.Add(Spalte("ARTNR", "Art.Nr.", 80));
-			ts1.GridColumnStyles.Add(Spalte("BEZEICHNUNG", "Bezeichnung", 180));
-			ts1.GridColumnStyles.Add(Spalte("AUFTRMENGE", "Menge", 50));
-			ts1.GridColumnStyles.Add(Spalte("AKTAUSGMENGE", "Ausg.", 50));
-			ts1.GridColumnStyles.Add(Spalte("BISHRUECKMENGE", "Rück", 50));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("POSNR", "Pos", 35));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("UNTPOSNR", "UPos", 35));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("ARTNR", "Art.Nr.", 80));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("BEZEICHNUNG", "Bezeichnung", 180));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("AUFTRMENGE", "Menge", 50));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("AKTAUSGMENGE", "Ausg.", 50));
+			ts1.GridColumnStyles.Add(Biblio.Spalte("BISHRUECKMENGE", "Rück", 50));
 			dataGridAuftrPos.TableStyles.Clear();
 			dataGridAuftrPos.TableStyles.Add(ts1);
 			dataGridAuftrPos.DataSource = dt;
-		}
-
-		private static DataGridColumnStyle Spalte(string sFeld, string sTitel, int iBreite)
-		{
-			DataGridColumnStyle col = new DataGridTextBoxColumn();
-			col.MappingName = sFeld;
-			col.HeaderText = sTitel;
-			col.Width = iBreite;
-			col.NullText = "";
-			return col;
 		}
 
 		private void btnBuchen_Click(object sender, System.EventArgs e)

@@ -653,12 +653,7 @@ namespace ZenbeVio
 					int[] aBreite = { 30, 30, 40, 40, 120, 200, 80 };
 					for (int i = 0; i < aFeldname.Length; i++)
 					{
-						DataGridTextBoxColumn col = new DataGridTextBoxColumn();
-						col.MappingName = aFeldname[i];
-						col.HeaderText = aTitel[i];
-						col.Width = aBreite[i];
-						col.NullText = "";
-						ts.GridColumnStyles.Add(col);
+						ts.GridColumnStyles.Add(xBib.Biblio.Spalte(aFeldname[i], aTitel[i], aBreite[i]));
 					}
 					this.dataGridAuftrPos.TableStyles.Clear();
 					this.dataGridAuftrPos.TableStyles.Add(ts);

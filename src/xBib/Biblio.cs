@@ -122,16 +122,25 @@ namespace ZenbeVio.xBib
 					MessageBox.Show(sFeldname + GlobaleVariablen.MSG_SPALTE_FEHLT_IN_GRID);
 					continue;
 				}
-				DataGridTextBoxColumn col = new DataGridTextBoxColumn();
-				col.MappingName = sFeldname;
-				col.HeaderText = GetRegistryString(sSchluessel, "Titel" + i.ToString(), sFeldname);
-				col.Width = GetRegistryInt(sSchluessel, "Breite" + i.ToString(), 50);
-				col.NullText = "";
-				ts.GridColumnStyles.Add(col);
+				ts.GridColumnStyles.Add(Spalte(sFeldname, GetRegistryString(sSchluessel, "Titel" + i.ToString(), sFeldname),
+					GetRegistryInt(sSchluessel, "Breite" + i.ToString(), 50)));
 			}
 			grid.TableStyles.Clear();
 			grid.TableStyles.Add(ts);
 			return true;
+		}
+
+		/// <summary>
+		/// Eine Textspalte des Grids; leere Felder bleiben leer.
+		/// </summary>
+		internal static DataGridTextBoxColumn Spalte(string sFeld, string sTitel, int iBreite)
+		{
+			DataGridTextBoxColumn col = new DataGridTextBoxColumn();
+			col.MappingName = sFeld;
+			col.HeaderText = sTitel;
+			col.Width = iBreite;
+			col.NullText = "";
+			return col;
 		}
 
 		#endregion
