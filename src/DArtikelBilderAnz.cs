@@ -70,7 +70,6 @@ namespace ZenbeVio
 			{
  
 				dt = xSQL.GetDataSet(sSQL, "Artikel");
-				dt.DefaultView.AllowNew = false;
 				labBilderAnzahl.Text = dt.Rows.Count.ToString();
                 // The grid reads column 0 as DATEINAME and column 1 as PFADNAME. The load and
                 // click handlers depend on that order.

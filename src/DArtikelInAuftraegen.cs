@@ -157,7 +157,6 @@ namespace ZenbeVio
 			this.dataGridAuftraege.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dataGridAuftraege.Location = new System.Drawing.Point(0, 0);
 			this.dataGridAuftraege.Name = "dataGridAuftraege";
-			this.dataGridAuftraege.ReadOnly = true;
 			this.dataGridAuftraege.Size = new System.Drawing.Size(638, 423);
 			this.dataGridAuftraege.TabIndex = 0;
 			this.dataGridAuftraege.DoubleClick += new System.EventHandler(this.btnOK_Click);

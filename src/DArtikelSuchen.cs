@@ -206,7 +206,6 @@ namespace ZenbeVio
 			this.dataGridArtikel.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dataGridArtikel.Location = new System.Drawing.Point(0, 0);
 			this.dataGridArtikel.Name = "dataGridArtikel";
-			this.dataGridArtikel.ReadOnly = true;
 			this.dataGridArtikel.Size = new System.Drawing.Size(638, 375);
 			this.dataGridArtikel.TabIndex = 2;
 			this.dataGridArtikel.DoubleClick += new System.EventHandler(this.btnOK_Click);

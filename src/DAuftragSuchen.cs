@@ -350,8 +350,8 @@ private System.ComponentModel.IContainer components;
 
 	private void btnOK_Click(object sender, System.EventArgs e)
 	{
-		// CurrentRowIndex is -1 when no row is selected, and dt.Rows.Count on the grid's empty new
-		// row. Column 0 is AUFTRNR, which is the value returned to the caller in iAuftrNr.
+		// CurrentRowIndex is -1 when no row is selected (on Mono 0 in an empty list). Column 0 is
+		// AUFTRNR, which is the value returned to the caller in iAuftrNr.
 		if (dataGridAuftrPos.CurrentRowIndex >= 0 && dt != null && dataGridAuftrPos.CurrentRowIndex < dt.Rows.Count){
 			string sText = dataGridAuftrPos[dataGridAuftrPos.CurrentRowIndex, 0].ToString();
 			iAuftrNr = Convert.ToInt32(sText);

@@ -66,7 +66,6 @@ namespace ZenbeVio
 			try
 			{
 				dt = xSQL.GetDataSet(sql, "MAUFPO", Convert.ToInt32(labAuftrNr.Text), labArtNr.Text);
-				dt.DefaultView.AllowNew = false;
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "MAUFPO";
@@ -112,6 +111,7 @@ namespace ZenbeVio
 			// 
 			// btnAbbrechen
 			// 
+			this.btnAbbrechen.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnAbbrechen.ForeColor = System.Drawing.Color.White;
 			this.btnAbbrechen.Dock = System.Windows.Forms.DockStyle.Left;
 			this.btnAbbrechen.Size = new System.Drawing.Size(90, 32);
@@ -120,6 +120,7 @@ namespace ZenbeVio
 			// 
 			// btnOK
 			// 
+			this.btnOK.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.Size = new System.Drawing.Size(90, 32);
@@ -149,7 +150,6 @@ namespace ZenbeVio
 			// dataGridPos
 			// 
 			this.dataGridPos.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dataGridPos.ReadOnly = true;
 			this.dataGridPos.TabIndex = 3;
 			this.dataGridPos.DoubleClick += new System.EventHandler(this.dataGridPos_DoubleClick);
 			// 

@@ -66,7 +66,6 @@ namespace ZenbeVio
 			try
 			{
 				dt = xSQL.GetDataSet(sql, "DISPO", labArtNr.Text, dDatumVon.Date, dDatumBis.Date, GlobaleVariablen.sFiliale ?? "");
-				dt.DefaultView.AllowNew = false;
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "DISPO";
@@ -118,6 +117,7 @@ namespace ZenbeVio
 			// 
 			// btnOK
 			// 
+			this.btnOK.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.Size = new System.Drawing.Size(90, 32);
@@ -146,7 +146,6 @@ namespace ZenbeVio
 			// dataGridDispo
 			// 
 			this.dataGridDispo.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dataGridDispo.ReadOnly = true;
 			this.dataGridDispo.TabIndex = 3;
 			// 
 			// DDispoAnzeige

@@ -235,8 +235,7 @@ namespace ZenbeVio
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // With no rows CurrentRowIndex is negative (on Mono 0, or the empty new row at the
-            // row count) and the dialog stays open.
+            // With no rows CurrentRowIndex is negative (on Mono 0) and the dialog stays open.
             if (dataGridPos.CurrentRowIndex >= 0 && dataGridPos.CurrentRowIndex < ((DataTable)dataGridPos.DataSource).Rows.Count)
             {
                 // Column indexes 0, 1, 2 follow the order of the column styles added in the load

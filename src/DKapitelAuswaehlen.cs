@@ -132,7 +132,7 @@ namespace ZenbeVio
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-            // An empty list or Mono's empty new row below it has no chapter to return.
+            // An empty list (current row 0 on Mono) has no chapter to return.
             if (dataGridAuftrPos.CurrentRowIndex < 0 || dataGridAuftrPos.CurrentRowIndex >= dt.Rows.Count) return;
             // Column 0 is POSNR because col1 is added to the table style first. Changing the
             // column order breaks both values.

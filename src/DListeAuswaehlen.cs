@@ -25,7 +25,6 @@ namespace ZenbeVio
 		private void DListeAuswaehlen_Load(object sender, System.EventArgs e)
 		{
 			xBib.Biblio.SetDisplaySettings(this);
-			dt.DefaultView.AllowNew = false;
 			DataGridTableStyle ts = new DataGridTableStyle();
 			ts.MappingName = dt.TableName;
 			foreach (DataColumn dc in dt.Columns)
@@ -72,6 +71,7 @@ namespace ZenbeVio
 			// 
 			// btnAbbrechen
 			// 
+			this.btnAbbrechen.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnAbbrechen.ForeColor = System.Drawing.Color.White;
 			this.btnAbbrechen.Dock = System.Windows.Forms.DockStyle.Left;
 			this.btnAbbrechen.Size = new System.Drawing.Size(90, 32);
@@ -80,6 +80,7 @@ namespace ZenbeVio
 			// 
 			// btnOK
 			// 
+			this.btnOK.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.Size = new System.Drawing.Size(90, 32);
@@ -89,7 +90,6 @@ namespace ZenbeVio
 			// dataGridListe
 			// 
 			this.dataGridListe.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dataGridListe.ReadOnly = true;
 			this.dataGridListe.DoubleClick += new System.EventHandler(this.btnOK_Click);
 			// 
 			// DListeAuswaehlen

@@ -421,7 +421,7 @@ namespace ZenbeVio
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			// An empty list or Mono's empty new row below it has no article to return.
+			// An empty list (current row 0 on Mono) has no article to return.
 			if (dataGridArtikel.CurrentRowIndex < 0 || dataGridArtikel.CurrentRowIndex >= dtArtikel.Rows.Count) return;
 			// Column indexes follow the order of the column styles added in MakeSQL, so 3 is
 			// INVENTARNR; reordering those styles changes what is returned.

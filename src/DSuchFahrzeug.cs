@@ -218,8 +218,8 @@ namespace ZenbeVio
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			// With no current row (or Mono's empty new row at index dt.Rows.Count) nothing is
-			// returned and the dialog stays open.
+			// With no current row (on Mono row 0 of an empty list) nothing is returned and the
+			// dialog stays open.
 			if(dataGrid.CurrentRowIndex>=0 && dataGrid.CurrentRowIndex<dt.Rows.Count)
 			{
 				// Column 0 is the short code and column 1 the name, as set by the column styles in

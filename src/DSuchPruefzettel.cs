@@ -222,8 +222,8 @@ namespace ZenbeVio
 
 		private void btnOK_Click(object sender, EventArgs e)
 		{
-			// CurrentRowIndex is -1 when the list is empty or nothing is selected (on Mono 0 or the
-			// empty new row at dt.Rows.Count); the dialog then stays open and iID keeps its old value.
+			// CurrentRowIndex is -1 when the list is empty or nothing is selected (on Mono 0); the
+			// dialog then stays open and iID keeps its old value.
 			if (dataGrid.CurrentRowIndex >= 0 && dataGrid.CurrentRowIndex < dt.Rows.Count)
 			{
 				try

@@ -347,7 +347,7 @@ namespace ZenbeVio
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // With no current row (or Mono's empty new row at index dt.Rows.Count), nothing happens
+            // With no current row (on Mono row 0 of an empty list), nothing happens
             // and the dialog stays open. Its DialogResult is left unset here, so the public fields
             // keep their earlier values.
             if (this.dataGridBestPo.CurrentRowIndex >= 0 && this.dataGridBestPo.CurrentRowIndex < dt.Rows.Count)

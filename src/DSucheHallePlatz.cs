@@ -93,8 +93,6 @@ namespace ZenbeVio
             try
             {
                 dtHalle = xSQL.GetDataSet(strSQL, "halle");
-                // No empty new row (Mono's editable grid): leaving it would not reload the places.
-                dtHalle.DefaultView.AllowNew = false;
 
                 DataGridTableStyle tableStyle = new DataGridTableStyle();
                 tableStyle.MappingName = "halle";

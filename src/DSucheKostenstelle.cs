@@ -88,9 +88,8 @@ namespace ZenbeVio
 		}
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
-			// CurrentRowIndex is -1 when no row is current, for example before any search; the grid's
-			// empty new row (also current after an empty result) is no row either. In that case
-			// the dialog stays open.
+			// CurrentRowIndex is -1 when no row is current, for example before any search; after an
+			// empty result Mono's current row 0 is no row either. In that case the dialog stays open.
 			if (dataGridAdr.CurrentRowIndex >= 0 && dataGridAdr.CurrentRowIndex < dt.DefaultView.Count)
 			{
 				// Column 1 is KOSTBEZ and column 0 is KOSTNR, following the order of the SELECT

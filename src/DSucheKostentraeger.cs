@@ -85,7 +85,6 @@ namespace ZenbeVio
 			try
 			{
 				dt = xSQL.GetDataSet(sql, "KOTR", "%" + sSuch + "%", sSuch + "%");
-				dt.DefaultView.AllowNew = false;
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "KOTR";
@@ -130,6 +129,7 @@ namespace ZenbeVio
 			// 
 			// btnAbbrechen
 			// 
+			this.btnAbbrechen.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnAbbrechen.ForeColor = System.Drawing.Color.White;
 			this.btnAbbrechen.Dock = System.Windows.Forms.DockStyle.Left;
 			this.btnAbbrechen.Size = new System.Drawing.Size(90, 32);
@@ -138,6 +138,7 @@ namespace ZenbeVio
 			// 
 			// btnOK
 			// 
+			this.btnOK.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.Size = new System.Drawing.Size(90, 32);
@@ -183,7 +184,6 @@ namespace ZenbeVio
 			// dataGridKotr
 			// 
 			this.dataGridKotr.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dataGridKotr.ReadOnly = true;
 			this.dataGridKotr.TabIndex = 3;
 			this.dataGridKotr.DoubleClick += new System.EventHandler(this.dataGridKotr_DoubleClick);
 			// 

@@ -82,7 +82,6 @@ namespace ZenbeVio
 			try
 			{
 				dt = xSQL.GetDataSet(sql, "ADR", "%" + sSuch + "%", sSuch + "%");
-				dt.DefaultView.AllowNew = false;
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "ADR";
@@ -126,6 +125,7 @@ namespace ZenbeVio
 			// 
 			// btnAbbrechen
 			// 
+			this.btnAbbrechen.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnAbbrechen.ForeColor = System.Drawing.Color.White;
 			this.btnAbbrechen.Dock = System.Windows.Forms.DockStyle.Left;
 			this.btnAbbrechen.Size = new System.Drawing.Size(90, 32);
@@ -134,6 +134,7 @@ namespace ZenbeVio
 			// 
 			// btnOK
 			// 
+			this.btnOK.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.Size = new System.Drawing.Size(90, 32);
@@ -179,7 +180,6 @@ namespace ZenbeVio
 			// dataGridAdr
 			// 
 			this.dataGridAdr.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dataGridAdr.ReadOnly = true;
 			this.dataGridAdr.TabIndex = 3;
 			this.dataGridAdr.DoubleClick += new System.EventHandler(this.dataGridAdr_DoubleClick);
 			// 

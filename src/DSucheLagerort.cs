@@ -95,9 +95,8 @@ namespace ZenbeVio
 
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            // CurrentRowIndex is -1 when the grid has no rows or no selection, and dt.Rows.Count
-            // on Mono's empty new row. In that case nothing is assigned here and the dialog is not
-            // closed.
+            // CurrentRowIndex is -1 when the grid has no rows or no selection (on Mono 0). In that
+            // case nothing is assigned here and the dialog is not closed.
             if (dataGridAdr.CurrentRowIndex >= 0 && dataGridAdr.CurrentRowIndex < dt.Rows.Count)
             {
                 // Column 0 is LAGERORT because it comes first in the SELECT list. A double-click

@@ -62,7 +62,6 @@ namespace ZenbeVio
 			try
 			{
 				dt = xSQL.GetDataSet(sql, "PACKSTUECK");
-				dt.DefaultView.AllowNew = false;
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "PACKSTUECK";
@@ -103,6 +102,7 @@ namespace ZenbeVio
 			// 
 			// btnAbbrechen
 			// 
+			this.btnAbbrechen.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnAbbrechen.ForeColor = System.Drawing.Color.White;
 			this.btnAbbrechen.Dock = System.Windows.Forms.DockStyle.Left;
 			this.btnAbbrechen.Size = new System.Drawing.Size(90, 32);
@@ -111,6 +111,7 @@ namespace ZenbeVio
 			// 
 			// btnOK
 			// 
+			this.btnOK.BackColor = System.Drawing.Color.FromArgb(0, 64, 64);
 			this.btnOK.ForeColor = System.Drawing.Color.White;
 			this.btnOK.Dock = System.Windows.Forms.DockStyle.Right;
 			this.btnOK.Size = new System.Drawing.Size(90, 32);
@@ -120,7 +121,6 @@ namespace ZenbeVio
 			// dataGridPackst
 			// 
 			this.dataGridPackst.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.dataGridPackst.ReadOnly = true;
 			this.dataGridPackst.TabIndex = 3;
 			this.dataGridPackst.DoubleClick += new System.EventHandler(this.dataGridPackst_DoubleClick);
 			// 

@@ -230,7 +230,7 @@ namespace ZenbeVio
         #region Controlfunktionen Buttons
         private void btnOK_Click(object sender, System.EventArgs e)
         {
-            // Without a user row (no hits, or Mono's empty new row at index dt.Rows.Count) the
+            // Without a user row (no hits: on Mono the current row is then 0) the
             // dialog stays open with no result.
             if (dataGridUser.CurrentRowIndex >= 0 && dataGridUser.CurrentRowIndex < dt.Rows.Count)
             {

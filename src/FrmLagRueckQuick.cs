@@ -385,7 +385,6 @@ namespace ZenbeVio
 			this.dataGridAuftrPos.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.dataGridAuftrPos.Location = new System.Drawing.Point(0, 0);
 			this.dataGridAuftrPos.Name = "dataGridAuftrPos";
-			this.dataGridAuftrPos.ReadOnly = true;
 			this.dataGridAuftrPos.Size = new System.Drawing.Size(638, 365);
 			this.dataGridAuftrPos.TabIndex = 2;
 			// 

@@ -642,7 +642,6 @@ namespace ZenbeVio
 			try
 			{
 				dt = xSQL.GetDataSet(sSQL, "AuftrPos", iAuftrNr, iKapitel, DateTime.Today.AddDays(2));
-				dt.DefaultView.AllowNew = false;
 
 				DataGridTableStyle ts = new DataGridTableStyle();
 				ts.MappingName = "AuftrPos";

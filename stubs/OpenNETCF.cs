@@ -26,6 +26,13 @@ namespace OpenNETCF.Windows.Forms
         private ContentAlignment2 imageAlign = ContentAlignment2.MiddleLeft;
         private ContentAlignment2 textAlign = ContentAlignment2.MiddleLeft;
 
+        // The device's Button2 is light unless the designer gives it a colour; a Windows Forms
+        // button under Mono would take its parent's colour instead.
+        public Button2()
+        {
+            BackColor = SystemColors.Control;
+        }
+
         public Color BorderColor { get; set; }
         public BorderStyle BorderStyle { get; set; }
         public Color ActiveForeColor { get; set; }

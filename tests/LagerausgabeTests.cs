@@ -550,7 +550,7 @@ namespace ZenbeVio.Tests
 				Position(6207, i, 1, "F207", 1);
 			}
 			Oeffnen(6207);
-			// eine Zeile tiefer, dann eine Seite: die letzte Zeile, nicht die leere neue Zeile
+			// eine Zeile tiefer, dann eine Seite: bis zur letzten Zeile
 			Dialoge.Bei<DKapitelAuswaehlen>(d =>
 			{
 				Klick(d, "btnTief1");
@@ -564,6 +564,9 @@ namespace ZenbeVio.Tests
 			Assert.Equal("Kapitel 9", Label("labKapitelBez"));
 			Assert.True(Sichtbar("panKapitel"));
 			Assert.Equal("9.1", Zeilen());
+			// kein Eingabefeld mit dem Wert der vorigen Liste über der neuen
+			foreach (Control c in Feld<DataGrid>(frm, "dataGridAuftrPos").Controls)
+				Assert.False(c is TextBox && c.Visible, ((TextBox)c).Text);
 
 			Dialoge.Bei<DKapitelAuswaehlen>(d => Klick(d, "btnAlleKapitel"));
 			Klick("btnMenu", "btnKapitelAuswaehlen");

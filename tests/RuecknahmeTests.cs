@@ -190,8 +190,19 @@ namespace ZenbeVio.Tests
 			}
 		}
 
+		/// <summary>
+		/// Wie ein Klick in die Liste: der Fokus geht ins Grid, in seine erste Zelle.
+		/// </summary>
+		private static DataGrid InsGrid(Form f, string sGrid)
+		{
+			DataGrid grid = Feld<DataGrid>(f, sGrid);
+			grid.Focus();
+			Application.DoEvents();
+			return grid;
+		}
+
 		[Fact]
-		public void AuftragSuchenMitEnterGibtDenAuftragFuerDenAuftragsModus()
+		public void AuftragSuchenMitEnterGibtDenGezeigtenAuftragAuchNachEingabeInDieZelle()
 		{
 			Auftrag(7601);
 			AuftragSucheVoreinstellen(0);
@@ -199,6 +210,14 @@ namespace ZenbeVio.Tests
 			{
 				Feld<TextBox>(f, "textBoxSuchen").Text = "7601";
 				Rufe(f, "btnSuchen_Click");
+				DataGrid grid = InsGrid(f, "dataGridAuftrPos");
+				grid.CurrentCell = new DataGridCell(0, 0);
+				foreach (Control c in grid.Controls)
+				{
+					if (c is TextBox && c.Visible)
+						c.Text = "9999";
+				}
+				Feld<Button>(f, "btnOK").Focus();
 				Rufe(f, "DAuftragSuchen_KeyDown", null, Enter);
 			});
 			using (DlgLagerRueckAuswahl dlg = Auswahl(true, ""))
@@ -213,13 +232,14 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void AuftragSucheOhneTrefferLaesstOKNichtDurch()
+		public void AuftragSucheOhneTrefferUeberstehtDenKlickInDieListeUndLaesstOKNichtDurch()
 		{
 			AuftragSucheVoreinstellen(0);
 			Dialoge.Bei<DAuftragSuchen>(f =>
 			{
 				Feld<TextBox>(f, "textBoxSuchen").Text = "RNKEINTREFFER";
 				Rufe(f, "btnSuchen_Click");
+				InsGrid(f, "dataGridAuftrPos");
 				Klick(f, "btnOK");
 				Assert.Equal(DialogResult.None, f.DialogResult);
 				Klick(f, "btnAbbrechen");

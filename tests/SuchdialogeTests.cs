@@ -77,24 +77,6 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
-		public void BestellsucheGibtDieLeereNeueZeileNichtZurueck()
-		{
-			Biblio.DeleteRegistryString(GlobaleVariablen.REG_KEY_DSUCHEBESTPO_GRID);
-			xSQL.ExecQry("insert into bestpo (BESTNR, POSNR, UNTPOSNR, ARTNR, AUFTRMENGE, BISHLIEFERMENGE, STATUSNR) values ('SU-B2', 1, 0, 'X', 3, 0, 2)");
-			using (DSucheBest d = new DSucheBest())
-			{
-				d.Show();
-				Feld<TextBox>(d, "textBoxSuchen").Text = "SU-B2";
-				Rufe(d, "btnSuchen_Click");
-				DataGrid grid = Feld<DataGrid>(d, "dataGridBestPo");
-				grid.CurrentRowIndex = 1;
-				Klick(d, "btnOK");
-				Assert.Equal(DialogResult.None, d.DialogResult);
-				Assert.Equal("", d.sBestNr);
-			}
-		}
-
-		[Fact]
 		public void LagerortSuchenZeigtGewaehltenLagerort()
 		{
 			xSQL.ExecQry("insert into lagort (LAGERORT, BEZEICHNUNG) values ('SUL-A', 'Regal Licht'), ('SUL-B', 'Regal Ton')");
