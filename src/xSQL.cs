@@ -157,7 +157,9 @@ namespace ZenbeVio
 		}
 
 		/// <summary>
-		/// Das Ergebnis als Tabelle mit dem Namen sTabelle (er ist der MappingName der Grids).
+		/// Das Ergebnis als Tabelle mit dem Namen sTabelle (er ist der MappingName der Grids). Ein
+		/// Grid zeigt sie ohne leere neue Zeile: das wird vor dem Binden gesetzt, denn danach setzte
+		/// es die Ansicht zurück und das Grid von Mono nähme einem Suchfeld den Fokus.
 		/// </summary>
 		public static DataTable GetDataSet(string sSQL, string sTabelle)
 		{
@@ -174,6 +176,7 @@ namespace ZenbeVio
 				else
 					new SqlDataAdapter((SqlCommand)cmd).Fill(dt);
 			}
+			dt.DefaultView.AllowNew = false;
 			return dt;
 		}
 	}

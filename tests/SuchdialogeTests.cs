@@ -176,6 +176,23 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
+		public void FahrzeugsucheBehaeltJedeGetippteTaste()
+		{
+			xSQL.ExecQry("insert into pers (KURZZEICHEN, NACHNAME, TAETIGKSCHL) values ('SUKA', 'Anhänger SU', 2), ('SUKW', 'LKW SU', 2)");
+			Dialoge.Bei<DSuchFahrzeug>(d =>
+			{
+				TextBox tb = Feld<TextBox>(d, "textBoxSuchen");
+				tb.Focus();
+				tb.SelectAll();
+				Tippe(d, "sukw");
+				Assert.Equal("sukw", tb.Text);
+				Klick(d, "btnOK");
+			});
+
+			Assert.Equal("Fahrzeug: SUKW LKW SU", Hauptmenue("btnFahrzeug_Click"));
+		}
+
+		[Fact]
 		public void FahrzeugsucheOhneTrefferBleibtBeiOKOffen()
 		{
 			xSQL.ExecQry("insert into pers (KURZZEICHEN, NACHNAME, TAETIGKSCHL) values ('SUY', 'Fahrerin SUY', 0)");

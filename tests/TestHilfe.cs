@@ -1,5 +1,6 @@
 using System;
 using System.Reflection;
+using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -50,6 +51,27 @@ namespace ZenbeVio.Tests
 		protected static void Klick(Form f, string sKnopf)
 		{
 			Feld<Button>(f, sKnopf).PerformClick();
+		}
+
+		[DllImport("libX11")]
+		private static extern IntPtr XOpenDisplay(IntPtr sName);
+		[DllImport("libX11")]
+		private static extern int XSetInputFocus(IntPtr pDisplay, IntPtr pFenster, int iZurueck, IntPtr pZeit);
+		[DllImport("libX11")]
+		private static extern int XCloseDisplay(IntPtr pDisplay);
+
+		/// <summary>
+		/// Tippt sText wie auf der Tastatur in das Steuerelement mit dem Fokus. Ohne Fenstermanager
+		/// (Xvfb) bekommt das Fenster des Formulars den Tastaturfokus von X, wie nach einem Klick.
+		/// </summary>
+		protected static void Tippe(Form f, string sText)
+		{
+			IntPtr pDisplay = XOpenDisplay(IntPtr.Zero);
+			XSetInputFocus(pDisplay, f.Handle, 2, IntPtr.Zero);
+			XCloseDisplay(pDisplay);
+			foreach (char c in sText)
+				SendKeys.SendWait(c.ToString());
+			Application.DoEvents();
 		}
 
 		/// <summary>

@@ -150,9 +150,9 @@ namespace ZenbeVio.xBib
 		/// Auf dem Scanner wurde das Formular an den Bildschirm angepasst; auf dem Desktop behält
 		/// es seine Größe. Das Grid des Scanners kennt keine andersfarbigen Zeilen: jede Zeile
 		/// bekommt die Farbe des Grids, damit ihre Schrift lesbar bleibt. Es zeigt nur Zeilen: keine
-		/// Zelle ist änderbar und es gibt keine neue Zeile, hier auch für jede später gebundene
-		/// Tabelle. Ein Grid ohne Daten nimmt bis zur ersten Suche keinen Fokus an, denn das Grid
-		/// von Mono wirft, wenn es ohne Datenquelle den Fokus verliert.
+		/// Zelle ist änderbar (eine neue Zeile haben die Tabellen von xSQL.GetDataSet nicht). Ein
+		/// Grid ohne Daten nimmt bis zur ersten Suche keinen Fokus an, denn das Grid von Mono
+		/// wirft, wenn es ohne Datenquelle den Fokus verliert.
 		/// </summary>
 		public static void SetDisplaySettings(Control control)
 		{
@@ -163,7 +163,6 @@ namespace ZenbeVio.xBib
 				{
 					grid.AlternatingBackColor = grid.BackColor;
 					grid.ReadOnly = true;
-					TabelleNurAnzeigen(grid);
 					if (grid.DataSource == null)
 						grid.Enabled = false;
 					grid.DataSourceChanged += delegate { grid.Enabled = true; TabelleNurAnzeigen(grid); };
@@ -173,15 +172,12 @@ namespace ZenbeVio.xBib
 		}
 
 		/// <summary>
-		/// Die gebundene Tabelle bekommt keine leere neue Zeile. Das Grid von Mono lässt das
-		/// Eingabefeld einer Zelle stehen, wenn seine Spalten mit der Tabelle ersetzt werden; es
-		/// zeigte sonst den Wert der alten Tabelle über der neuen und wird hier versteckt.
+		/// Das Grid von Mono lässt das Eingabefeld einer Zelle stehen, wenn seine Spalten mit der
+		/// Tabelle ersetzt werden; es zeigte sonst den Wert der alten Tabelle über der neuen und
+		/// wird hier versteckt.
 		/// </summary>
 		private static void TabelleNurAnzeigen(DataGrid grid)
 		{
-			DataTable dt = grid.DataSource as DataTable;
-			if (dt != null)
-				dt.DefaultView.AllowNew = false;
 			foreach (Control c in grid.Controls)
 			{
 				if (c is TextBox)
