@@ -165,7 +165,7 @@ namespace ZenbeVio.xBib
 					grid.ReadOnly = true;
 					if (grid.DataSource == null)
 						grid.Enabled = false;
-					grid.DataSourceChanged += delegate { grid.Enabled = true; TabelleNurAnzeigen(grid); };
+					grid.DataSourceChanged += delegate { grid.Enabled = true; EingabefelderVerstecken(grid); };
 				}
 				SetDisplaySettings(c);
 			}
@@ -176,7 +176,7 @@ namespace ZenbeVio.xBib
 		/// Tabelle ersetzt werden; es zeigte sonst den Wert der alten Tabelle über der neuen und
 		/// wird hier versteckt.
 		/// </summary>
-		private static void TabelleNurAnzeigen(DataGrid grid)
+		private static void EingabefelderVerstecken(DataGrid grid)
 		{
 			foreach (Control c in grid.Controls)
 			{
