@@ -151,6 +151,8 @@ namespace ZenbeVio
 				pictureBox1.Left = 1;
 				pictureBox1.Top = 1;
 				Bitmap m = new Bitmap(datei);
+				// The previous picture is released before the next one replaces it.
+				if (pictureBox1.Image != null) pictureBox1.Image.Dispose();
 				pictureBox1.Image = m;
 				if (chkBildOriginalgroesse.Checked)
 				{

@@ -597,8 +597,8 @@ private System.ComponentModel.IContainer components;
 	private void textBoxSuchen_GotFocus(object sender, System.EventArgs e)
 	{
 		// The soft input panel is shown only when the device has no hardware keyboard, and hidden
-		// again on LostFocus.
-		InpPanel = new Microsoft.WindowsCE.Forms.InputPanel();
+		// again on LostFocus. One input panel serves both.
+		if (InpPanel == null) InpPanel = new Microsoft.WindowsCE.Forms.InputPanel();
 		if (!ZenbeVio.Resources.GlobaleVariablen.bTastaturVorhanden) 
 		{
 			InpPanel.Enabled = true;
@@ -607,7 +607,7 @@ private System.ComponentModel.IContainer components;
 
 	private void textBoxSuchen_LostFocus(object sender, System.EventArgs e)
 	{
-        InpPanel = new Microsoft.WindowsCE.Forms.InputPanel();
+        if (InpPanel == null) InpPanel = new Microsoft.WindowsCE.Forms.InputPanel();
         if (!ZenbeVio.Resources.GlobaleVariablen.bTastaturVorhanden) 
 		{
 			InpPanel.Enabled = false;

@@ -1038,11 +1038,12 @@ namespace ZenbeVio
 				return;
 			}
 			
-			// Dispo may start before the VA but never after its start, and each "bis" must not lie
-			// before its "von"; the times in the combo boxes are not part of this check.
+			// Dispo may start before the VA but never after its start (unless the VA period is
+			// hidden), and each "bis" must not lie before its "von"; the times in the combo boxes
+			// are not part of this check.
 			if ( (dtpVADatBis.Value < dtpVADatVon.Value) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) ||
-				 (dtpDatumVon.Value > dtpVADatVon.Value ) ||
+				 (Resources.GlobaleVariablen.iProgrammTyp != 1 && dtpDatumVon.Value > dtpVADatVon.Value ) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) )				// 07-11-27 Überdispo erlauben, aber kein Start nach VA-Beginn
 			{
 				MessageBox.Show ("Datumseingaben sind unzulässig!");

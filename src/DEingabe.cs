@@ -890,11 +890,13 @@ namespace ZenbeVio
 				{
 					Biblio.PlaySound(1);
 					System.Windows.Forms.MessageBox.Show("Die Eingabe '0' oder kleiner ist nicht erlaubt!","Fehler!",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
-					textBoxEingabe.Text = fMaxMenge.ToString();
+					// The entry stays selected, so the next key replaces it and OK alone books nothing.
+					textBoxEingabe.Focus ();
+					textBoxEingabe.SelectAll ();
 					return;
 				}
 
-				if((fEingabe) > fMaxMenge)
+				if((fEingabe) > (float)fMaxMenge)
 				{
 					Biblio.PlaySound(1);
 					System.Windows.Forms.MessageBox.Show("Die Eingabe '"+textBoxEingabe.Text+"' ist zu groß, maximal "+fMaxMenge.ToString()+" ist zulässig!","Fehler!",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
@@ -905,7 +907,7 @@ namespace ZenbeVio
 				// The recommendation is only checked when fVorgabeMenge is above zero. With
 				// fVorgabeMenge = 5, an input of 6 asks for confirmation and an input of 5 does
 				// not.
-				if(fEingabe > fVorgabeMenge && fVorgabeMenge > 0)
+				if(fEingabe > (float)fVorgabeMenge && fVorgabeMenge > 0)
 				{
 					Biblio.PlaySound(1);
 					DialogResult Result1;

@@ -449,7 +449,7 @@ namespace ZenbeVio
 
             // The entry is replaced by the maximum and the dialog stays open; the user must press
             // OK again.
-            if (f > fMaxMengeEigen)
+            if (f > (float)fMaxMengeEigen)
             {
                 ZenbeVio.xBib.Biblio.PlaySound(1);
                 MessageBox.Show("Die Eingabe '" + textBoxEingabeEigen.Text + "' ist zu groß, maximal " + fMaxMengeEigen.ToString() + " ist zulässig!", "Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
@@ -460,7 +460,7 @@ namespace ZenbeVio
             // Asks for confirmation only when a positive suggestion exists. With a suggestion of
             // 0, any amount up to fMaxMengeEigen is accepted without asking. Only the own quantity
             // is checked here.
-            if (f > fVorgabeMengeEigen && fVorgabeMengeEigen > 0)
+            if (f > (float)fVorgabeMengeEigen && fVorgabeMengeEigen > 0)
             {
                 ZenbeVio.xBib.Biblio.PlaySound(1);
                 DialogResult dr = MessageBox.Show("Die angegebene Menge\n(" + f.ToString() + ")\nist größer als die empfohlene Menge\n(" + fVorgabeMengeEigen.ToString() + ")\n\nWollen Sie diese Menge wirklich verwenden?", "Achtung!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
@@ -528,9 +528,8 @@ namespace ZenbeVio
 				{
 					f = 0;
 				}
-				// Never goes below 0. A value between 0 and 1, such as 0.5, drops to -0.5, because
-				// the test only checks f > 0.
-				if (f > 0) 
+				// Never goes below 0: a value below 1, such as 0.5, stays as it is.
+				if (f >= 1) 
 				{
 					f--;
 				}
@@ -548,7 +547,7 @@ namespace ZenbeVio
 				{
 					f = 0;
 				}
-				if (f > 0) 
+				if (f >= 1) 
 				{
 					f--;
 				}
@@ -617,15 +616,15 @@ namespace ZenbeVio
 				f = 0;
 			}
 
-			if (f == fVorgabeMengeEigen)
+			if (f == (float)fVorgabeMengeEigen)
 			{
 				textBoxEingabeEigen.BackColor = Color.LightGreen;
 			}
-			if (f < fVorgabeMengeEigen)
+			if (f < (float)fVorgabeMengeEigen)
 			{
 				textBoxEingabeEigen.BackColor = Color.Yellow;
 			}
-			if (f > fVorgabeMengeEigen)
+			if (f > (float)fVorgabeMengeEigen)
 			{
 				textBoxEingabeEigen.BackColor = Color.LightSalmon;
 			}
@@ -643,15 +642,15 @@ namespace ZenbeVio
 				f = 0;
 			}
 
-			if (f == fVorgabeMengeFremd)
+			if (f == (float)fVorgabeMengeFremd)
 			{
 				textBoxEingabeFremd.BackColor = Color.LightGreen;
 			}
-			if (f < fVorgabeMengeFremd)
+			if (f < (float)fVorgabeMengeFremd)
 			{
 				textBoxEingabeFremd.BackColor = Color.Yellow;
 			}
-			if (f > fVorgabeMengeFremd)
+			if (f > (float)fVorgabeMengeFremd)
 			{
 				textBoxEingabeFremd.BackColor = Color.LightSalmon;
 			}

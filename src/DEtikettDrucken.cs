@@ -79,7 +79,7 @@ namespace ZenbeVio {
         return;
       }
 
-      if ((textBoxSuchen.Text.Length > 0) & (textBoxSuchen.Text.Length < 3)) {
+      if ((textBoxSuchen.Text.Length > 0) & (textBoxSuchen.Text.Length < 2)) {
         Biblio.ShowMessage("Bitte mind. 2 Zeichen im Suchbegriff eingeben!", 3);
         textBoxSuchen.Focus();
         return;
@@ -150,7 +150,7 @@ namespace ZenbeVio {
     private void labInventarNr_TextChanged(object sender, EventArgs e) {
       // Enabling is tied to the inventory label's text, so every path that sets or clears that
       // label updates the button.
-      if (labInventarNr.Text.Length> 3) {
+      if (labInventarNr.Text.Length> 2) {
         btnPrintEtikett.Enabled = true;
                                   }
       else

@@ -541,8 +541,10 @@ namespace ZenbeVio
 				this.labInventarNr.DataBindings.Clear();
 				// This binding moves the label's text with the grid's current row, and that change
 				// fires labInventarNr_TextChanged, which refills textBox1. The form relies on it
-				// to follow the selection.
+				// to follow the selection; rows with the same or no inventory number leave the
+				// text unchanged, so the row change itself refills textBox1 too.
 				this.labInventarNr.DataBindings.Add("Text",dtArtikel,"INVENTARNR");
+				this.BindingContext[dtArtikel].PositionChanged += new System.EventHandler(this.labInventarNr_TextChanged);
 			}
 			catch (System.Exception e)
 			{

@@ -581,6 +581,8 @@ namespace ZenbeVio
         /// </summary>
         private void btnAusListeEntfernen_Click(object sender, EventArgs e)
         {
+            // An empty list (current row 0 on Mono) has no item to remove.
+            if (dataGridPos.CurrentRowIndex < 0 || dataGridPos.CurrentRowIndex >= dt.Rows.Count) return;
             DialogResult myResult = MessageBox.Show("Den markierten Artikel aus der Liste entfernen?" + "\n" +
                        "(In den Stammdaten bleibt er natürlich!)", "Frage:",
                        MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);

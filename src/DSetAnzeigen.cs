@@ -107,6 +107,8 @@ namespace ZenbeVio
 
 		private void btnAusListeEntfernen_Click(object sender, System.EventArgs e)
 		{
+			// An empty list (current row 0 on Mono) has no article to remove.
+			if (dataGridPos.CurrentRowIndex < 0 || dataGridPos.CurrentRowIndex >= dt.Rows.Count) return;
 			DialogResult dlgres=MessageBox.Show("Den markierten Artikel aus der Liste entfernen?\n(In den Stammdaten bleibt er natürlich!)","Frage:",System.Windows.Forms.MessageBoxButtons.YesNo,System.Windows.Forms.MessageBoxIcon.Question,System.Windows.Forms.MessageBoxDefaultButton.Button2);
 			if (dlgres==DialogResult.No) {			
 				return;
@@ -181,9 +183,9 @@ namespace ZenbeVio
 				if (sInvNrNichtAnzeigen.Length>0) 
 				{
 					// Every hidden inventory number is quoted separately through
-					// GetSQLStringListe. Because this condition compares MARTEINZ columns, rows
-					// without a matching single item drop out while the list is non-empty.
-					sSQL=sSQL+" and MARTEINZ.INVENTARNR not in ("+GetSQLStringListe(sInvNrNichtAnzeigen)+")";	
+					// GetSQLStringListe. Rows without a matching single item have no inventory
+					// number and stay.
+					sSQL=sSQL+" and (MARTEINZ.INVENTARNR is null or MARTEINZ.INVENTARNR not in ("+GetSQLStringListe(sInvNrNichtAnzeigen)+"))";	
 				}
 				sSQL=sSQL+" ORDER BY SETPOS.SORTIERUNG";
 				dt = xSQL.GetDataSet(sSQL,"Set");

@@ -49,8 +49,8 @@ namespace ZenbeVio
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // Without a hall and a place row (no halls, a hall without places, or Mono's empty new
-            // row) the dialog stays open.
+            // Without a hall and a place row (no halls, a hall without places; on Mono the current
+            // row of an empty list is 0) the dialog stays open.
             if (dataGridHalle.CurrentRowIndex >= dtHalle.Rows.Count || dataGridPlatz.CurrentRowIndex < 0 || dataGridPlatz.CurrentRowIndex >= dtPlatz.Rows.Count) return;
             // Column 0 is HALLE in the hall grid and PLATZ in the place grid, following the order
             // of the column styles.

@@ -556,10 +556,10 @@ namespace ZenbeVio
 
         private void btnOK_Click_1(object sender, System.EventArgs e)
         {
-            // The last row is always the blank row that GetTabellenaufbau appends for adding a
-            // column, so the loop stops one short and never saves it. The registry index i is the
-            // row position, which makes the saved order follow the list order.
-            for (int i = 0; i < listView1.Items.Count - 1; i++)
+            // Every row is saved, so a column entered in the blank row that GetTabellenaufbau
+            // appends is kept; a row left blank ends the layout when it is read. The registry index
+            // i is the row position, which makes the saved order follow the list order.
+            for (int i = 0; i < listView1.Items.Count; i++)
             {
                 ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Feldname" + i.ToString(), listView1.Items[i].SubItems[0].Text);
                 ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Titel" + i.ToString(), listView1.Items[i].SubItems[1].Text);

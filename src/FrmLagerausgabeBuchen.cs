@@ -180,7 +180,7 @@ namespace ZenbeVio
 					}
 					finally
 					{
-						reader.Close();
+						if (reader != null) reader.Close();
 					}
 				}
 			}
@@ -246,6 +246,8 @@ namespace ZenbeVio
 				xSQL.ExecQry("update packstueck_kopf set "+
 					"ARTNR="+xBib.Biblio.GetSQLString(sArtNr)+","+
 					"LFDNR="+xBib.Biblio.GetSQLInt(iArtLfdNr)+","+
+					"INVENTARNR="+xBib.Biblio.GetSQLString(sInventarNr)+","+
+					"EINZELARTIKEL="+xBib.Biblio.GetSQLInt(iArtEzNr)+","+
 					"BEZEICHNUNG="+xBib.Biblio.GetSQLString(sBezeichnung)+
 					" where ID="+xBib.Biblio.GetSQLInt(iPackkopfId) );
 

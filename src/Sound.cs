@@ -45,6 +45,9 @@ namespace ZenbeVio
 
 		private byte[] m_soundBytes;
 		private string m_fileName;
+		// Asynchronous playback reads m_soundBytes after the call returns, so the array stays
+		// pinned while this object lives.
+		private GCHandle m_hSoundBytes;
 	
 
 		public Sound(string fileName)
@@ -54,9 +57,18 @@ namespace ZenbeVio
 
 		public Sound(System.IO.Stream stream)
 		{
-			// The whole stream is copied into memory, so its length must fit in an int.
+			// The whole stream is copied into memory, so its length must fit in an int. Read may
+			// return fewer bytes than asked, so it is called until the buffer is full.
 			m_soundBytes = new byte[stream.Length];
-			stream.Read(m_soundBytes, 0, (int)stream.Length);
+			int iGelesen = 0, iAnzahl;
+			while (iGelesen < m_soundBytes.Length && (iAnzahl = stream.Read(m_soundBytes, iGelesen, m_soundBytes.Length - iGelesen)) > 0)
+				iGelesen += iAnzahl;
+			m_hSoundBytes = GCHandle.Alloc(m_soundBytes, GCHandleType.Pinned);
+		}
+
+		~Sound()
+		{
+			if (m_hSoundBytes.IsAllocated) m_hSoundBytes.Free();
 		}
 
         public void Play()

@@ -166,9 +166,12 @@ namespace ZenbeVio.Tests
 				using (DAuftragsKopfBearbeiten f = Oeffnen(78004))
 				{
 					ZeitraumSeiteOeffnen(f, "dtpDatumVon");
+					// der Mietbeginn nach dem verborgenen VA-Beginn (03.03.) bleibt
+					Feld<DateTimePicker>(f, "dtpDatumVon").Value = new DateTime(2027, 3, 4);
+					Rufe(f, "dtpDatumVon_LostFocus");
 					Feld<DateTimePicker>(f, "dtpDatumBis").Value = new DateTime(2027, 3, 1);
 					Rufe(f, "dtpDatumBis_LostFocus");
-					Assert.Equal(new DateTime(2027, 3, 2), Feld<DateTimePicker>(f, "dtpDatumBis").Value.Date);
+					Assert.Equal(new DateTime(2027, 3, 4), Feld<DateTimePicker>(f, "dtpDatumBis").Value.Date);
 
 					Rufe(f, "btnSpeichern_Click");
 					Assert.Empty(Dialoge.Meldungen);
@@ -179,7 +182,8 @@ namespace ZenbeVio.Tests
 			{
 				GlobaleVariablen.iProgrammTyp = iTyp;
 			}
-			Assert.Equal(new DateTime(2027, 3, 2), Kopf(78004)["DATUMBIS"]);
+			Assert.Equal(new DateTime(2027, 3, 4), Kopf(78004)["DATUMVON"]);
+			Assert.Equal(new DateTime(2027, 3, 4), Kopf(78004)["DATUMBIS"]);
 		}
 
 		[Fact]

@@ -588,7 +588,12 @@ namespace ZenbeVio.Tests
 				Oeffnen(6208);
 				Dialoge.Bei<DTabellenAufbau>(d =>
 				{
-					Feld<ListView>(d, "listView1").Items[0].SubItems[1].Text = "Kapitel";
+					ListView liste = Feld<ListView>(d, "listView1");
+					liste.Items[0].SubItems[1].Text = "Kapitel";
+					// eine neue Spalte in der leeren letzten Zeile
+					liste.Items[liste.Items.Count - 1].SubItems[0].Text = "DATVON";
+					liste.Items[liste.Items.Count - 1].SubItems[1].Text = "Von";
+					liste.Items[liste.Items.Count - 1].SubItems[2].Text = "70";
 					Klick(d, "btnOK");
 				});
 				Dialoge.Bei<DTabellenAufbau>(d =>
@@ -602,7 +607,9 @@ namespace ZenbeVio.Tests
 
 				Assert.Equal("POSNR", xBib.Biblio.GetRegistryString(sSchluessel, "Feldname0", ""));
 				Assert.Equal("Kapitel", xBib.Biblio.GetRegistryString(sSchluessel, "Titel0", ""));
-				Assert.Equal("Kapitel", Feld<DataGrid>(frm, "dataGridAuftrPos").TableStyles[0].GridColumnStyles[0].HeaderText);
+				GridColumnStylesCollection spalten = Feld<DataGrid>(frm, "dataGridAuftrPos").TableStyles[0].GridColumnStyles;
+				Assert.Equal("Kapitel", spalten[0].HeaderText);
+				Assert.Equal("Von", spalten[spalten.Count - 1].HeaderText);
 			}
 			finally
 			{
@@ -633,7 +640,10 @@ namespace ZenbeVio.Tests
 				Dialoge.Bei<DArtikelBilderAnz>(d =>
 				{
 					sAnzeige = Feld<Label>(d, "labBilderAnzahl").Text + " " + Feld<Label>(d, "labDateiname").Text;
+					System.Drawing.Image bild = Feld<PictureBox>(d, "pictureBox1").Image;
 					Klick(d, "btnNaechstes");
+					// das vorige Bild ist freigegeben
+					Assert.ThrowsAny<Exception>(() => bild.Width);
 					sAnzeige += " " + Feld<Label>(d, "labAktuellesBild").Text + " " + Feld<Label>(d, "labDateiname").Text + " " + Feld<PictureBox>(d, "pictureBox1").Visible;
 					Klick(d, "btnOK");
 				});
@@ -666,10 +676,17 @@ namespace ZenbeVio.Tests
 			Auftrag(6301);
 			Artikel("F301", false, bPackstueck: true);
 			Einzel("F301", 1, "F301-0");
+			// zwei Behälter-Artikel ohne Inventar-Nr.
+			Artikel("F310", false, bPackstueck: true);
+			Artikel("F311", false, bPackstueck: true);
 			Oeffnen(6301);
+			string sBezeichnung = null;
 			Dialoge.Bei<DNeuesPackstueck>(d =>
 			{
 				DataTable dtArtikel = Feld<DataTable>(d, "dtArtikel");
+				Feld<DataGrid>(d, "dataGridArtikel").CurrentRowIndex = dtArtikel.Rows.IndexOf(dtArtikel.Select("ARTNR='F310'")[0]);
+				Feld<DataGrid>(d, "dataGridArtikel").CurrentRowIndex = dtArtikel.Rows.IndexOf(dtArtikel.Select("ARTNR='F311'")[0]);
+				sBezeichnung = Feld<TextBox>(d, "textBox1").Text;
 				Feld<DataGrid>(d, "dataGridArtikel").CurrentRowIndex = dtArtikel.Rows.IndexOf(dtArtikel.Select("INVENTARNR='F301-0'")[0]);
 				Feld<TextBox>(d, "textBox1").Text = "Kiste Bühne";
 				Klick(d, "btnOK");
@@ -677,6 +694,7 @@ namespace ZenbeVio.Tests
 
 			Klick("btnMenu", "btnOpenMenuPackstueck", "btnSuchePackstueck");
 
+			Assert.Equal("Artikel F311", sBezeichnung);
 			Assert.Equal("1", Label("labPackstueckLaufNr"));
 			Assert.Equal("Kiste Bühne", Label("labPackstueckBez"));
 			Assert.Equal("Kiste Bühne", Wert("select BEZEICHNUNG from packstueck_kopf where AUFTRNR=6301 and INVENTARNR='F301-0'"));
@@ -779,6 +797,20 @@ namespace ZenbeVio.Tests
 			Assert.Equal("F307-1", Label("labPackstueckInvNr"));
 			Assert.Equal(1, Zahl("select STATUSNR from marteinz where INVENTARNR='F307-1'"));
 			Assert.Equal(10, Zahl("select BESTANDAKT from mart where ARTNR='F306'"));
+
+			// nochmal umgepackt: der bisherige Behälter F307-1 wird frei, F307-2 gebunden
+			Dialoge.Bei<DSuchePackstueck>(d =>
+			{
+				DataTable dtPackst = Feld<DataTable>(d, "dt");
+				Feld<DataGrid>(d, "dataGridPackst").CurrentRowIndex = dtPackst.Rows.IndexOf(dtPackst.Select("INVENTARNR='F307-2'")[0]);
+				Klick(d, "btnOK");
+			});
+
+			Klick("btnMenu", "btnOpenMenuPackstueck", "btnPackstUmpacken");
+
+			Assert.Equal(6, Zahl("select STATUSNR from marteinz where INVENTARNR='F307-1'"));
+			Assert.Equal(1, Zahl("select STATUSNR from marteinz where INVENTARNR='F307-2'"));
+			Assert.Equal("F307-2", Wert("select INVENTARNR from packstueck_kopf where AUFTRNR=6304"));
 		}
 
 		[Fact]

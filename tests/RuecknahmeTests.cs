@@ -77,9 +77,15 @@ namespace ZenbeVio.Tests
 				Rufe(q, "btnBuchen_Click");
 				Rufe(q, "btnOK_Click");
 			});
+			string sNachNull = null;
 			Dialoge.Bei<DEingabe>(f =>
 			{
 				dMax = f.fMaxMenge;
+				// 0 wird abgewiesen, auch beim zweiten OK
+				Feld<TextBox>(f, "textBoxEingabe").Text = "0";
+				Rufe(f, "btnOK_Click");
+				Rufe(f, "btnOK_Click");
+				sNachNull = Feld<TextBox>(f, "textBoxEingabe").Text + " " + f.DialogResult;
 				Feld<TextBox>(f, "textBoxEingabe").Text = "2";
 				Rufe(f, "btnOK_Click");
 			});
@@ -89,7 +95,8 @@ namespace ZenbeVio.Tests
 			Assert.Equal(7901, Biblio.GetLastAuftrNr());
 			Assert.Equal(1, iZeilen);
 			Assert.Equal(5.0, dMax);
-			Assert.Empty(Dialoge.Meldungen);
+			Assert.Equal("0 None", sNachNull);
+			Assert.Equal(new[] { "Die Eingabe '0' oder kleiner ist nicht erlaubt!", "Die Eingabe '0' oder kleiner ist nicht erlaubt!" }, Dialoge.Meldungen);
 			Assert.Equal(2.0, Zahl("select BISHRUECKMENGE from maufpo where AUFTRNR=7901"));
 			Assert.Equal(0.0, Zahl("select BISHRUECKMENGE from maufpo where AUFTRNR=7900"));
 			Assert.Equal(12.0, Zahl("select BESTANDAKT from mart where ARTNR='RN901'"));
