@@ -433,6 +433,8 @@ namespace ZenbeVio
 
 		private void labInventarNr_TextChanged(object sender, System.EventArgs e)
 		{
+			// An empty list (current row 0 on Mono) has no name to take.
+			if (dataGridArtikel.CurrentRowIndex < 0 || dataGridArtikel.CurrentRowIndex >= dtArtikel.Rows.Count) return;
 			// Index 0 is BEZEICHNUNG because it is the first column style, so every row change
 			// prefills the description with the article's name.
 			textBox1.Text=dataGridArtikel[dataGridArtikel.CurrentRowIndex,0].ToString();

@@ -568,7 +568,15 @@ namespace ZenbeVio.Tests
 			foreach (Control c in Feld<DataGrid>(frm, "dataGridAuftrPos").Controls)
 				Assert.False(c is TextBox && c.Visible, ((TextBox)c).Text);
 
-			Dialoge.Bei<DKapitelAuswaehlen>(d => Klick(d, "btnAlleKapitel"));
+			// "Gehe zu" ohne Treffer: OK bleibt offen
+			Dialoge.Bei<DKapitelAuswaehlen>(d =>
+			{
+				Feld<TextBox>(d, "textBoxSuche").Text = "99";
+				Rufe(d, "MakeSQL");
+				Klick(d, "btnOK");
+				Assert.Equal(DialogResult.None, d.DialogResult);
+				Klick(d, "btnAlleKapitel");
+			});
 			Klick("btnMenu", "btnKapitelAuswaehlen");
 
 			Assert.Equal("0", Label("labKapitel"));
@@ -683,6 +691,12 @@ namespace ZenbeVio.Tests
 			string sBezeichnung = null;
 			Dialoge.Bei<DNeuesPackstueck>(d =>
 			{
+				// eine Gruppe ohne Behälter: OK bleibt offen; dann wieder alle
+				Feld<Label>(d, "labObergruppe").Text = "KEINE";
+				Rufe(d, "MakeSQL");
+				Klick(d, "btnOK");
+				Assert.Equal(DialogResult.None, d.DialogResult);
+				Rufe(d, "btnObergruppenSucheAlle_Click");
 				DataTable dtArtikel = Feld<DataTable>(d, "dtArtikel");
 				Feld<DataGrid>(d, "dataGridArtikel").CurrentRowIndex = dtArtikel.Rows.IndexOf(dtArtikel.Select("ARTNR='F310'")[0]);
 				Feld<DataGrid>(d, "dataGridArtikel").CurrentRowIndex = dtArtikel.Rows.IndexOf(dtArtikel.Select("ARTNR='F311'")[0]);
