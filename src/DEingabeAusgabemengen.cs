@@ -23,7 +23,7 @@ namespace ZenbeVio
         public double fVorgabeMengeReserve = 0;
         /// <summary>
         /// Upper limit checked on OK for the own-stock entry only; the third-party limit is never
-        /// checked in the code shown.
+        /// checked.
         /// </summary>
         public double fMaxMengeEigen = 99999999;
         public double fMaxMengeFremd = 99999999;
@@ -366,7 +366,7 @@ namespace ZenbeVio
         /// <summary>
         /// Keypad input goes to the box whose marker is visible. If the whole text is selected, for
         /// example right after focus or plus/minus, the first key replaces it instead of appending.
-        /// An empty Zeichen removes the last character, but none of the keypad buttons shown passes
+        /// An empty Zeichen removes the last character, but none of the keypad buttons passes
         /// one.
         /// </summary>
         private void ZahlZuEingabeHinzu(string Zeichen)

@@ -45,7 +45,7 @@ namespace ZenbeVio
         /// 1 = issue mode (items in stock, STATUSNR 6), 2 = return mode (STATUSNR 1). This must be
         /// set before the form loads.
         /// </summary>
-        public int iAusgabeOderRuecknahme = 1;	// 1 = Ausgabemodus, 2=R¸ckgabemodus !
+        public int iAusgabeOderRuecknahme = 1;	// 1 = Ausgabemodus, 2=Rückgabemodus !
 
         /// <summary>
         /// These are inventory numbers the user removed from this booking only. The stored bundle

@@ -7,7 +7,7 @@ using ZenbeVio.xBib;
 namespace ZenbeVio.Tests
 {
 	/// <summary>
-	/// Die Basis aus Schritt 1: xSQL gegen die Test-Datenbank, die SQL-Literale je Datenbanktyp,
+	/// Die Basis: xSQL gegen die Test-Datenbank, die SQL-Literale je Datenbanktyp,
 	/// die Registry.
 	/// </summary>
 	[Collection("Datenbank")]

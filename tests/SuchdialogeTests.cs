@@ -8,7 +8,7 @@ using ZenbeVio.xBib;
 namespace ZenbeVio.Tests
 {
 	/// <summary>
-	/// Die sieben Such-Dialoge aus dem Hauptmenü (Schritt 2): je ein Weg
+	/// Die sieben Such-Dialoge aus dem Hauptmenü: je ein Weg
 	/// vom Menüknopf über den Dialog zurück in die Statuszeile, und der Fehlgriff, den der Dialog
 	/// selbst abfängt (OK ohne gewählte Zeile).
 	/// </summary>

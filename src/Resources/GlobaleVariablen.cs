@@ -83,8 +83,7 @@ namespace ZenbeVio.Resources
 		public static System.Data.IDbDataAdapter _IDbDataAdapterPublic = null;
 		/// <summary>
 		/// Defaults to the MSSQL value until changed. It should only ever hold one of the three
-		/// ST_DATENBANKTYP_ constants, since other values match none of them. Using a const
-		/// declared further down is legal in C#.
+		/// ST_DATENBANKTYP_ constants, since other values match none of them.
 		/// </summary>
 		public static String SqlDatenbankTyp = ST_DATENBANKTYP_MSSQL;
 
@@ -333,7 +332,7 @@ namespace ZenbeVio.Resources
         public const short STNR_INTERN = 4;
         /// <summary>
         /// STNR_WERKST has the same value, 4, as STNR_INTERN, so a stored 4 cannot tell the two
-        /// apart. A switch listing both as case labels will not compile.
+        /// apart.
         /// </summary>
         public const short STNR_WERKST = 4; //15.01.14 neu
         public const short STNR_ABGESCH = 6;
