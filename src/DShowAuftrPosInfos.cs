@@ -46,59 +46,59 @@ namespace ZenbeVio
 
             Cursor.Current = Cursors.Default;
 
-            int lngMAUFKO_AUFTRAGNR;
-            int lngMAUFPO_AUFTRAGPOSITIONNR;
-            int lngMAUFPO_UNTERPOSITIONNR;
+            int iAuftrNr;
+            int iPosNr;
+            int iUntPosNr;
 
             // The order, position and sub-position numbers come from these public labels, which
             // the caller must set before showing the form; a non-numeric text makes
             // Convert.ToInt32 throw here during Load.
-            lngMAUFKO_AUFTRAGNR = System.Convert.ToInt32(labAuftrNr.Text);
-            lngMAUFPO_AUFTRAGPOSITIONNR = System.Convert.ToInt32(labAuftrPosNr.Text);
-            lngMAUFPO_UNTERPOSITIONNR = System.Convert.ToInt32(labAuftrUntPosNr.Text);
+            iAuftrNr = System.Convert.ToInt32(labAuftrNr.Text);
+            iPosNr = System.Convert.ToInt32(labAuftrPosNr.Text);
+            iUntPosNr = System.Convert.ToInt32(labAuftrUntPosNr.Text);
 
-            string strMAUFPO_AUFTRAGPOSTITEL = "";
-            string strMAUFPO_FREITEXT = "";
-            double dblMAUFPO_SOLLMENGE = 0;
-            double dblMAUFPO_SOLLASTANZAHL = 0;
-            double dblMAUFPO_SOLLPALANZAHL = 0;
-            double dblMAUFPO_NEBENZEIT = 0;
-            double dblMAUFPO_RUESTZEIT = 0;
-            double dblMAUFPO_ERFASSMENGE = 0;
-            double dblMAUFPO_FERTIGMENGE = 0;
-            short intMAUFPO_STATUS = 0;
-            DateTime dtmMAUFPO_DATUMVON = System.DateTime.Now;
-            string strMAUFPO_ZEITVON = "";
-            DateTime dtmMAUFPO_DATUMBIS = System.DateTime.Now;
-            string strMAUFPO_ZEITBIS = "";
-            short intMLADG_LAGERNR = 0;
-            string strMLADG_LAEDERCODE = "";
-            short intMBEBU_BEREICHSID = 0;
-            string strMAUFPO_BEREICHSCODE = "";
-            int lngMAUFPO_ARTIKELSTAMMID = 0;
-            int lngMAUFPO_ARTIKELZUSATZID = 0;
+            string sNummernfolge = "";
+            string sLangText = "";
+            double dMenge = 0;
+            double dMengeReserve = 0;
+            double dMengeAusg = 0;
+            double dMengeLagerPlus = 0;
+            double dMengeFremd = 0;
+            double dMengeVerkStorno = 0;
+            double dMengeAusgFremd = 0;
+            short iPosKz = 0;
+            DateTime dDatumVon = System.DateTime.Now;
+            string sZeitVon = "";
+            DateTime dDatumBis = System.DateTime.Now;
+            string sZeitBis = "";
+            short iPosAktiv = 0;
+            string sPosText = "";
+            short iVermietet = 0;
+            string sArtNr = "";
+            int iPaketNr = 0;
+            int iPaketNrLfdNr = 0;
 
             // Fills the order's time window into the shared global variables, which are read
             // straight afterwards; the order header must be loaded before the position so that
             // both rows can be compared.
-            xBib.Biblio.GetAuftrInfoDaten(lngMAUFKO_AUFTRAGNR);
+            xBib.Biblio.GetAuftrInfoDaten(iAuftrNr);
             labMAUFKODatumVon.Text = Resources.GlobaleVariablen.dMAUFKO_DATUMVON.ToShortDateString();
             labMAUFKODatumBis.Text = Resources.GlobaleVariablen.dMAUFKO_DATUMBIS.ToShortDateString();
             labMAUFKOZeitVon.Text = Resources.GlobaleVariablen.sMAUFKO_ZEITVON;
             labMAUFKOZeitBis.Text = Resources.GlobaleVariablen.sMAUFKO_ZEITBIS;
 
-            Resources.Lager objLager = new global::ZenbeVio.Resources.Lager();
+            Resources.Lager objLager = new Resources.Lager();
 
-            // Only the position fields are read back; the call also fills quantities, status, area
-            // and article ids, which this dialog ignores. If the read fails, the position labels
+            // Only the position fields are read back; the call also fills quantities, status and
+            // package numbers, which this dialog ignores. If the read fails, the position labels
             // keep their designer texts, so the comparison below runs against those placeholders.
-            if (objLager.bLeseAuftrPos(lngMAUFKO_AUFTRAGNR, lngMAUFPO_AUFTRAGPOSITIONNR, lngMAUFPO_UNTERPOSITIONNR, ref strMAUFPO_AUFTRAGPOSTITEL, ref strMAUFPO_BEREICHSCODE, ref dblMAUFPO_SOLLMENGE, ref dblMAUFPO_SOLLASTANZAHL, ref dblMAUFPO_SOLLPALANZAHL, ref dblMAUFPO_NEBENZEIT, ref dblMAUFPO_RUESTZEIT, ref dblMAUFPO_ERFASSMENGE, ref dblMAUFPO_FERTIGMENGE, ref intMAUFPO_STATUS, ref intMBEBU_BEREICHSID, ref dtmMAUFPO_DATUMVON, ref strMAUFPO_ZEITVON, ref dtmMAUFPO_DATUMBIS, ref strMAUFPO_ZEITBIS, ref intMLADG_LAGERNR, ref strMLADG_LAEDERCODE, ref strMAUFPO_FREITEXT, true, ref lngMAUFPO_ARTIKELSTAMMID, ref lngMAUFPO_ARTIKELZUSATZID))
+            if (objLager.bLeseAuftrPos(iAuftrNr, iPosNr, iUntPosNr, ref sNummernfolge, ref sArtNr, ref dMenge, ref dMengeReserve, ref dMengeAusg, ref dMengeLagerPlus, ref dMengeFremd, ref dMengeVerkStorno, ref dMengeAusgFremd, ref iPosKz, ref iVermietet, ref dDatumVon, ref sZeitVon, ref dDatumBis, ref sZeitBis, ref iPosAktiv, ref sPosText, ref sLangText, true, ref iPaketNr, ref iPaketNrLfdNr))
             {
-                labMAUFPODatumVon.Text = dtmMAUFPO_DATUMVON.ToShortDateString();
-                labMAUFPODatumBis.Text = dtmMAUFPO_DATUMBIS.ToShortDateString();
-                labMAUFPOZeitVon.Text = strMAUFPO_ZEITVON;
-                labMAUFPOZeitBis.Text = strMAUFPO_ZEITBIS;
-                labMAUFPOFREITEXT.Text = strMAUFPO_FREITEXT;
+                labMAUFPODatumVon.Text = dDatumVon.ToShortDateString();
+                labMAUFPODatumBis.Text = dDatumBis.ToShortDateString();
+                labMAUFPOZeitVon.Text = sZeitVon;
+                labMAUFPOZeitBis.Text = sZeitBis;
+                labMAUFPOFREITEXT.Text = sLangText;
             }
 
             // Dates and times are compared as displayed strings, not as values, so a difference in

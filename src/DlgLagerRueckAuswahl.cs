@@ -106,35 +106,34 @@ namespace ZenbeVio
             {
                 return;
             }
-            Lager Lagerobjekt = new Lager();
-            String MArtNr = "";
-            String Bezeichnung = string.Empty;
-            String ArtBezeichnung = "";
-            int LfdNr = 0;            
-            short MitAuftrag = 0;
-            short iEinzeln = 0;
+            String sArtNr = "";
+            String sZusatz = string.Empty;
+            String sTyp = "";
+            int iLfdNr = 0;            
+            short iStatus = 0;
+            short iDispo = 0;
             int iArtEinzeln = 0;
-            int iStueck = 0;
-            int iDM = 0;
-            int iME = 0;
-            int u_EAN = 0;
-            int LEinkaufszeit = 0;
-            int LEKGroesse = 0;
-            int L_Kostenstelle = 0;
-            String TextZusatzfeld1 = "";
-            String TextZusatzfeld2 = "";
-            String TextZusatzfeld3 = "";
-            String TextZusatzfeld4 = "";
-            Double PreisEK = 0;
-            Double PreisNetto = 0;
-            Double PreisBrutto = 0;
-            Double MwStSatz = 0;
-            Double Gewicht = 0;
-            String Lieferdatum = "";
-            int LZeitstempel = 0;
-            short u_Versicherung = 0;
-            string u_DBKey = string.Empty;
-            string LStueckListe = "";
+            int iArtikelArt = 0;
+            int iLagerartikel = 0;
+            int iMussInPackstueck = 0;
+            int iLiefSchNr = 0;
+            int iPosNr = 0;
+            int iPackstueck = 0;
+            int iKannNichtInPackstueck = 0;
+            String sBezeichnung = "";
+            String sHersteller = "";
+            String sLagerort = "";
+            String sGruppe = "";
+            Double dBestandAkt = 0;
+            Double dBestandAktVerk = 0;
+            Double dBestandSoll = 0;
+            Double dBestandNichtDisp = 0;
+            Double dEKPreis = 0;
+            String sEinheit = "";
+            int iUntPosNr = 0;
+            short iLiefPosNr = 0;
+            string sNummernfolge = string.Empty;
+            string sFirma = "";
             int iErgebnis;
 
             if (rbAuftrNr.Checked)
@@ -170,9 +169,9 @@ namespace ZenbeVio
                     }
                     // A result of 0 means the item was found. The ref arguments are filled with
                     // its data, including the order it is issued to.
-                    if (Artikel.bMArtEinz_ArtNr_LfdNr_Lesen(textBoxAuftrNr.Text, ref MArtNr, ref LfdNr, ref Bezeichnung, ref MitAuftrag, ref iEinzeln, ref iAuftrNr, ref u_EAN, ref u_Versicherung, ref LEinkaufszeit, ref LZeitstempel,ref u_DBKey, ref LStueckListe, false) == 0)
+                    if (Artikel.bMArtEinz_ArtNr_LfdNr_Lesen(textBoxAuftrNr.Text, ref sArtNr, ref iLfdNr, ref sZusatz, ref iStatus, ref iDispo, ref iAuftrNr, ref iLiefSchNr, ref iLiefPosNr, ref iPosNr, ref iUntPosNr,ref sNummernfolge, ref sFirma, false) == 0)
                     {
-                        if (MessageBox.Show("Ein Auftrag '" + textBoxAuftrNr.Text + "' wurde nicht gefunden, aber der Artikel " + MArtNr + "!\nWollen Sie den Artikel verwenden?", "Hinweis!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
+                        if (MessageBox.Show("Ein Auftrag '" + textBoxAuftrNr.Text + "' wurde nicht gefunden, aber der Artikel " + sArtNr + "!\nWollen Sie den Artikel verwenden?", "Hinweis!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.No)
                         {
                             textBoxAuftrNr.Focus();
                             textBoxAuftrNr.SelectAll();
@@ -185,14 +184,14 @@ namespace ZenbeVio
                         // The item carries its own order, so only that number is put into the box.
                         // The dialog stays open, and a second OK then checks it as an order
                         // number.
-                        if (iAuftrNr > 0 && MitAuftrag == 1)
+                        if (iAuftrNr > 0 && iStatus == 1)
                         {
                             textBoxAuftrNr.Text = Convert.ToString(iAuftrNr);
                             textBoxAuftrNr.Focus();
                             textBoxAuftrNr.SelectAll();
                             return;
                         }
-                        Artikel.bMArt_Lesen(MArtNr, ref iStueck, ref iArtEinzeln, ref iDM, ref ArtBezeichnung, ref TextZusatzfeld1, ref TextZusatzfeld2, ref TextZusatzfeld3, ref PreisEK, ref PreisNetto, ref PreisBrutto, ref MwStSatz, ref TextZusatzfeld4, ref Gewicht, ref Lieferdatum, ref iME, ref LEKGroesse, ref L_Kostenstelle, false);
+                        Artikel.bMArt_Lesen(sArtNr, ref iArtikelArt, ref iArtEinzeln, ref iLagerartikel, ref sTyp, ref sBezeichnung, ref sHersteller, ref sLagerort, ref dBestandAkt, ref dBestandAktVerk, ref dBestandSoll, ref dBestandNichtDisp, ref sGruppe, ref dEKPreis, ref sEinheit, ref iMussInPackstueck, ref iPackstueck, ref iKannNichtInPackstueck, false);
                         // With iArtEinzeln of 1 and no stored order, the item is not issued, so
                         // there is nothing to take back.
                         if (iArtEinzeln == 1)
@@ -206,7 +205,7 @@ namespace ZenbeVio
                         // orders this article appears in.
                         using (DArtikelInAuftraegen frm = new DArtikelInAuftraegen())
                         {
-                            frm.labArtNr.Text = MArtNr;
+                            frm.labArtNr.Text = sArtNr;
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 iAuftrNr = frm.iAuftrNr;
@@ -235,16 +234,16 @@ namespace ZenbeVio
                     textBoxAuftrNr.Text = Biblio.GetNurZiffernAusString(textBoxAuftrNr.Text);
                 }
 
-                iErgebnis = Artikel.bMArtEinz_ArtNr_LfdNr_Lesen(textBoxAuftrNr.Text, ref MArtNr, ref LfdNr, ref Bezeichnung, ref MitAuftrag, ref iEinzeln, ref iAuftrNr, ref u_EAN, ref u_Versicherung, ref LEinkaufszeit, ref LZeitstempel,ref u_DBKey, ref LStueckListe, false);
+                iErgebnis = Artikel.bMArtEinz_ArtNr_LfdNr_Lesen(textBoxAuftrNr.Text, ref sArtNr, ref iLfdNr, ref sZusatz, ref iStatus, ref iDispo, ref iAuftrNr, ref iLiefSchNr, ref iLiefPosNr, ref iPosNr, ref iUntPosNr,ref sNummernfolge, ref sFirma, false);
                 // 0 means found and 1 means not stored. Any other result only refocuses the box
                 // and shows no message here.
                 if (iErgebnis == 0)
                 {
                     sInventarnr = textBoxAuftrNr.Text;
-                    bool bVerk = Artikel.bMArt_Lesen(MArtNr, ref iStueck, ref iArtEinzeln, ref iDM, ref ArtBezeichnung, ref TextZusatzfeld1, ref TextZusatzfeld2, ref TextZusatzfeld3, ref PreisEK, ref PreisNetto, ref PreisBrutto, ref MwStSatz, ref TextZusatzfeld4, ref Gewicht, ref Lieferdatum, ref iME, ref LEKGroesse, ref L_Kostenstelle, false);
-                    if (!bVerk)
+                    bool bGelesen = Artikel.bMArt_Lesen(sArtNr, ref iArtikelArt, ref iArtEinzeln, ref iLagerartikel, ref sTyp, ref sBezeichnung, ref sHersteller, ref sLagerort, ref dBestandAkt, ref dBestandAktVerk, ref dBestandSoll, ref dBestandNichtDisp, ref sGruppe, ref dEKPreis, ref sEinheit, ref iMussInPackstueck, ref iPackstueck, ref iKannNichtInPackstueck, false);
+                    if (!bGelesen)
                     {
-                        MessageBox.Show("Der Artikel " + MArtNr + " konnte nicht gelesen werden!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
+                        MessageBox.Show("Der Artikel " + sArtNr + " konnte nicht gelesen werden!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
                         textBoxAuftrNr.Focus();
                         textBoxAuftrNr.SelectAll();
                         return;
@@ -255,7 +254,7 @@ namespace ZenbeVio
                     {
                         using (DArtikelInAuftraegen frm = new DArtikelInAuftraegen())
                         {
-                            frm.labArtNr.Text = MArtNr;
+                            frm.labArtNr.Text = sArtNr;
                             if (frm.ShowDialog() == DialogResult.OK)
                             {
                                 iAuftrNr = frm.iAuftrNr;
@@ -277,7 +276,7 @@ namespace ZenbeVio
                         // The order is known from the item, so the form closes at once. rbAuftrNr
                         // is checked first so that Closing stores this number as the last order,
                         // while sInventarnr keeps the scanned inventory number.
-                        if (iAuftrNr > 0 && MitAuftrag == 1)
+                        if (iAuftrNr > 0 && iStatus == 1)
                         {
                             textBoxAuftrNr.Text = Convert.ToString(iAuftrNr);
                             textBoxAuftrNr.Focus();

@@ -582,7 +582,7 @@ namespace ZenbeVio
 			this.btnOptionenClose.Size = new System.Drawing.Size(198, 24);
 			this.btnOptionenClose.TabIndex = 6;
 			this.btnOptionenClose.Text = "Abbrechen";
-			this.btnOptionenClose.Click += new System.EventHandler(this.picOptionenClose_Click);
+			this.btnOptionenClose.Click += new System.EventHandler(this.btnOptionenClose_Click);
 			// 
 			// btnMenuAnzeigeOptionen
 			// 

@@ -856,7 +856,7 @@ namespace ZenbeVio
 			this.btnKapitelAuswaehlen.Focus();
 		}
 
-		private void picOptionenClose_Click(object sender, System.EventArgs e)
+		private void btnOptionenClose_Click(object sender, System.EventArgs e)
 		{
 			this.panOptionen.Visible = false;
 			this.textBoxEingabe.Focus();

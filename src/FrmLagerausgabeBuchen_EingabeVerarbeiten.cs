@@ -34,33 +34,33 @@ namespace ZenbeVio
             // run through it, while the static helpers are called on the Lager type itself.
             ZenbeVio.Resources.Lager Lag = new ZenbeVio.Resources.Lager();
             string sArtNr = "";
-            string sSArtNr = "";
+            string sHersteller = "";
             string sArt_Text = "";
             string sArt_Ltext = "";
-            double dArt_EKPreis = 0;
-            double dArt_VKPreis = 0;
+            double dBestandAkt = 0;
+            double dBestandAktVerk = 0;
 
             int iLaufendeNr = 0;
             int iKz = 0;
             int iEinzelErfassung = 0;
             int iBestandsfuehrung = 0;
-            int iAuftrPackst = 0;
+            int iMussInPackstueck = 0;
             int iPackstueckArtikel = 0;
-            int iArtPackst = 0;
+            int iKannNichtInPackstueck = 0;
             short iDispoMaterial = 0;
-            short iLiefSch = 0;
+            short iStatus = 0;
             int iWirdVerausgabtAuftrNr = 0;
             int iWirdVerausgabtLiefSchNr = 0;
             short iWirdVerausgabtLiefPosNr = 0;
             int iWirdVerausgabtPosNr = 0;
             int iWirdVerausgabtUntPosNr = 0;
             string sArtEinzZusatz = "";
-            string sArtNrPackstueck = "";
-            string sArtInfo1 = "";
-            string sArtInfo2 = "";
-            double dArtWert1 = 0;
-            double dArtWert2 = 0;
-            double dArtWert3 = 0;
+            string sLagerort = "";
+            string sGruppe = "";
+            string sEinheit = "";
+            double dBestandSoll = 0;
+            double dBestandNichtDisp = 0;
+            double dEKPreis = 0;
             string sLangText = "";
             string sFirma = "";
             double dPosMenge = 0;
@@ -76,9 +76,9 @@ namespace ZenbeVio
             short iPosKz = 0;
             short iWirdVermietet = 0;
             DateTime dDatumVon = System.DateTime.Now;
-            string sDatumVon = null;
+            string sZeitVon = null;
             DateTime dDatumBis = System.DateTime.Now;
-            string sDatumBis = null;
+            string sZeitBis = null;
             short iWirdVerausgabtPosAktiv = 0;
             string sNummernfolge = "";
             string sPosText = null;
@@ -105,17 +105,17 @@ namespace ZenbeVio
                 // A result greater than 0 means no usable item. 1 means the inventory number is
                 // unknown. 2 closes the shared connection and the form. Only 0 goes on with
                 // sArtNr, the running number and the current delivery state filled in.
-                int iDetectedArtikel = Artikel.bMArtEinz_ArtNr_LfdNr_Lesen(sInventarNr, ref sArtNr, ref iLaufendeNr, ref sArtEinzZusatz,
-                    ref iLiefSch, ref iDispoMaterial, ref iWirdVerausgabtAuftrNr, ref iWirdVerausgabtLiefSchNr, ref iWirdVerausgabtLiefPosNr, ref iWirdVerausgabtPosNr, ref iWirdVerausgabtUntPosNr, ref sNummernfolge, ref sFirma, false);
-                if (iDetectedArtikel > 0 )
+                int iErgebnis = Artikel.bMArtEinz_ArtNr_LfdNr_Lesen(sInventarNr, ref sArtNr, ref iLaufendeNr, ref sArtEinzZusatz,
+                    ref iStatus, ref iDispoMaterial, ref iWirdVerausgabtAuftrNr, ref iWirdVerausgabtLiefSchNr, ref iWirdVerausgabtLiefPosNr, ref iWirdVerausgabtPosNr, ref iWirdVerausgabtUntPosNr, ref sNummernfolge, ref sFirma, false);
+                if (iErgebnis > 0 )
                 {
-                    if (iDetectedArtikel == 1)
+                    if (iErgebnis == 1)
                     {
                         ZenbeVio.xBib.Biblio.PlaySound(2);
 
                         MessageBox.Show("Dieser Artikel wurde nicht gefunden!\n(Inv.Nr.: " + sInventarNr + ")");
                     }
-                    if (iDetectedArtikel == 2)
+                    if (iErgebnis == 2)
                     {
                         // The connection is closed before the form closes. Any other result above
                         // 2 just returns false silently.
@@ -126,7 +126,7 @@ namespace ZenbeVio
                     return false;
                 }
 
-                if (!Artikel.bMArt_Lesen(sArtNr, ref iKz, ref iEinzelErfassung, ref iBestandsfuehrung, ref sArt_Text, ref sArt_Ltext, ref sSArtNr, ref sArtNrPackstueck, ref dArt_EKPreis, ref dArt_VKPreis, ref dArtWert1, ref dArtWert2, ref sArtInfo1, ref dArtWert3, ref sArtInfo2, ref iAuftrPackst, ref iPackstueckArtikel, ref iArtPackst, true))
+                if (!Artikel.bMArt_Lesen(sArtNr, ref iKz, ref iEinzelErfassung, ref iBestandsfuehrung, ref sArt_Text, ref sArt_Ltext, ref sHersteller, ref sLagerort, ref dBestandAkt, ref dBestandAktVerk, ref dBestandSoll, ref dBestandNichtDisp, ref sGruppe, ref dEKPreis, ref sEinheit, ref iMussInPackstueck, ref iPackstueckArtikel, ref iKannNichtInPackstueck, true))
                 {
                     return false;
                 }
@@ -155,9 +155,9 @@ namespace ZenbeVio
                         }
                     }
 
-                    // An iLiefSch of 1 marks the item as currently out. Without automatic return
+                    // An iStatus of 1 marks the item as currently out. Without automatic return
                     // it is simply refused.
-                    if (iLiefSch == 1)
+                    if (iStatus == 1)
                     {
                         if (!ZenbeVio.Resources.GlobaleVariablen.bLagerAusAusgAutoRueck)
                         {
@@ -190,7 +190,7 @@ namespace ZenbeVio
                                 if (!Lag.bLeseAuftrPos(iAuftrNr, iWirdVerausgabtPosNr, iWirdVerausgabtUntPosNr,
                                 ref sNummernfolge, ref sArtNr, ref dPosMenge, ref dPosMengeReserve, ref dPosMengeAusg, ref dPosMengeLagerPlus,
                                 ref dPosMengeFremdm, ref dPosMengeVerkStorno, ref dPosMengeAusgFremdm,
-                                ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sDatumVon, ref dDatumBis, ref sDatumBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iPaketNr, ref iPaketNr_LfdNr))
+                                ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sZeitVon, ref dDatumBis, ref sZeitBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iPaketNr, ref iPaketNr_LfdNr))
                                 {
                                     return false;
                                 }
@@ -245,7 +245,7 @@ namespace ZenbeVio
                                         if (!Lag.bLeseAuftrPos(iAuftrNr, iWirdVerausgabtPosNr, iWirdVerausgabtUntPosNr, 
                                             ref sNummernfolge, ref sArtNr, ref dPosMenge, ref dPosMengeReserve, ref dPosMengeAusg, ref dPosMengeLagerPlus,
                                             ref dPosMengeFremdm, ref dPosMengeVerkStorno, ref dPosMengeAusgFremdm,
-                                            ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sDatumVon, ref dDatumBis, ref sDatumBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iPaketNr, ref iPaketNr_LfdNr))
+                                            ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sZeitVon, ref dDatumBis, ref sZeitBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iPaketNr, ref iPaketNr_LfdNr))
                                         {
                                             return false;
                                         }
@@ -342,7 +342,7 @@ namespace ZenbeVio
                                 if (!Lag.bLeseAuftrPos(iWirdVerausgabtAuftrNr, iWirdVerausgabtPosNr, iWirdVerausgabtUntPosNr, 
                                     ref sNummernfolge, ref sArtNr, ref dPosMenge, ref dPosMengeReserve, ref dPosMengeAusg, ref dPosMengeLagerPlus,
                                     ref dPosMengeFremdm, ref dPosMengeVerkStorno, ref dPosMengeAusgFremdm,
-                                    ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sDatumVon, ref dDatumBis, ref sDatumBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iDummy, ref iDummy1))
+                                    ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sZeitVon, ref dDatumBis, ref sZeitBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iDummy, ref iDummy1))
                                 {
                                     ZenbeVio.xBib.Biblio.PlaySound(1);
 
@@ -368,7 +368,7 @@ namespace ZenbeVio
                                 // The item is now treated as a state other than "out" (6), and the
                                 // old order and position are cleared. Processing then falls
                                 // through to the normal booking onto iAuftrNr.
-                                iLiefSch = 6;
+                                iStatus = 6;
                                 iWirdVerausgabtAuftrNr = 0;
                                 iWirdVerausgabtPosNr = 0;
                                 iWirdVerausgabtUntPosNr = 0;
@@ -388,7 +388,7 @@ namespace ZenbeVio
                     // State 5 means the item is in repair. It is checked after the "out" handling,
                     // so an item that has just been automatically returned cannot reach this check
                     // as 5.
-                    if (iLiefSch == 5)
+                    if (iStatus == 5)
                     {
                         ZenbeVio.xBib.Biblio.PlaySound(1);
                         MessageBox.Show("Der Artikel ist derzeit in Reparatur,\n" +
@@ -493,7 +493,7 @@ namespace ZenbeVio
                         // the user must confirm adding it as an extra position.
                         if (ZenbeVio.Resources.GlobaleVariablen.bLAusWarnZusPos)
                         {
-                            string sSecondtLine = "";
+                            string sZweiteZeile = "";
                             ZenbeVio.xBib.Biblio.PlaySound(1);
 
                             try
@@ -501,14 +501,14 @@ namespace ZenbeVio
                                 // The long text is cut to 79 characters for the message box. A
                                 // shorter text makes Substring throw, and the catch then uses the
                                 // whole text.
-                                sSecondtLine = sArt_Ltext.Substring(0, 79);
+                                sZweiteZeile = sArt_Ltext.Substring(0, 79);
                             }
                             catch
                             {
-                                sSecondtLine = sArt_Ltext;
+                                sZweiteZeile = sArt_Ltext;
                             }
 
-                            DialogResult Result = MessageBox.Show(sArt_Text + "\n" + sSecondtLine + "\n\nist im Auftrag nicht enthalten oder schon vollständig ausgebucht!" + "\n" +
+                            DialogResult Result = MessageBox.Show(sArt_Text + "\n" + sZweiteZeile + "\n\nist im Auftrag nicht enthalten oder schon vollständig ausgebucht!" + "\n" +
                                                                   "Wollen Sie ihn trotzdem ausgeben?", "Frage:", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
                             if (Result == DialogResult.No)
@@ -618,7 +618,7 @@ namespace ZenbeVio
                     if (!Lag.bLeseAuftrPos(iAuftrNr, iPosNr, iUntPosNr,
                         ref sNummernfolge, ref sArtNr, ref dPosMenge, ref dPosMengeReserve, ref dPosMengeAusg, ref dPosMengeLagerPlus,
                         ref dPosMengeFremdm, ref dPosMengeVerkStorno, ref dPosMengeAusgFremdm,
-                        ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sDatumVon, ref dDatumBis, ref sDatumBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iDummy, ref iDummy1))
+                        ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sZeitVon, ref dDatumBis, ref sZeitBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iDummy, ref iDummy1))
                     {
                         return false;
                     }
@@ -865,18 +865,18 @@ namespace ZenbeVio
                             // the user is asked.
                             if (dPosMenge > 0 && (dPosMenge + dPosMengeReserve - dPosMengeAusg - dPosMengeFremdm) <= 0)
                             {
-                                string sSecondtLine = "";
+                                string sZweiteZeile = "";
                                 ZenbeVio.xBib.Biblio.PlaySound(1);
                                 try
                                 {
-                                    sSecondtLine = sArt_Ltext.Substring(0, 79);
+                                    sZweiteZeile = sArt_Ltext.Substring(0, 79);
                                 }
                                 catch
                                 {
-                                    sSecondtLine = sArt_Ltext;
+                                    sZweiteZeile = sArt_Ltext;
                                 }
 
-                                DialogResult Result = MessageBox.Show(sArt_Text + "\n" + sSecondtLine + "\n\nwurde schon vollständig ausgebucht:" + "\n\n" +
+                                DialogResult Result = MessageBox.Show(sArt_Text + "\n" + sZweiteZeile + "\n\nwurde schon vollständig ausgebucht:" + "\n\n" +
                                 "   Auftragsmenge: " + dPosMenge.ToString() + "\n" +
                                 "+ Reservemenge : " + dPosMengeReserve.ToString() + "\n" +
                                 "-  Ausgegeben    : " + dPosMengeAusg.ToString() + "\n" +
@@ -897,10 +897,10 @@ namespace ZenbeVio
                         // LAGERPLUS(verfügbare Menge) berücksichtigen:
                         if (iWirdVermietet == 1 && iBestandsfuehrung == 1 && iPosNr != 9000)
                         {
-                            // Here dArt_EKPreis, as filled by bMArt_Lesen, is compared against the
-                            // quantity to detect negative rental stock. dArt_VKPreis plays the
-                            // same role for sale stock further down.
-                            if (sngMenge > dArt_EKPreis)
+                            // The rental stock is compared against the quantity to detect negative
+                            // rental stock. dBestandAktVerk plays the same role for sale stock
+                            // further down.
+                            if (sngMenge > dBestandAkt)
                             {
                                 ZenbeVio.xBib.Biblio.PlaySound(1);
 
@@ -961,7 +961,7 @@ namespace ZenbeVio
                         }
 
                         // LAGERPLUS_VERKAUF(verfügbare Menge) berücksichtigen:
-                        if (iWirdVermietet > 1 && iBestandsfuehrung == 1 && sngMenge > dArt_VKPreis && iPosNr != 9000)
+                        if (iWirdVermietet > 1 && iBestandsfuehrung == 1 && sngMenge > dBestandAktVerk && iPosNr != 9000)
                         {
                             ZenbeVio.xBib.Biblio.PlaySound(1);
 
@@ -978,7 +978,7 @@ namespace ZenbeVio
                     // whether rented or sold.
                     if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 1 && iBestandsfuehrung == 1)
                     {
-                        if (sngMenge > dArt_EKPreis)
+                        if (sngMenge > dBestandAkt)
                         {
                             ZenbeVio.xBib.Biblio.PlaySound(1);
 
@@ -1001,7 +1001,7 @@ namespace ZenbeVio
 
                     // Items that require packing cannot be booked while no packing unit is open
                     // (running number 0).
-                    if (iAuftrPackst == 1)
+                    if (iMussInPackstueck == 1)
                     {
                         int iTemp;
 
@@ -1023,7 +1023,7 @@ namespace ZenbeVio
                     }
 
                     // Items that must not be packed are refused while a packing unit is open.
-                    if (iArtPackst == 1)
+                    if (iKannNichtInPackstueck == 1)
                     {
                         int iTemp;
 
