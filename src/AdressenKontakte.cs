@@ -17,13 +17,7 @@ namespace ZenbeVio
         /// </summary>
         public int iAdrNrMitKurznameLesen(string sKurzname)
         {
-            int result = -1;
-
-            // The result comes from GetIntFieldFromSqlSelect; the -1 set above is always
-            // overwritten.
-            result = xSQL.GetIntFieldFromSqlSelect("SELECT ADRNR FROM adr ADR WHERE KURZNAME=" + Biblio.GetSQLString(sKurzname), "ADRNR");
-
-            return result;
+            return xSQL.GetIntFieldFromSqlSelect("SELECT ADRNR FROM adr ADR WHERE KURZNAME=" + Biblio.GetSQLString(sKurzname), "ADRNR");
         }
 
 

@@ -42,10 +42,9 @@ namespace ZenbeVio
 			string sPfadName;
 			try
 			{
-				// Column 0 is the file name and column 1 the path. The two locals are swapped here
-				// and swapped back in the call below, so the path still arrives first.
-				sPfadName = dataGridArt[dataGridArt.CurrentRowIndex,0].ToString().TrimEnd();
-				sDateiname = dataGridArt[dataGridArt.CurrentRowIndex,1].ToString().TrimEnd();
+				// Column 0 is the file name and column 1 the path.
+				sDateiname = dataGridArt[dataGridArt.CurrentRowIndex,0].ToString().TrimEnd();
+				sPfadName = dataGridArt[dataGridArt.CurrentRowIndex,1].ToString().TrimEnd();
 			}
 			catch (Exception)
 			{
@@ -53,7 +52,7 @@ namespace ZenbeVio
 				sPfadName = "";
 			}
 			// A value of one character or less, or a failed cell read, shows no picture.
-			if (sPfadName.Length >1) ZeigeDokumentOderBild(sDateiname, sPfadName);
+			if (sDateiname.Length >1) ZeigeDokumentOderBild(sPfadName, sDateiname);
 		}
 
 		private void MakeSQL()
@@ -112,12 +111,9 @@ namespace ZenbeVio
 			// The stored paths and both global settings are turned into forward slashes. That way
 			// the prefix replacement matches whichever separator each side used. The normalised
 			// values are written back to the globals.
-			string sBilderOriginalPfad = Resources.GlobaleVariablen.sBilderOriginalPfad.Replace(@"\",@"/");
-			Resources.GlobaleVariablen.sBilderOriginalPfad = sBilderOriginalPfad;
-			string sBilderNetzwerkPfad = Resources.GlobaleVariablen.sBilderNetzwerkPfad.Replace(@"\",@"/");
-			Resources.GlobaleVariablen.sBilderNetzwerkPfad = sBilderNetzwerkPfad;
-			string sPfadName_temp = sPfadName.Replace(@"\",@"/").TrimEnd();
-			sPfadName = sPfadName_temp;
+			Resources.GlobaleVariablen.sBilderOriginalPfad = Resources.GlobaleVariablen.sBilderOriginalPfad.Replace(@"\",@"/");
+			Resources.GlobaleVariablen.sBilderNetzwerkPfad = Resources.GlobaleVariablen.sBilderNetzwerkPfad.Replace(@"\",@"/");
+			sPfadName = sPfadName.Replace(@"\",@"/").TrimEnd();
 			string sPfadName_F = sPfadName;
 			
 			try
@@ -130,8 +126,7 @@ namespace ZenbeVio
  
 				// After mapping, the path goes back to the separator of the file system (backslashes on
 				// the device).
-				sPfadName_temp = sPfadName_F.Replace(@"/",System.IO.Path.DirectorySeparatorChar.ToString());
-				sPfadName_F = sPfadName_temp;
+				sPfadName_F = sPfadName_F.Replace(@"/",System.IO.Path.DirectorySeparatorChar.ToString());
 			}
 			catch (Exception ex)
 			{

@@ -1043,8 +1043,7 @@ namespace ZenbeVio
 			// are not part of this check.
 			if ( (dtpVADatBis.Value < dtpVADatVon.Value) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) ||
-				 (Resources.GlobaleVariablen.iProgrammTyp != 1 && dtpDatumVon.Value > dtpVADatVon.Value ) ||
-				 (dtpDatumBis.Value < dtpDatumVon.Value) )				// 07-11-27 Überdispo erlauben, aber kein Start nach VA-Beginn
+				 (Resources.GlobaleVariablen.iProgrammTyp != 1 && dtpDatumVon.Value > dtpVADatVon.Value ) )				// 07-11-27 Überdispo erlauben, aber kein Start nach VA-Beginn
 			{
 				MessageBox.Show ("Datumseingaben sind unzulässig!");
 				return;

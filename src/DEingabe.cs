@@ -819,7 +819,7 @@ namespace ZenbeVio
 		    
 			// If the whole text is selected, the first key press replaces it instead of appending.
 			// An empty box also meets this test (0 == 0), which does no harm.
-			if(Convert.ToInt32(textBoxEingabe.SelectionLength.ToString()) == textBoxEingabe.Text.Length)
+			if(textBoxEingabe.SelectionLength == textBoxEingabe.Text.Length)
 			{
 				textBoxEingabe.Text="";
 			}

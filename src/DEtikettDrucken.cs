@@ -27,7 +27,6 @@ namespace ZenbeVio {
       labInventarNr.Text = "";
       labArtNr.Text = "";
       labIdentNr.Text = "";
-      labInventarNr.Text = "";
       labTyp.Text = "";
       labBezeichnung.Text = "";
     }
@@ -58,7 +57,7 @@ namespace ZenbeVio {
       string SqlWhereStr;
 
       string ArtNrStr = "";
-      int IsDirektStr = 0;
+      int iEinzelArtikel = 0;
       string InventarNrStr = "";
       string IdentNrStr = "";
       string TypStr = "";
@@ -68,7 +67,6 @@ namespace ZenbeVio {
       labInventarNr.Text = "";
       labArtNr.Text = "";
       labIdentNr.Text = "";
-      labInventarNr.Text = "";
       labTyp.Text = "";
       labBezeichnung.Text = "";
 
@@ -98,7 +96,7 @@ namespace ZenbeVio {
 
       // Labels are only filled on return value 0; on any other result they stay empty from the
       // clearing above.
-      int iRet = Artikel.iMArtEinz_InventarNr_IdentNr_Lesen(SqlWhereStr, ref ArtNrStr, ref IsDirektStr, ref InventarNrStr, ref IdentNrStr, ref TypStr, ref BezStr, true);
+      int iRet = Artikel.iMArtEinz_InventarNr_IdentNr_Lesen(SqlWhereStr, ref ArtNrStr, ref iEinzelArtikel, ref InventarNrStr, ref IdentNrStr, ref TypStr, ref BezStr, true);
       if (iRet == 0) {
         labArtNr.Text = ArtNrStr;
         labIdentNr.Text = IdentNrStr;

@@ -192,36 +192,36 @@ namespace ZenbeVio
             {
                 dtFahrzeuge = xSQL.GetDataSet(sSQL, "fahrzeuge");
 
-                DataGridTableStyle tsArt = new DataGridTableStyle();
+                DataGridTableStyle tsFahrzeuge = new DataGridTableStyle();
                 // Must equal the table name passed to GetDataSet, or the grid ignores these column
                 // styles.
-                tsArt.MappingName = "fahrzeuge";
+                tsFahrzeuge.MappingName = "fahrzeuge";
 
                 DataGridColumnStyle datenstyleKENNZ = new DataGridTextBoxColumn();
                 datenstyleKENNZ.MappingName = "LADEFAHRZEUG_KURZZEICHEN";
                 datenstyleKENNZ.HeaderText = "Kurzname";
                 datenstyleKENNZ.Width = 100;
                 datenstyleKENNZ.NullText = "";
-                tsArt.GridColumnStyles.Add(datenstyleKENNZ);
+                tsFahrzeuge.GridColumnStyles.Add(datenstyleKENNZ);
 
-                DataGridColumnStyle datenstyleKUNDNR = new DataGridTextBoxColumn();
-                datenstyleKUNDNR.MappingName = "LADEFAHRZEUG_NAME";
-                datenstyleKUNDNR.HeaderText = "Name";
-                datenstyleKUNDNR.Width = 135;
-                datenstyleKUNDNR.NullText = "";
-                tsArt.GridColumnStyles.Add(datenstyleKUNDNR);
+                DataGridColumnStyle datenstyleNAME = new DataGridTextBoxColumn();
+                datenstyleNAME.MappingName = "LADEFAHRZEUG_NAME";
+                datenstyleNAME.HeaderText = "Name";
+                datenstyleNAME.Width = 135;
+                datenstyleNAME.NullText = "";
+                tsFahrzeuge.GridColumnStyles.Add(datenstyleNAME);
 
-                DataGridColumnStyle datenstyleEBEZ = new DataGridTextBoxColumn();
-                datenstyleEBEZ.MappingName = "LADEFAHRZEUG_STATUSNR";
-                datenstyleEBEZ.HeaderText = "Sts";
-                datenstyleEBEZ.Width = 15;
-                datenstyleEBEZ.NullText = "";
-                tsArt.GridColumnStyles.Add(datenstyleEBEZ);
+                DataGridColumnStyle datenstyleSTATUSNR = new DataGridTextBoxColumn();
+                datenstyleSTATUSNR.MappingName = "LADEFAHRZEUG_STATUSNR";
+                datenstyleSTATUSNR.HeaderText = "Sts";
+                datenstyleSTATUSNR.Width = 15;
+                datenstyleSTATUSNR.NullText = "";
+                tsFahrzeuge.GridColumnStyles.Add(datenstyleSTATUSNR);
 
-                // Drops the designer style so only the three columns below are shown, in the order
+                // Drops the designer style so only the three columns above are shown, in the order
                 // read by btnOK_Click.
                 dataGridPos.TableStyles.Clear();
-                dataGridPos.TableStyles.Add(tsArt);
+                dataGridPos.TableStyles.Add(tsFahrzeuge);
 
                 dataGridPos.DataSource = dtFahrzeuge;
             }

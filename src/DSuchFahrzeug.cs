@@ -293,12 +293,12 @@ namespace ZenbeVio
 				myDataGridTableStyle.MappingName = "PERS";
 
 				// Define a text column.
-				DataGridColumnStyle myDataGridTextBoxColumnCheckBoxColumn = new DataGridTextBoxColumn();
-				myDataGridTextBoxColumnCheckBoxColumn.MappingName = "KURZZEICHEN";
-				myDataGridTextBoxColumnCheckBoxColumn.HeaderText = "Kurzname";
-				myDataGridTextBoxColumnCheckBoxColumn.Width = 80;
-				myDataGridTextBoxColumnCheckBoxColumn.NullText = "";
-				myDataGridTableStyle.GridColumnStyles.Add(myDataGridTextBoxColumnCheckBoxColumn); 
+				DataGridColumnStyle myDataGridTextBoxColumn0 = new DataGridTextBoxColumn();
+				myDataGridTextBoxColumn0.MappingName = "KURZZEICHEN";
+				myDataGridTextBoxColumn0.HeaderText = "Kurzname";
+				myDataGridTextBoxColumn0.Width = 80;
+				myDataGridTextBoxColumn0.NullText = "";
+				myDataGridTableStyle.GridColumnStyles.Add(myDataGridTextBoxColumn0); 
 
 				DataGridColumnStyle myDataGridTextBoxColumn1 = new DataGridTextBoxColumn();
 				myDataGridTextBoxColumn1.MappingName = "NACHNAME";

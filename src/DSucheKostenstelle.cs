@@ -4,7 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using ZenbeVio.Resources;
 using ZenbeVio.xBib;
@@ -123,24 +122,24 @@ namespace ZenbeVio
 			}
             // Both "*" and "." become the SQL wildcard "%", and the text is upper-cased so it can
             // be compared against UPPER(...) of the column. Example: "ab*" gives "AB%".
-            String mstr = textBoxSuchen.Text.Replace("*", "%").ToUpper();
-            mstr = mstr.Replace(".", "%");
+            String sSuch = textBoxSuchen.Text.Replace("*", "%").ToUpper();
+            sSuch = sSuch.Replace(".", "%");
             // Single quotes are doubled so the text stays inside the quoted LIKE literal. Example:
             // "O'N" becomes "O''N".
-            mstr = mstr.Replace("'", "''");
+            sSuch = sSuch.Replace("'", "''");
 			// Index 0 is "Nummer" and index 1 is "Name", following the order of the items added in
 			// InitializeComponent. With no selection (index -1) the name branch runs.
 			if (cboSuchFeld.SelectedIndex == 0)
 			{
 				// A number search matches anywhere in KOSTNR because "%" is placed on both sides.
 				// Example: "12" finds 120, 312 and 4125.
-				SQL = SQL + " UPPER(KOSTNR) like '%" + mstr + "%'";
+				SQL = SQL + " UPPER(KOSTNR) like '%" + sSuch + "%'";
 			}
 			else
 			{
 				// A name search is a prefix match only, as the "Name beginnt mit..." label says.
 				// Example: "MA" finds "MAIER" but not "ALMA".
-				SQL = SQL + " UPPER(KOSTBEZ) like '" + mstr + "%'";
+				SQL = SQL + " UPPER(KOSTBEZ) like '" + sSuch + "%'";
 			}
 			SQL = SQL + " ORDER BY KOSTBEZ";
 

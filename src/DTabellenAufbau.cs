@@ -429,14 +429,12 @@ namespace ZenbeVio
             listView1.BeginUpdate();
             listView1.Items.Clear();
      
-            int i = 0;
             foreach (DataGridTableStyle dtgt in DasGrid.TableStyles)
             {
                 foreach (DataGridColumnStyle dgtc in dtgt.GridColumnStyles)
                 {
                     if (dgtc.MappingName.Length > 0)
                     {
-                        i++;
                         String[] DasArray = { dgtc.MappingName, dgtc.HeaderText, dgtc.Width.ToString() };
                         ListViewItem lvi = new ListViewItem(DasArray);
                         listView1.Items.Add(lvi);
@@ -444,7 +442,6 @@ namespace ZenbeVio
                 }
             }
             //Standardeintrag zum Zufügen
-            i++;
             String[] DasArray2 = {"","", "0"};
             ListViewItem lvi2 = new ListViewItem(DasArray2);
             listView1.Items.Add(lvi2);
