@@ -311,7 +311,7 @@ private System.ComponentModel.IContainer components;
             MainMenu menu = new MainMenu();
             this.Menu = menu;
         }
-		if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 1) {
+		if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == ZenbeVio.Resources.GlobaleVariablen.PROGRAMM_GPRO) {
 			cboAuftrArt.Visible = false;
 		}
 
@@ -424,7 +424,7 @@ private System.ComponentModel.IContainer components;
 		// The type filter applies only when iProgrammTyp is 0. For type 1 the combo box is hidden
 		// in Load. "Miete" (index 1) maps to BEREICH=2 and "Verkauf" (index 2) to BEREICH=1.
 		// "Alle" adds nothing.
-		if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 0) 
+		if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == ZenbeVio.Resources.GlobaleVariablen.PROGRAMM_REFLEX) 
 		{
 			if (cboAuftrArt.SelectedIndex == 1) {
 				sSQL += sAnd + "BEREICH=2";

@@ -877,7 +877,7 @@ namespace ZenbeVio
 
 			// In this program type the VA period is hidden, so the dispo dates become the rental
 			// period and all checks tied to panVADaten.Visible are skipped.
-			if (Resources.GlobaleVariablen.iProgrammTyp == 1)
+			if (Resources.GlobaleVariablen.iProgrammTyp == Resources.GlobaleVariablen.PROGRAMM_GPRO)
 			{
 				labVANameTitel.Text = "Pro.Name:";
 				labVAOrtTitel.Text = "Pro.Ort:";
@@ -991,7 +991,7 @@ namespace ZenbeVio
 			// Wenn Seite 2 noch gar nicht offen war, muß das jetzt nachgeholt werden:
 			if (bSeiteDispoWarOffen == false)
 			{
-				xBib.Biblio.PlaySound(1);
+				xBib.Biblio.PlaySound(Resources.GlobaleVariablen.SOUND_ACHTUNG);
 				labHinweisDispo.Visible = true;
 				tabControl1.SelectedIndex = 1;
 				
@@ -1017,7 +1017,7 @@ namespace ZenbeVio
 					iAdrNr = clKontakt.iAdrNrMitKurznameLesen (tboxKunde.Text);
 					if (iAdrNr < 0)
 					{
-						xBib.Biblio.PlaySound(1);
+						xBib.Biblio.PlaySound(Resources.GlobaleVariablen.SOUND_ACHTUNG);
 						MessageBox.Show ("Der Adress-Kurzname '" + tboxKunde.Text + "' ist nicht gespeichert!\n\nSie müssen einen Kunden angeben, der in der Datenbank gespeichert ist!");
 						return;
 					}
@@ -1043,7 +1043,7 @@ namespace ZenbeVio
 			// are not part of this check.
 			if ( (dtpVADatBis.Value < dtpVADatVon.Value) ||
 				 (dtpDatumBis.Value < dtpDatumVon.Value) ||
-				 (Resources.GlobaleVariablen.iProgrammTyp != 1 && dtpDatumVon.Value > dtpVADatVon.Value ) )				// 07-11-27 Überdispo erlauben, aber kein Start nach VA-Beginn
+				 (Resources.GlobaleVariablen.iProgrammTyp != Resources.GlobaleVariablen.PROGRAMM_GPRO && dtpDatumVon.Value > dtpVADatVon.Value ) )				// 07-11-27 Überdispo erlauben, aber kein Start nach VA-Beginn
 			{
 				MessageBox.Show ("Datumseingaben sind unzulässig!");
 				return;

@@ -888,7 +888,7 @@ namespace ZenbeVio
 
 				if(fEingabe <= 0)
 				{
-					Biblio.PlaySound(1);
+					Biblio.PlaySound(GlobaleVariablen.SOUND_ACHTUNG);
 					System.Windows.Forms.MessageBox.Show("Die Eingabe '0' oder kleiner ist nicht erlaubt!","Fehler!",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
 					// The entry stays selected, so the next key replaces it and OK alone books nothing.
 					textBoxEingabe.Focus ();
@@ -898,7 +898,7 @@ namespace ZenbeVio
 
 				if((fEingabe) > (float)fMaxMenge)
 				{
-					Biblio.PlaySound(1);
+					Biblio.PlaySound(GlobaleVariablen.SOUND_ACHTUNG);
 					System.Windows.Forms.MessageBox.Show("Die Eingabe '"+textBoxEingabe.Text+"' ist zu groß, maximal "+fMaxMenge.ToString()+" ist zulässig!","Fehler!",MessageBoxButtons.OK,MessageBoxIcon.Asterisk,MessageBoxDefaultButton.Button1);
 					textBoxEingabe.Text = fMaxMenge.ToString();
 					return;
@@ -909,7 +909,7 @@ namespace ZenbeVio
 				// not.
 				if(fEingabe > (float)fVorgabeMenge && fVorgabeMenge > 0)
 				{
-					Biblio.PlaySound(1);
+					Biblio.PlaySound(GlobaleVariablen.SOUND_ACHTUNG);
 					DialogResult Result1;
 					Result1 = System.Windows.Forms.MessageBox.Show("Die angegebene Menge\n("+fEingabe.ToString()+")\nist größer als die empfohlene Menge\n("+fVorgabeMenge.ToString()+")\n\nWollen Sie diese Menge wirklich verwenden?","Achtung!",MessageBoxButtons.YesNo,MessageBoxIcon.Question,MessageBoxDefaultButton.Button1);
 

@@ -163,7 +163,7 @@ namespace ZenbeVio
             // Program type 1 hides the third-party and reserve columns and relabels the own
             // column. The third-party box still gets a value below, so sEingabeFremd is never left
             // empty on close.
-            if (Resources.GlobaleVariablen.iProgrammTyp == 1)
+            if (Resources.GlobaleVariablen.iProgrammTyp == Resources.GlobaleVariablen.PROGRAMM_GPRO)
             {
                 labFremd.Visible = false;
                 labReserve.Visible = false;
@@ -451,7 +451,7 @@ namespace ZenbeVio
             // OK again.
             if (f > (float)fMaxMengeEigen)
             {
-                ZenbeVio.xBib.Biblio.PlaySound(1);
+                ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                 MessageBox.Show("Die Eingabe '" + textBoxEingabeEigen.Text + "' ist zu groß, maximal " + fMaxMengeEigen.ToString() + " ist zulässig!", "Fehler!", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1);
                 textBoxEingabeEigen.Text = fMaxMengeEigen.ToString();
                 return;
@@ -462,7 +462,7 @@ namespace ZenbeVio
             // is checked here.
             if (f > (float)fVorgabeMengeEigen && fVorgabeMengeEigen > 0)
             {
-                ZenbeVio.xBib.Biblio.PlaySound(1);
+                ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                 DialogResult dr = MessageBox.Show("Die angegebene Menge\n(" + f.ToString() + ")\nist größer als die empfohlene Menge\n(" + fVorgabeMengeEigen.ToString() + ")\n\nWollen Sie diese Menge wirklich verwenden?", "Achtung!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
 
                 if (dr == DialogResult.No)

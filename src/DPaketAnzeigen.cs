@@ -45,7 +45,7 @@ namespace ZenbeVio
         /// 1 = issue mode (items in stock, STATUSNR 6), 2 = return mode (STATUSNR 1). This must be
         /// set before the form loads.
         /// </summary>
-        public int iAusgabeOderRuecknahme = 1;	// 1 = Ausgabemodus, 2=Rückgabemodus !
+        public int iAusgabeOderRuecknahme = GlobaleVariablen.PROGRAMM_FUNKTION_AUSGABE;	// 1 = Ausgabemodus, 2=Rückgabemodus !
 
         /// <summary>
         /// These are inventory numbers the user removed from this booking only. The stored bundle
@@ -425,9 +425,9 @@ namespace ZenbeVio
 
                 // Any other value of iAusgabeOderRuecknahme adds no status filter, so every
                 // bundled item is listed whatever its stock status.
-                if (iAusgabeOderRuecknahme == 1)
+                if (iAusgabeOderRuecknahme == GlobaleVariablen.PROGRAMM_FUNKTION_AUSGABE)
                 { sSQL += " and MARTEINZ.STATUSNR=6"; } // 6 = eingelagert
-                if (iAusgabeOderRuecknahme == 2)
+                if (iAusgabeOderRuecknahme == GlobaleVariablen.PROGRAMM_FUNKTION_RUECKNAHME)
                 { sSQL += " and MARTEINZ.STATUSNR=1"; } // 1 = in Rep.
 
                 sSQL += " ORDER BY MARTEINZSTLIS.SORTIERUNG";

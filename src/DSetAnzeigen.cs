@@ -44,7 +44,7 @@ namespace ZenbeVio
 		private System.Windows.Forms.Label label5;
 		private System.Windows.Forms.Label labHinweis;
 		private string sInvNrNichtAnzeigen="";
-		public int iAusgabeOderRuecknahme=1;
+		public int iAusgabeOderRuecknahme=GlobaleVariablen.PROGRAMM_FUNKTION_AUSGABE;
 
 		public DSetAnzeigen()
 		{
@@ -167,12 +167,12 @@ namespace ZenbeVio
 				// The left outer join to MARTEINZ acts like an inner join once its STATUSNR is
 				// tested here. Positions without a matching single item are then dropped from the
 				// grid.
-				if (iAusgabeOderRuecknahme==1) 
+				if (iAusgabeOderRuecknahme==GlobaleVariablen.PROGRAMM_FUNKTION_AUSGABE) 
 				{
 					// V43.4
 					sSQL=sSQL+" and MARTEINZ.STATUSNR=6";
 				}
-				if (iAusgabeOderRuecknahme==2) 
+				if (iAusgabeOderRuecknahme==GlobaleVariablen.PROGRAMM_FUNKTION_RUECKNAHME) 
 				{
 					// Mode 2 (return) keeps single items with status 1 and every non-single
 					// article regardless of status. Mode 1 keeps only status 6. Any other value
@@ -253,7 +253,7 @@ namespace ZenbeVio
 				// to the set table
 				dataGridPos.DataSource = dt;
 
-				if (iAusgabeOderRuecknahme==1)
+				if (iAusgabeOderRuecknahme==GlobaleVariablen.PROGRAMM_FUNKTION_AUSGABE)
 				{
 					// The warning count is queried separately from the grid query. It ignores the
 					// hidden list, so hiding rows does not change the number shown.
@@ -270,7 +270,7 @@ namespace ZenbeVio
 						this.labHinweis.Visible=false;
 					}
 				}
-				if (iAusgabeOderRuecknahme==2)
+				if (iAusgabeOderRuecknahme==GlobaleVariablen.PROGRAMM_FUNKTION_RUECKNAHME)
 				{
 					// This counts only single items (EINZELARTIKEL=1) still at status 6 in the
 					// package, which is the state mode 1 lists as available for issue.

@@ -441,7 +441,7 @@ namespace ZenbeVio
                 // A column layout saved under this key takes precedence, and the default columns
                 // below are built only when none can be applied. The same key is handed to the
                 // layout dialog in btnGridAufbau_Click.
-                if (!Biblio.GetDataGridSpaltenStruktur(ts, dt, dataGridBestPo, "\\DSucheBest\\grdBestPo"))
+                if (!Biblio.GetDataGridSpaltenStruktur(ts, dt, dataGridBestPo, GlobaleVariablen.REG_KEY_DSUCHEBESTPO_GRID))
                 {
                     try
                     {
@@ -544,7 +544,7 @@ namespace ZenbeVio
         private void btnGridAufbau_Click(object sender, EventArgs e)
         {
             DTabellenAufbau frm = new DTabellenAufbau();
-            frm.sRegistryKey = "\\DSucheBest\\grdBestPo";
+            frm.sRegistryKey = GlobaleVariablen.REG_KEY_DSUCHEBESTPO_GRID;
             frm.GetTabellenaufbau(dataGridBestPo);
             try
             {

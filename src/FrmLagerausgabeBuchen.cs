@@ -1201,7 +1201,7 @@ namespace ZenbeVio
 				frmDPaketAnzeigen.labInventarNr.Text = sInventarNr;
 				frmDPaketAnzeigen.labTyp.Text = sArtText;
 				frmDPaketAnzeigen.labBezeichnung.Text = sArtLtext;
-				frmDPaketAnzeigen.iAusgabeOderRuecknahme = 1;
+				frmDPaketAnzeigen.iAusgabeOderRuecknahme = Resources.GlobaleVariablen.PROGRAMM_FUNKTION_AUSGABE;
 				if (frmDPaketAnzeigen.ShowDialog() != DialogResult.OK)
 				{
 					return 1;
@@ -1253,7 +1253,7 @@ namespace ZenbeVio
 				frmDSetAnzeigen.labInventarNr.Text = sInventarNr;
 				frmDSetAnzeigen.labTyp.Text = sArtText;
 				frmDSetAnzeigen.labBezeichnung.Text = sArtLtext;
-				frmDSetAnzeigen.iAusgabeOderRuecknahme = 1;
+				frmDSetAnzeigen.iAusgabeOderRuecknahme = Resources.GlobaleVariablen.PROGRAMM_FUNKTION_AUSGABE;
 				if (frmDSetAnzeigen.ShowDialog() != DialogResult.OK)
 				{
 					return 1;

@@ -111,7 +111,7 @@ namespace ZenbeVio
                 {
                     if (iErgebnis == 1)
                     {
-                        ZenbeVio.xBib.Biblio.PlaySound(2);
+                        ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_FEHLER);
 
                         MessageBox.Show("Dieser Artikel wurde nicht gefunden!\n(Inv.Nr.: " + sInventarNr + ")");
                     }
@@ -142,7 +142,7 @@ namespace ZenbeVio
                         // needs an explicit Yes. No is the default button.
                         if (sFirma != ZenbeVio.Resources.GlobaleVariablen.sFiliale)
                         {
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                             DialogResult Result = MessageBox.Show("Dieser Artikel stammt aus der Filiale '" + sFirma + "'!" + "\n\n" +
                                 "Wollen Sie ihn trotzdem ausbuchen?" + "\n\n" +
@@ -161,7 +161,7 @@ namespace ZenbeVio
                     {
                         if (!ZenbeVio.Resources.GlobaleVariablen.bLagerAusAusgAutoRueck)
                         {
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                             MessageBox.Show("Der Artikel ist derzeit ausgegeben,\n" +
                                 "Ausgabe deshalb nicht möglich!");
@@ -174,7 +174,7 @@ namespace ZenbeVio
                             // handled and nothing needs to be reported.
                             if (iWirdVerausgabtAuftrNr == iAuftrNr)
                             {
-                                ZenbeVio.xBib.Biblio.PlaySound(1);
+                                ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                                 DialogResult Result = MessageBox.Show("Dieser Artikel wurde bereits auf diesen Auftrag ausgegeben!" + "\n" +
                                     "Wollen Sie diese Ausgabe stornieren?", "Stornieren?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1);
@@ -320,7 +320,7 @@ namespace ZenbeVio
                                 // asking.
                                 if (ZenbeVio.Resources.GlobaleVariablen.bLagerAusAusgAutoRueckMsg)
                                 {
-                                    ZenbeVio.xBib.Biblio.PlaySound(1);
+                                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                                     DialogResult Result = MessageBox.Show("Artikel schon für Auftr.Nr. " + iWirdVerausgabtAuftrNr.ToString() + 
                                         " ausgegeben!" + "\n\n" +
@@ -344,7 +344,7 @@ namespace ZenbeVio
                                     ref dPosMengeFremdm, ref dPosMengeVerkStorno, ref dPosMengeAusgFremdm,
                                     ref iPosKz, ref iWirdVermietet, ref dDatumVon, ref sZeitVon, ref dDatumBis, ref sZeitBis, ref iWirdVerausgabtPosAktiv, ref sPosText, ref sLangText, true, ref iDummy, ref iDummy1))
                                 {
-                                    ZenbeVio.xBib.Biblio.PlaySound(1);
+                                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                                     MessageBox.Show("Der Artikel ist derzeit ausgegeben,\n" +
                                         "Ausgabe deshalb nicht möglich!\n" +
@@ -358,7 +358,7 @@ namespace ZenbeVio
                                     sArtEinzZusatz, iKz, iEinzelErfassung, iBestandsfuehrung, iWirdVerausgabtLiefSchNr, iWirdVerausgabtLiefPosNr, 1, 0,
                                     iWirdVermietet,true, false))
                                 {
-                                    ZenbeVio.xBib.Biblio.PlaySound(1);
+                                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                                     MessageBox.Show("Der Artikel ist derzeit ausgegeben,\n" +
                                         "Ausgabe deshalb nicht möglich!\n" +
@@ -375,7 +375,7 @@ namespace ZenbeVio
                             }
                             else
                             {
-                                ZenbeVio.xBib.Biblio.PlaySound(1);
+                                ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                                 MessageBox.Show("Der Artikel ist derzeit ausgegeben,\n" +
                                     "Ausgabe deshalb nicht möglich!\n" +
@@ -390,7 +390,7 @@ namespace ZenbeVio
                     // as 5.
                     if (iStatus == 5)
                     {
-                        ZenbeVio.xBib.Biblio.PlaySound(1);
+                        ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                         MessageBox.Show("Der Artikel ist derzeit in Reparatur,\n" +
                             "Buchung deshalb nicht möglich!");
                         return false;
@@ -398,11 +398,11 @@ namespace ZenbeVio
 
                     // Program type 1 needs a recorded electrical safety check for each individual
                     // item. Missing it only produces a warning, with No as the default.
-                    if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 1)
+                    if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == ZenbeVio.Resources.GlobaleVariablen.PROGRAMM_GPRO)
                     {
                         if (!ZenbeVio.Resources.Lager.bPruefeArtikelCheckStatusFuerGPro(sArtNr, iLaufendeNr))
                         {
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                             DialogResult Result = MessageBox.Show("Die VDE-Prüfung des Artikels wurde nicht durchgeführt!\n" +
                             "Wollen Sie diesen Artikel trotzdem ausgeben?",
@@ -448,7 +448,7 @@ namespace ZenbeVio
                 }
                 
                 // Soll geprüft werden, ob das Paket schon ausgegeben wurde?
-                if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 0 && !bPaketHauptartikelWirdVerbucht)
+                if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == ZenbeVio.Resources.GlobaleVariablen.PROGRAMM_REFLEX && !bPaketHauptartikelWirdVerbucht)
                 {
                     int iRetPacket = iPaketPruefenUndGgfAusgeben(sInventarNr, sArtNr, iLaufendeNr, iAuftrNr, ref iLiefSchNr, sArt_Text, sArt_Ltext);
 
@@ -494,7 +494,7 @@ namespace ZenbeVio
                         if (ZenbeVio.Resources.GlobaleVariablen.bLAusWarnZusPos)
                         {
                             string sZweiteZeile = "";
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                             try
                             {
@@ -523,7 +523,7 @@ namespace ZenbeVio
                             
                             if (dLagerbestand <= 0.0)
                             {
-                                ZenbeVio.xBib.Biblio.PlaySound(2);
+                                ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_FEHLER);
 
                                 DialogResult Result = MessageBox.Show("Achtung!" + "\n\n" +
                                 "Verfügbare Menge: " + dLagerbestand.ToString() + "\n\n" +
@@ -577,7 +577,7 @@ namespace ZenbeVio
                             frmDAuftragsPositionAuswaehlen.labArtNr.Text = sArtNr;
                             frmDAuftragsPositionAuswaehlen.sWhereAnd = " and ( (AUFTRMENGE-FREMDMENGE+RESERVEMENGE > AKTAUSGMENGE) OR (FREMDMENGE > 0 AND FREMDMENGE > AUSGFREMDMENGE) ) ";
 
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                             if (frmDAuftragsPositionAuswaehlen.ShowDialog() == DialogResult.OK)
                             {
@@ -667,7 +667,7 @@ namespace ZenbeVio
 
                             try
                             {
-                                ZenbeVio.xBib.Biblio.PlaySound(1);
+                                ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                                 frmDShowAuftrPosInfos.labAuftrNr.Text = iAuftrNr.ToString();
                                 frmDShowAuftrPosInfos.labAuftrPosNr.Text = iPosNr.ToString();
                                 frmDShowAuftrPosInfos.labAuftrUntPosNr.Text = iUntPosNr.ToString();
@@ -695,23 +695,23 @@ namespace ZenbeVio
 
                 // Kind 0 is the main order, 9 is a cancelled position and 7 is a request. None of
                 // these can be booked.
-                if (iPosKz == 0)
+                if (iPosKz == ZenbeVio.Resources.GlobaleVariablen.STNR_HAUPTAUFTRAG)
                 {
-                    ZenbeVio.xBib.Biblio.PlaySound(1);
+                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                     MessageBox.Show("Hauptauftrag kann nicht ausgegeben werden!");
                     return false;
                 }
 
-                if (iPosKz == 9)
+                if (iPosKz == ZenbeVio.Resources.GlobaleVariablen.STNR_STORNO)
                 {
-                    ZenbeVio.xBib.Biblio.PlaySound(1);
+                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                     MessageBox.Show("Die Position wurde storniert und kann deshalb nicht ausgegeben werden!");
                     return false;
                 }
 
-                if (iPosKz == 7)
+                if (iPosKz == ZenbeVio.Resources.GlobaleVariablen.STNR_ANFRAGE)
                 {
-                    ZenbeVio.xBib.Biblio.PlaySound(2);
+                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_FEHLER);
                     MessageBox.Show("Anfrage-Positionen können nicht ausgegeben werden!");
                     return false;
                 }
@@ -720,9 +720,9 @@ namespace ZenbeVio
                 // refuses it, and other types book it as a sale (2).
                 if (iWirdVermietet == 1 && iKz == 2)
                 {
-                    if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 0)
+                    if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == ZenbeVio.Resources.GlobaleVariablen.PROGRAMM_REFLEX)
                     {
-                        ZenbeVio.xBib.Biblio.PlaySound(1);
+                        ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                         MessageBox.Show("Ein Verkaufsartikel kann nicht vermietet werden!");
                         return false;
                     }
@@ -730,7 +730,7 @@ namespace ZenbeVio
                 }
 
                 // Wird nur ein Mietartikel verkauft werden???
-                if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 1)
+                if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == ZenbeVio.Resources.GlobaleVariablen.PROGRAMM_GPRO)
                 {
                     if (iKz == 2)
                     {
@@ -747,7 +747,7 @@ namespace ZenbeVio
                 
                 if (iDispoMaterial <= 0 && iWirdVermietet == 1 && iPosNr != 9000)
                 {
-                    ZenbeVio.xBib.Biblio.PlaySound(1);
+                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                     DialogResult Result = MessageBox.Show(sArt_Text + "\n" + sArt_Ltext + "\n\nist als NICHT-DISPONIERBAR gekennzeichnet!" + "\n" +
                     "Wollen Sie ihn wirklich ausgeben?", "Achtung!", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2);
@@ -773,7 +773,7 @@ namespace ZenbeVio
                         }
                         else
                         {
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                             DEingabeAusgabemengen frmDEingabeAusgabemengen = new DEingabeAusgabemengen();
 
@@ -866,7 +866,7 @@ namespace ZenbeVio
                             if (dPosMenge > 0 && (dPosMenge + dPosMengeReserve - dPosMengeAusg - dPosMengeFremdm) <= 0)
                             {
                                 string sZweiteZeile = "";
-                                ZenbeVio.xBib.Biblio.PlaySound(1);
+                                ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                                 try
                                 {
                                     sZweiteZeile = sArt_Ltext.Substring(0, 79);
@@ -892,7 +892,7 @@ namespace ZenbeVio
                         }
                     }
 
-                    if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 0)
+                    if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == ZenbeVio.Resources.GlobaleVariablen.PROGRAMM_REFLEX)
                     {
                         // LAGERPLUS(verfügbare Menge) berücksichtigen:
                         if (iWirdVermietet == 1 && iBestandsfuehrung == 1 && iPosNr != 9000)
@@ -902,7 +902,7 @@ namespace ZenbeVio
                             // further down.
                             if (sngMenge > dBestandAkt)
                             {
-                                ZenbeVio.xBib.Biblio.PlaySound(1);
+                                ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                                 DialogResult Result = MessageBox.Show("Durch die Ausgabe des Artikels" + "\n" +
                             sArt_Text + "\n" + sArt_Ltext + "\n\nwürde der Bestand ins Minus gehen!" + "\n" +
@@ -926,7 +926,7 @@ namespace ZenbeVio
                                 dLagerbestand -= (sngMenge - (dPosMenge + dPosMengeReserve - dPosMengeFremdm));
                                 if (dLagerbestand < 0.0)
                                 {
-                                    ZenbeVio.xBib.Biblio.PlaySound(2);
+                                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_FEHLER);
 
                                     DialogResult Result = MessageBox.Show("Achtung!" + "\n\n" +
                                     "Verfügbare Menge: " + dLagerbestand.ToString() + "\n\n" +
@@ -963,7 +963,7 @@ namespace ZenbeVio
                         // LAGERPLUS_VERKAUF(verfügbare Menge) berücksichtigen:
                         if (iWirdVermietet > 1 && iBestandsfuehrung == 1 && sngMenge > dBestandAktVerk && iPosNr != 9000)
                         {
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                             DialogResult Result = MessageBox.Show("Durch die Ausgabe des Artikels" + "\n" +
                             sArt_Text + "\n" + sArt_Ltext + "\n\nwürde der Verkaufs-Bestand ins Minus gehen!" + "\n" +
@@ -976,11 +976,11 @@ namespace ZenbeVio
                     }
                     // Program type 1 applies the stock warning to every stock-managed booking,
                     // whether rented or sold.
-                    if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == 1 && iBestandsfuehrung == 1)
+                    if (ZenbeVio.Resources.GlobaleVariablen.iProgrammTyp == ZenbeVio.Resources.GlobaleVariablen.PROGRAMM_GPRO && iBestandsfuehrung == 1)
                     {
                         if (sngMenge > dBestandAkt)
                         {
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
 
                             DialogResult Result = MessageBox.Show("Durch die Ausgabe des Artikels" + "\n" +
                         sArt_Text + "\n" + sArt_Ltext + "\n\nwürde der Bestand ins Minus gehen!" + "\n" +
@@ -1016,7 +1016,7 @@ namespace ZenbeVio
 
                         if (iTemp == 0)
                         {
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                             MessageBox.Show("Bevor Sie diesen Artikel ausgeben können müssen Sie ein Packstück dafür festlegen!");
                             return false;
                         }
@@ -1038,7 +1038,7 @@ namespace ZenbeVio
 
                         if (iTemp > 0)
                         {
-                            ZenbeVio.xBib.Biblio.PlaySound(1);
+                            ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                             MessageBox.Show("Dieser Artikel kann NICHT verpackt werden! Schließen Sie das aktuelle Packstück!");
                             return false;
                         }
@@ -1074,7 +1074,7 @@ namespace ZenbeVio
                     sArtEinzZusatz, iKz, iEinzelErfassung, iBestandsfuehrung,
                     ref iLiefSchNr, ref iLiefPosNr, sngMenge, sngMengeFremdm, iWirdVermietet, iAktuellesPackstueck, true,iPaketNr,iPaketNr_LfdNr))
                 {
-                    ZenbeVio.xBib.Biblio.PlaySound(1);
+                    ZenbeVio.xBib.Biblio.PlaySound(ZenbeVio.Resources.GlobaleVariablen.SOUND_ACHTUNG);
                     return false;
                 }
                 labLiefSchNr.Text = Convert.ToString(iLiefSchNr);
