@@ -566,7 +566,7 @@ namespace ZenbeVio.Tests
 			Assert.Equal("9.1", Zeilen());
 			// kein Eingabefeld mit dem Wert der vorigen Liste über der neuen
 			foreach (Control c in Feld<DataGrid>(frm, "dataGridAuftrPos").Controls)
-				Assert.False(c is TextBox && c.Visible, ((TextBox)c).Text);
+				Assert.False(c is TextBox && c.Visible, c.Text);
 
 			// "Gehe zu" ohne Treffer: OK bleibt offen
 			Dialoge.Bei<DKapitelAuswaehlen>(d =>
