@@ -553,15 +553,20 @@ namespace ZenbeVio
 
         private void btnOK_Click_1(object sender, System.EventArgs e)
         {
-            // Every row is saved, so a column entered in the blank row that GetTabellenaufbau
-            // appends is kept; a row left blank ends the layout when it is read. The registry index
-            // i is the row position, which makes the saved order follow the list order.
+            // Every non-blank row is saved in list order, so a column entered in the blank row that
+            // GetTabellenaufbau appends is kept and one moved below the blank row is not lost. The
+            // registry index j counts the saved rows; an empty Feldname at the next index ends the
+            // layout, so entries saved earlier beyond it are not read again.
+            int j = 0;
             for (int i = 0; i < listView1.Items.Count; i++)
             {
-                ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Feldname" + i.ToString(), listView1.Items[i].SubItems[0].Text);
-                ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Titel" + i.ToString(), listView1.Items[i].SubItems[1].Text);
-                ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Breite" + i.ToString(), listView1.Items[i].SubItems[2].Text);
+                if (listView1.Items[i].SubItems[0].Text == "") continue;
+                ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Feldname" + j.ToString(), listView1.Items[i].SubItems[0].Text);
+                ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Titel" + j.ToString(), listView1.Items[i].SubItems[1].Text);
+                ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Breite" + j.ToString(), listView1.Items[i].SubItems[2].Text);
+                j++;
             }
+            ZenbeVio.xBib.Biblio.SetRegistryString(sRegistryKey, "Feldname" + j.ToString(), "");
             DialogResult = DialogResult.OK;
             this.Close();
         }

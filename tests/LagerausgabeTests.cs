@@ -609,7 +609,16 @@ namespace ZenbeVio.Tests
 					Feld<ListView>(d, "listView1").Items[0].SubItems[1].Text = "Verworfen";
 					Klick(d, "btnAbbrechen");
 				});
+				// die neue Spalte unter die leere Zeile geschoben
+				Dialoge.Bei<DTabellenAufbau>(d =>
+				{
+					ListView liste = Feld<ListView>(d, "listView1");
+					liste.Items[liste.Items.Count - 2].Selected = true;
+					Klick(d, "btnNachUnten");
+					Klick(d, "btnOK");
+				});
 
+				Klick("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
 				Klick("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
 				Klick("btnMenu", "btnMenuAnzeigeOptionen", "btnGridAufbau");
 
