@@ -79,7 +79,7 @@ namespace ZenbeVio
 			{
 				textBoxEingabe.Text = Biblio.GetNurZiffernAusString(textBoxEingabe.Text);
 			}
-			if (RuecknahmeBuchen(textBoxEingabe.Text))
+			if (RuecknahmeBuchen(textBoxEingabe.Text, false))
 			{
 				labMeldung.Text = "Zurückgenommen: " + textBoxEingabe.Text + " (Auftr.Nr. " + iLetzteAuftrNr.ToString() + ")";
 				MakeSQL();
@@ -91,9 +91,11 @@ namespace ZenbeVio
 		/// <summary>
 		/// Nimmt den Artikel sInventarNr aus dem Auftrag zurück, auf den er ausgegeben ist. Ein
 		/// Mengenartikel kommt aus iLetzteAuftrNr oder einem gewählten Auftrag, seine Menge wird
-		/// abgefragt. true = gebucht; iLetzteAuftrNr ist dann dieser Auftrag.
+		/// abgefragt. Führt er ein Paket oder Set an, kommt dessen Inhalt mit zurück, außer beim
+		/// Hauptartikel, der gerade damit verbucht wird. true = gebucht; iLetzteAuftrNr ist dann
+		/// dieser Auftrag.
 		/// </summary>
-		private bool RuecknahmeBuchen(string sInventarNr)
+		private bool RuecknahmeBuchen(string sInventarNr, bool bHauptartikelWirdVerbucht)
 		{
 			Lager Lag = new Lager();
 			string sArtNr = "";
@@ -173,6 +175,22 @@ namespace ZenbeVio
 					MessageBox.Show(GlobaleVariablen.MSG_ARTIKEL_NICHT_AUSGEGEBEN + "\n(Inv.Nr.: " + sInventarNr + ")");
 					return false;
 				}
+				if (GlobaleVariablen.iProgrammTyp == GlobaleVariablen.PROGRAMM_REFLEX && !bHauptartikelWirdVerbucht)
+				{
+					int iRetPaket = iPaketPruefenUndGgfZuruecknehmen(sInventarNr, sArtNr, iLfdNr, sTyp, sBezeichnung);
+					if (iRetPaket != -1)
+					{
+						return iRetPaket == 0;
+					}
+				}
+				if (!bHauptartikelWirdVerbucht)
+				{
+					int iRetSet = iSetPruefenUndGgfZuruecknehmen(sInventarNr, sArtNr, iLfdNr, sTyp, sBezeichnung);
+					if (iRetSet != -1)
+					{
+						return iRetSet == 0;
+					}
+				}
 			}
 			else
 			{
@@ -235,6 +253,82 @@ namespace ZenbeVio
 			}
 			iLetzteAuftrNr = iAuftrNr;
 			return true;
+		}
+
+		/// <summary>
+		/// Ein gescannter Artikel, der ein Paket (marteinzstlis) anführt, kommt mit seinem Inhalt
+		/// zurück: nach OK in DPaketAnzeigen der Artikel, dann jedes gelistete Teil. Ergebnis: 0
+		/// gebucht, 1 abgebrochen oder der Artikel abgewiesen, -1 kein Paket.
+		/// </summary>
+		private int iPaketPruefenUndGgfZuruecknehmen(string sInventarNr, string sArtNr, int iLfdNr, string sArtText, string sArtLtext)
+		{
+			if (Convert.ToInt32(xSQL.GetWert("select count(*) from marteinzstlis where MASTERARTNR=@p0 and MASTERLFDNR=@p1", sArtNr, iLfdNr)) == 0)
+			{
+				return -1;
+			}
+			DPaketAnzeigen frmDPaketAnzeigen = new DPaketAnzeigen();
+			try
+			{
+				frmDPaketAnzeigen.labArtNr.Text = sArtNr;
+				frmDPaketAnzeigen.labLfdNr.Text = iLfdNr.ToString();
+				frmDPaketAnzeigen.labInventarNr.Text = sInventarNr;
+				frmDPaketAnzeigen.labTyp.Text = sArtText;
+				frmDPaketAnzeigen.labBezeichnung.Text = sArtLtext;
+				frmDPaketAnzeigen.iAusgabeOderRuecknahme = GlobaleVariablen.PROGRAMM_FUNKTION_RUECKNAHME;
+				if (frmDPaketAnzeigen.ShowDialog() != DialogResult.OK || !RuecknahmeBuchen(sInventarNr, true))
+				{
+					return 1;
+				}
+				foreach (DataRow row in frmDPaketAnzeigen.dt.Rows)
+				{
+					// Die Liste hat für ein Mengenteil keine Inventar-Nr.; sein Einzelartikel hat eine.
+					object oInventarNr = xSQL.GetWert("select INVENTARNR from marteinz where ARTNR=@p0 and LFDNR=@p1", row["ARTNR"].ToString(), Convert.ToInt32(row["LFDNR"]));
+					RuecknahmeBuchen(Convert.ToString(oInventarNr), false);
+				}
+			}
+			finally
+			{
+				frmDPaketAnzeigen.Dispose();
+			}
+			return 0;
+		}
+
+		/// <summary>
+		/// Ein gescannter Artikel, der ein Set (setkop) anführt, kommt mit dem Set zurück: nach OK in
+		/// DSetAnzeigen der Artikel, dann jeder gelistete, noch ausgegebene Artikel des Sets.
+		/// Ergebnis: 0 gebucht, 1 abgebrochen oder der Artikel abgewiesen, -1 kein Set.
+		/// </summary>
+		private int iSetPruefenUndGgfZuruecknehmen(string sInventarNr, string sArtNr, int iLfdNr, string sArtText, string sArtLtext)
+		{
+			object oSetNr = xSQL.GetWert("select NR from setkop where ARTNR=@p0 and LFDNR=@p1", sArtNr, iLfdNr);
+			if (oSetNr == null)
+			{
+				return -1;
+			}
+			DSetAnzeigen frmDSetAnzeigen = new DSetAnzeigen();
+			try
+			{
+				frmDSetAnzeigen.iSETKOP_NR = Convert.ToInt32(oSetNr);
+				frmDSetAnzeigen.labArtNr.Text = sArtNr;
+				frmDSetAnzeigen.labLfdNr.Text = iLfdNr.ToString();
+				frmDSetAnzeigen.labInventarNr.Text = sInventarNr;
+				frmDSetAnzeigen.labTyp.Text = sArtText;
+				frmDSetAnzeigen.labBezeichnung.Text = sArtLtext;
+				frmDSetAnzeigen.iAusgabeOderRuecknahme = GlobaleVariablen.PROGRAMM_FUNKTION_RUECKNAHME;
+				if (frmDSetAnzeigen.ShowDialog() != DialogResult.OK || !RuecknahmeBuchen(sInventarNr, true))
+				{
+					return 1;
+				}
+				foreach (DataRow row in frmDSetAnzeigen.dt.Rows)
+				{
+					RuecknahmeBuchen(row["INVENTARNR"].ToString(), false);
+				}
+			}
+			finally
+			{
+				frmDSetAnzeigen.Dispose();
+			}
+			return 0;
 		}
 
 		private void textBoxEingabe_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)

@@ -103,6 +103,39 @@ namespace ZenbeVio.Tests
 		}
 
 		[Fact]
+		public void SetKommtMitSeinenAusgegebenenArtikelnZurueck()
+		{
+			Auftrag(7851);
+			int iLsNr = 0, iLsPos = 0, iUntPosNr = 0;
+			foreach (string sArtNr in new[] { "RN851", "RN852", "RN853" })
+			{
+				Position(7851, 1, ++iUntPosNr, sArtNr, 1);
+				Artikel(sArtNr, true);
+				Einzel(sArtNr, 1, sArtNr + "-1");
+				new Lager().bArtikelAusgeben(7851, 1, iUntPosNr, "", sArtNr, 1, sArtNr + "-1", "", 1, 1, 1, ref iLsNr, ref iLsPos, 1, 0, 1, 0, true, 0, 0);
+			}
+			xSQL.ExecQry("insert into setkop (NR, ARTNR, LFDNR) values (7851, 'RN851', 1)");
+			xSQL.ExecQry("insert into setpos (NR, SORTIERUNG, ARTNR, LFDNR, KENNZLAGER) values (7851, 1, 'RN852', 1, 1), (7851, 2, 'RN853', 1, 1)");
+			Dialoge.Bei<DlgLagerRueckAuswahl>(d =>
+			{
+				Eingeben(d, false, "7851");
+				Rufe(d, "btnOK_Click");
+			});
+			Dialoge.Bei<FrmLagRueckQuick>(q =>
+			{
+				Feld<TextBox>(q, "textBoxEingabe").Text = "RN851-1";
+				Rufe(q, "btnBuchen_Click");
+				Rufe(q, "btnOK_Click");
+			});
+			Dialoge.Bei<DSetAnzeigen>(d => Klick(d, "btnOK"));
+
+			Hauptmenue("btnLagerruecknahme_Click");
+
+			Assert.Empty(Dialoge.Meldungen);
+			Assert.Equal(3, Zahl("select count(*) from marteinz where ARTNR like 'RN85_' and STATUSNR=6 and AUFTRNR=0"));
+		}
+
+		[Fact]
 		public void InventarNrEinesAusgegebenenEinzelartikelsGibtSeinenAuftrag()
 		{
 			Auftrag(7201);
